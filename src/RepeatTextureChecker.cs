@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using ICSharpCode.SharpZipLib.Zip;
+using UnityEngine;
+
+#if CHK_RES
+
+/// <summary>
+/// 图片重复检测-1：找出文件完全相等的图片
+/// </summary>
+public class RepeatTextureChecker
+{
+    Dictionary<long, pictureInfo> m_dictPics = new Dictionary<long, pictureInfo>();
+
+    void Start()
+    {
+
+    }
+
+    void Update()
+    {
+    }
+
+    public void checkRepeatPictures()
+    {
+    }
+
+    public class pictureInfo
+    {
+        public string path;
+        public long hashValue;
+        public long fileLength;
+        public pictureInfo next;
+        public pictureInfo()
+        {
+        }
+
+        public void Attach(pictureInfo info)
+        {
+            if (next == null)
+            {
+                next = info;
+                return;
+            }
+            next.Attach(info);
+        }
+
+        public string Print(string strLog)
+        {
+            strLog = strLog + path;
+            strLog = strLog + "[" + fileLength.ToString() + "]";
+            strLog = strLog + "\n";
+            if (next != null)
+            {
+                strLog = next.Print(strLog);
+            }
+            return strLog;
+        }
+    }
+
+    static pictureInfo GenPictureInfo(string strPath)
+    {
+        pictureInfo info = new pictureInfo();
+        info.path = strPath;
+        FileStream fs = File.OpenRead(strPath);
+        info.fileLength = fs.Length;
+        int cNum = 31;
+        int skipLen = (int)info.fileLength / cNum;
+
+        long strSum = 0;
+        for (int i = 0; i < cNum; ++i)
+        {
+            int iCurrentPos = skipLen * (i + 1);
+            fs.Seek(iCurrentPos, SeekOrigin.Begin);
+            long cur = fs.ReadByte();
+            strSum += cur;
+        }
+        info.hashValue = (info.fileLength << 16) + strSum;
+        fs.Close();
+        return info;
+    }
+
+    static bool IsTexture(string _path)
+    {
+        string path = _path.ToLower();
+        if (path.EndsWith(".png") || path.EndsWith(".psd") || path.EndsWith(".tga") || path.EndsWith(".jpg"))
+        {
+            return true;
+        }
+        return false;
+    }
+}
+#endif
