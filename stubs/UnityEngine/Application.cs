@@ -1,0 +1,60 @@
+// Stand-in for the Unity engine's Application: platform (the editor unless set), folders the host sets, Quit, log callback.
+using System;
+using System.IO;
+
+namespace UnityEngine
+{
+	public partial class Application
+	{
+		public delegate void LogCallback(string condition, string stackTrace, LogType type);
+
+		public static event LogCallback logMessageReceived;
+
+		internal static bool s_QuitRequested;
+		static readonly string s_Root = Path.Combine(Path.GetTempPath(), "UnityStandIn").Replace('\\', '/');
+
+		/// <summary>The editor of the machine that runs it; a host or test may set a player platform.</summary>
+		public static RuntimePlatform platform { get; set; } =
+			OperatingSystem.IsWindows() ? RuntimePlatform.WindowsEditor : OperatingSystem.IsMacOS() ? RuntimePlatform.OSXEditor : RuntimePlatform.LinuxEditor;
+
+		public static bool isEditor
+		{
+			get { return platform == RuntimePlatform.WindowsEditor || platform == RuntimePlatform.OSXEditor || platform == RuntimePlatform.LinuxEditor; }
+		}
+
+		public static bool isMobilePlatform
+		{
+			get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; }
+		}
+
+		public static bool isPlaying
+		{
+			get { return true; }
+		}
+
+		/// <summary>Folders the host sets (defaults under the temp folder).</summary>
+		public static string dataPath { get; set; } = s_Root + "/Assets";
+		public static string persistentDataPath { get; set; } = s_Root + "/persistent";
+		public static string temporaryCachePath { get; set; } = s_Root + "/cache";
+
+		public static string streamingAssetsPath
+		{
+			get { return dataPath + "/StreamingAssets"; }
+		}
+
+		public static int targetFrameRate { get; set; } = -1;
+
+		/// <summary>Ends the frame loop: the current (or next) Host.Frame() returns false.</summary>
+		public static void Quit()
+		{
+			s_QuitRequested = true;
+		}
+
+		internal static void CallLogCallback(string condition, string stackTrace, LogType type)
+		{
+			LogCallback handler = logMessageReceived;
+			if (handler != null)
+				handler(condition, stackTrace, type);
+		}
+	}
+}

@@ -1,0 +1,24 @@
+// Stand-in for the Unity engine's SystemInfo: answers from the machine that runs it.
+using System;
+
+namespace UnityEngine
+{
+	public partial class SystemInfo
+	{
+		/// <summary>Memory in megabytes.</summary>
+		public static int systemMemorySize
+		{
+			get { return (int)(GC.GetGCMemoryInfo().TotalAvailableMemoryBytes / (1024 * 1024)); }
+		}
+
+		public static string operatingSystem
+		{
+			get { return Environment.OSVersion.ToString(); }
+		}
+
+		public static string deviceModel
+		{
+			get { return Environment.MachineName; }
+		}
+	}
+}

@@ -1,0 +1,12 @@
+// Stand-in for the Unity engine's UnityException.
+using System;
+
+namespace UnityEngine
+{
+	public partial class UnityException : Exception
+	{
+		public UnityException(string message) : base(message)
+		{
+		}
+	}
+}
