@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine's Application: platform (the editor unless set), folders the host sets, Quit, log callback.
 using System;
+using System.Globalization;
 using System.IO;
 
 namespace UnityEngine
@@ -40,6 +41,26 @@ namespace UnityEngine
 		public static string streamingAssetsPath
 		{
 			get { return dataPath + "/StreamingAssets"; }
+		}
+
+		/// <summary>The user interface language of the machine that runs it.</summary>
+		public static SystemLanguage systemLanguage
+		{
+			get
+			{
+				CultureInfo culture = CultureInfo.CurrentUICulture;
+				if (culture.TwoLetterISOLanguageName == "zh")
+					return culture.Name.Contains("Hant") || culture.Name.EndsWith("TW") || culture.Name.EndsWith("HK") || culture.Name.EndsWith("MO") ? SystemLanguage.ChineseTraditional : SystemLanguage.ChineseSimplified;
+				if (culture.TwoLetterISOLanguageName == "sr" || culture.TwoLetterISOLanguageName == "hr")
+					return SystemLanguage.SerboCroatian;
+				string name = (culture.IsNeutralCulture ? culture : culture.Parent).EnglishName;
+				foreach (SystemLanguage language in Enum.GetValues(typeof(SystemLanguage)))
+				{
+					if (name.StartsWith(language.ToString(), StringComparison.Ordinal))
+						return language;
+				}
+				return SystemLanguage.Unknown;
+			}
 		}
 
 		public static int targetFrameRate { get; set; } = -1;

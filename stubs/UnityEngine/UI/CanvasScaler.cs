@@ -1,0 +1,11 @@
+// Stand-in for the Unity engine's UI.CanvasScaler: keeps how a canvas matches the screen's width or height.
+using UnityEngine.EventSystems;
+
+namespace UnityEngine.UI
+{
+	public partial class CanvasScaler : UIBehaviour
+	{
+		public float matchWidthOrHeight { get; set; }
+		public Vector2 referenceResolution { get; set; } = new Vector2(800f, 600f);
+	}
+}
