@@ -118,7 +118,8 @@ namespace UnityEngine
 
 		public Component AddComponent(Type componentType)
 		{
-			if (componentType == null || !typeof(Component).IsAssignableFrom(componentType) || componentType.IsAbstract)
+			if (componentType == null || !typeof(Component).IsAssignableFrom(componentType) || componentType.IsAbstract
+				|| componentType == typeof(Component) || componentType == typeof(Behaviour) || componentType == typeof(MonoBehaviour))
 			{
 				Debug.LogError("AddComponent: " + componentType + " is not a component type that can be added.");
 				return null;
