@@ -1,7 +1,6 @@
 using UnityEngine;
 using Sylania.Net;
 using Sylania.Game;
-using SimpleJSON;
 using Sylania;
 using SLua;
 

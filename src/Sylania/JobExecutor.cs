@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using SLua;
-using LuaInterface;
 using System.Threading;
 
 namespace Sylania

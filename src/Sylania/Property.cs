@@ -1,6 +1,5 @@
 using System;
 using SLua;
-using LuaInterface;
 
 namespace Sylania
 {

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using SLua;
-using LuaInterface;
 
 namespace Sylania.Diagnostics
 {

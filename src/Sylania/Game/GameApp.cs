@@ -8,8 +8,6 @@ using Sylania;
 using Sylania.Unity;
 using Sylania.Assets;
 using Sylania.Diagnostics;
-using Sylania.Unity.Module;
-using Sylania.Unity.Diagnostics;
 using Sylania.Scripting;
 
 namespace Sylania.Game
@@ -653,7 +651,7 @@ namespace Sylania.Game
         /// args is passed as params, so each element becomes a separate native argument, and a null
         /// array makes a call with no arguments. Platforms other than Android and iOS do nothing.
         /// </summary>
-        public void CallJava(string strFuncName, object[] args=null)
+        public void CallJava(string strFuncName, params object[] args)
         {
             if (m_UseSDKLogin)
             {
