@@ -24,6 +24,25 @@ public class RepeatTextureChecker
 
     public void checkRepeatPictures()
     {
+        m_dictPics.Clear();
+        string[] files = Directory.GetFiles(Application.dataPath, "*", SearchOption.AllDirectories);
+        Array.Sort(files);
+        foreach (string file in files)
+        {
+            if (!IsTexture(file))
+                continue;
+            pictureInfo info = GenPictureInfo(file);
+            pictureInfo first;
+            if (m_dictPics.TryGetValue(info.hashValue, out first))
+                first.Attach(info);
+            else
+                m_dictPics[info.hashValue] = info;
+        }
+        foreach (var kv in m_dictPics)
+        {
+            if (kv.Value.next != null)
+                Debug.Log(kv.Value.Print("repeat pictures:\n"));
+        }
     }
 
     public class pictureInfo

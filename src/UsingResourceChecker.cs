@@ -29,6 +29,13 @@ public class UsingResourceChecker
 
     public static void setResUsed(string path, int type)
     {
+        if (IsCareRes(path))
+            m_dictUsedRes[path] = new stResInfo(path, null, (EResType)type, true);
+    }
+
+    internal static bool IsResUsed(string path)
+    {
+        return m_dictUsedRes.ContainsKey(path);
     }
 
     public static void DoCheck()
