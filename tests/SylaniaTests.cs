@@ -399,3 +399,484 @@ public class SylaniaFileTests : IDisposable
 		Assert.False(FileUtils.UpdateFile(dst, "g.txt", _dir + "/none.txt"));
 	}
 }
+
+/// <summary>
+/// A running GameApp (as the scene has it) over a core.zip in storage that holds the given files and an empty updater.lua.
+/// </summary>
+internal sealed class TestGame : IDisposable
+{
+	public readonly Sylania.Game.GameApp app;
+	readonly GameObject _gui;
+
+	public TestGame(params KeyValuePair<string, byte[]>[] files)
+	{
+		var entries = new List<KeyValuePair<string, byte[]>>(files);
+		entries.Add(Entry("Assets/Scripts/updater.lua", ""));
+		File.WriteAllBytes(App.GetStoragePath() + "core.zip", Zip(null, entries.ToArray()));
+		_gui = new GameObject("gui");
+		var root = new GameObject("root");
+		root.transform.SetParent(_gui.transform);
+		root.AddComponent<UnityEngine.UI.CanvasScaler>();
+		app = new GameObject("app").AddComponent<Sylania.Game.GameApp>();
+	}
+
+	public void Dispose()
+	{
+		UnityEngine.Object.DestroyImmediate(app.gameObject);
+		UnityEngine.Object.DestroyImmediate(_gui);
+		Host.Frame();
+	}
+
+	public static KeyValuePair<string, byte[]> Entry(string name, string text)
+	{
+		return new KeyValuePair<string, byte[]>(name, Encoding.UTF8.GetBytes(text));
+	}
+
+	public static byte[] Zip(string password, params KeyValuePair<string, byte[]>[] entries)
+	{
+		var output = new MemoryStream();
+		using (var zip = new ZipOutputStream(output))
+		{
+			zip.Password = password;
+			foreach (var entry in entries)
+			{
+				zip.PutNextEntry(new ZipEntry(entry.Key) { AESKeySize = 0 });
+				zip.Write(entry.Value, 0, entry.Value.Length);
+			}
+		}
+		return output.ToArray();
+	}
+
+	/// <summary>Lines written through Debug while the action runs (after the app's logger prefixed them).</summary>
+	public static List<string> Logs(Action action)
+	{
+		var lines = new List<string>();
+		Application.LogCallback callback = (condition, stackTrace, type) => lines.Add(condition);
+		Application.logMessageReceived += callback;
+		try
+		{
+			action();
+		}
+		finally
+		{
+			Application.logMessageReceived -= callback;
+		}
+		return lines;
+	}
+}
+
+public class SylaniaZipFileSystemTests
+{
+	static readonly string Index = "{\"bundles\":[{\"name\":\"ui.ab\",\"size\":0,\"priority\":0,\"hash\":\"\",\"startup\":true,\"dependencies\":[\"common.ab\"],"
+		+ "\"assets\":[{\"name\":\"icon\",\"path\":\"Assets/UI/icon.png\"}]},{\"name\":\"common.ab\",\"assets\":[{\"name\":\"font\",\"path\":\"Assets/UI/font.ttf\"}]}]}";
+
+	[Fact]
+	public void SubFileSystemsServeFilesAndClose()
+	{
+		using (new TestGame())
+		{
+			var fs = new Sylania.Assets.ZipFileSystem("core.zip");
+			Assert.True(fs.AddSubFileSystem("a.zip", TestGame.Zip(null, TestGame.Entry("dir/a.txt", "A"))));
+			Assert.True(fs.AddSubFileSystem("b.zip", TestGame.Zip(null, TestGame.Entry("b.txt", "B"))));
+			Assert.False(fs.AddSubFileSystem("bad.zip", new byte[] { 1, 2, 3 }));
+			Assert.True(fs.FindFile("dir/a.txt"));
+			Assert.Equal("B", Encoding.UTF8.GetString(fs.LoadFile("b.txt")));
+			Assert.Null(fs.LoadFile("c.txt"));
+			Assert.False(fs.FindFile("c.txt"));
+
+			fs.CloseSubFileSystem("a.zip");
+			Assert.Null(fs.LoadFile("dir/a.txt"));
+			Assert.True(fs.AddSubFileSystem("a.zip", TestGame.Zip(null, TestGame.Entry("dir/a.txt", "A2"))));
+			Assert.Equal("A2", Encoding.UTF8.GetString(fs.LoadFile("dir/a.txt")));
+			fs.Close();
+			Assert.Null(fs.LoadFile("b.txt"));
+		}
+	}
+
+	[Fact]
+	public void EntriesAreReadWithThePasswordAndInFull()
+	{
+		var big = new StringBuilder();
+		for (int i = 0; i < 20000; i++)
+			big.Append(i).Append(',');
+		using (new TestGame())
+		{
+			var fs = new Sylania.Assets.ZipFileSystem("core.zip");
+			fs.AddSubFileSystem("secret.zip", TestGame.Zip("A_Pass_Word", TestGame.Entry("s.txt", "secret"), TestGame.Entry("big.txt", big.ToString())));
+			Assert.Equal("secret", Encoding.UTF8.GetString(fs.LoadFile("s.txt")));
+			Assert.Equal(big.ToString(), Encoding.UTF8.GetString(fs.LoadFile("big.txt")));
+		}
+	}
+
+	[Fact]
+	public void ReloadIsSkippedWhileTheHashIsUnchanged()
+	{
+		using (new TestGame())
+		{
+			var fs = new Sylania.Assets.ZipFileSystem("core.zip");
+			byte[] first = TestGame.Zip(null, TestGame.Entry("v.txt", "1"));
+			byte[] second = TestGame.Zip(null, TestGame.Entry("v.txt", "2"));
+			fs.AddSubFileSystem("data.zip", first);
+			fs.Reload("data.zip", second, Sylania.Assets.Helper.ComputeHash(first));
+			Assert.Equal("1", Encoding.UTF8.GetString(fs.LoadFile("v.txt")));
+			fs.Reload("data.zip", second, Sylania.Assets.Helper.ComputeHash(second));
+			Assert.Equal("2", Encoding.UTF8.GetString(fs.LoadFile("v.txt")));
+		}
+	}
+
+	[Fact]
+	public void TheIndexJsonOfTheMainArchiveListsTheAssets()
+	{
+		using (new TestGame())
+		{
+			var fs = new Sylania.Assets.ZipFileSystem("core.zip");
+			fs.AddSubFileSystem("core.zip", TestGame.Zip(null, TestGame.Entry("index.json", Index), TestGame.Entry("ui.ab", "bundle")));
+			Assert.Null(fs.GetAsset("Assets/UI/none.png", null, true));
+
+			var icon = (Sylania.Assets.Asset)fs.GetAsset("Assets/UI/icon.png", null, true);
+			Assert.True(icon.isDone);
+			Assert.Equal("ui.ab", icon.package.name);
+			Assert.False(icon.package.isError);
+			// The bundle shares its package; its dependency (not in any archive) failed to load.
+			var again = (Sylania.Assets.Asset)fs.GetAsset("Assets/UI/icon.png", null, true);
+			Assert.Same(icon, again);
+			var font = (Sylania.Assets.Asset)fs.GetAsset("Assets/UI/font.ttf", null, true);
+			Assert.True(font.package.isError);
+
+			// Released by every holder, the package goes and a new one is made.
+			icon.RemoveRef();
+			again.RemoveRef();
+			var third = (Sylania.Assets.Asset)fs.GetAsset("Assets/UI/icon.png", null, true);
+			Assert.NotSame(icon.package, third.package);
+
+			// Another main archive without index.json drops the index.
+			fs.AddSubFileSystem("core.zip", TestGame.Zip(null, TestGame.Entry("x.txt", "")));
+			Assert.Null(fs.GetAsset("Assets/UI/icon.png", null, true));
+		}
+	}
+}
+
+public class SylaniaPackageManagerTests
+{
+	static Sylania.Assets.VersionData.BundleData Bundle(string name, byte[] bytes, params string[] dependencies)
+	{
+		return new Sylania.Assets.VersionData.BundleData
+		{
+			name = name,
+			size = bytes.Length,
+			hash = Sylania.Assets.Helper.ComputeHash(bytes),
+			dependencies = dependencies,
+			assets = new[] { new Sylania.Assets.VersionData.AssetData { name = name + "-asset", path = "Assets/" + name + ".prefab" } },
+		};
+	}
+
+	[Fact]
+	public void PackagesLoadFromStorageAreSharedAndReleasedWithTheirDependencies()
+	{
+		using (var game = new TestGame())
+		{
+			byte[] bytes = Encoding.UTF8.GetBytes("bundle");
+			File.WriteAllBytes(App.GetStoragePath() + "pm-dep.ab", bytes);
+			File.WriteAllBytes(App.GetStoragePath() + "pm-main.ab", bytes);
+			var pm = new Sylania.Assets.PackageManager(game.app, false);
+			Assert.Null(pm.GetPackage("pm-dep.ab"));
+			pm.GetPackage(Bundle("pm-dep.ab", bytes)).RemoveRef();
+
+			Sylania.Assets.Package main = pm.GetPackage(Bundle("pm-main.ab", bytes, "pm-dep.ab"));
+			Assert.Same(main, pm.GetPackage("pm-main.ab"));
+			main.RemoveRef();
+			Sylania.Assets.Package dep = pm.GetPackage("pm-dep.ab");
+			dep.RemoveRef();
+			Host.Frame();
+			Assert.True(main.isDone);
+			Assert.False(main.isError);
+
+			// The asset of a known bundle comes from its package, which it keeps alive.
+			var asset = (Sylania.Assets.Asset)pm.GetAsset("Assets/pm-main.ab.prefab", typeof(TextAsset), true);
+			Assert.Same(main, asset.package);
+			Assert.True(asset.isDone);
+			main.RemoveRef();
+			Assert.Same(main, pm.GetPackage("pm-main.ab"));
+			main.RemoveRef();
+
+			asset.RemoveRef();
+			Assert.NotSame(main, pm.GetPackage("pm-main.ab"));
+			Assert.NotSame(dep, pm.GetPackage("pm-dep.ab"));
+		}
+	}
+
+	[Fact]
+	public void AStoredCopyThatFailsItsCheckIsNotUsed()
+	{
+		using (var game = new TestGame())
+		{
+			byte[] bytes = Encoding.UTF8.GetBytes("bundle");
+			var pm = new Sylania.Assets.PackageManager(game.app, false);
+			File.WriteAllBytes(App.GetStoragePath() + "pm-bad.ab", Encoding.UTF8.GetBytes("bundlf"));
+			Sylania.Assets.Package bad = pm.GetPackage(Bundle("pm-bad.ab", bytes));
+
+			string streaming = Sylania.Assets.Helper.GetStreamingAssetsPackagePathWithoutPrefix();
+			Directory.CreateDirectory(streaming);
+			File.WriteAllBytes(App.GetStoragePath() + "pm-streamed.ab", Encoding.UTF8.GetBytes("bundlf"));
+			File.WriteAllBytes(streaming + "pm-streamed.ab", bytes);
+			Sylania.Assets.Package streamed = pm.GetPackage(Bundle("pm-streamed.ab", bytes));
+			Host.Frame();
+			Assert.True(bad.isDone);
+			Assert.True(bad.isError);
+			Assert.False(streamed.isError);
+		}
+	}
+
+	[Fact]
+	public void OtherPathsGoToTheFileSystemsProvider()
+	{
+		string index = "{\"bundles\":[{\"name\":\"zip.ab\",\"assets\":[{\"name\":\"cfg\",\"path\":\"Assets/Data/cfg.txt\"}]}]}";
+		using (new TestGame(TestGame.Entry("index.json", index), TestGame.Entry("zip.ab", "bundle")))
+		{
+			Sylania.Assets.IAsset asset = App.GetPackageManager().GetAsset("Assets/Data/cfg.txt", typeof(TextAsset), true);
+			Assert.Equal("zip.ab", ((Sylania.Assets.Asset)asset).package.name);
+			Assert.Null(App.GetPackageManager().GetAsset("Assets/Data/none.txt", typeof(TextAsset)));
+		}
+	}
+}
+
+public class SylaniaLocalizationTests
+{
+	const string Base = "<root><str key=\"ok\" val=\"OK\"/><str key=\"title\">Hello</str><str key=\"alias\" val=\"$ok\"/><str key=\"over\" val=\"zh\"/>"
+		+ "<bundle name=\"system\"><bundle name=\"login\"><str key=\"title\"><![CDATA[Log <b>in</b>]]></str></bundle></bundle></root>";
+
+	[Fact]
+	public void StringsAreFoundByKeySectionAndBundle()
+	{
+		using (new TestGame(
+			TestGame.Entry("Assets/Data/Strings/base-zhCN.xml", "\uFEFF" + Base),
+			TestGame.Entry("Assets/Data/Strings/base-any.xml", "<root><str key=\"over\" val=\"any\"/></root>"),
+			TestGame.Entry("Assets/Data/Strings/menu-zhCN.xml", "<root><str key=\"start\" val=\"Start\"/></root>")))
+		{
+			Sylania.Localization.StringProvider strings = App.GetStringProvider();
+			Assert.Equal("OK", strings.FindString("ok"));
+			Assert.Equal("Hello", strings.FindString("title"));
+			Assert.Equal("OK", strings.FindString("alias"));
+			Assert.Equal("Log <b>in</b>", strings.FindString("system.login.title"));
+			Assert.Equal("Log <b>in</b>", strings.FindString("system.login", "title"));
+			Assert.Equal("Start", strings.FindString("{menu}start"));
+			// The generic language file wins over the language's own.
+			Assert.Equal("any", strings.FindString("over"));
+			// An unknown section falls back to the top level; a known one with no such key gives "".
+			Assert.Equal("OK", strings.FindString("nowhere.ok"));
+			Assert.Equal(string.Empty, strings.FindString("system.login.ok"));
+			Assert.Equal(string.Empty, strings.FindString("missing"));
+			Assert.Equal(string.Empty, strings.FindString("{nobundle}ok"));
+		}
+	}
+
+	[Fact]
+	public void ABrokenFileIsLoggedAndLeavesTheBundleAsFarAsItWasRead()
+	{
+		using (new TestGame(TestGame.Entry("Assets/Data/Strings/base-zhCN.xml", "<root><str key=\"a\" val=\"A\"/><str key=\"b\"")))
+		{
+			List<string> logs = TestGame.Logs(() => Assert.Equal("A", App.GetStringProvider().FindString("a")));
+			Assert.Contains(logs, line => line.StartsWith("[Localization/XmlParser] "));
+		}
+	}
+}
+
+public class SylaniaLoggerTests
+{
+	sealed class Capture : ILogHandler
+	{
+		public readonly List<KeyValuePair<LogType, string>> lines = new List<KeyValuePair<LogType, string>>();
+
+		public void LogFormat(LogType logType, UnityEngine.Object context, string format, params object[] args)
+		{
+			lines.Add(new KeyValuePair<LogType, string>(logType, string.Format(format, args)));
+		}
+
+		public void LogException(Exception exception, UnityEngine.Object context)
+		{
+			lines.Add(new KeyValuePair<LogType, string>(LogType.Exception, exception.Message));
+		}
+	}
+
+	static void WithLogger(Action<Sylania.Game.GameLogger, Capture> body)
+	{
+		ILogHandler original = Debug.unityLogger.logHandler;
+		var capture = new Capture();
+		Debug.unityLogger.logHandler = capture;
+		var go = new GameObject("logger");
+		try
+		{
+			body(go.AddComponent<Sylania.Game.GameLogger>(), capture);
+			UnityEngine.Object.DestroyImmediate(go);
+			Assert.Same(capture, Debug.unityLogger.logHandler);
+		}
+		finally
+		{
+			UnityEngine.Object.DestroyImmediate(go);
+			Debug.unityLogger.logHandler = original;
+		}
+	}
+
+	[Theory]
+	[InlineData(Sylania.Diagnostics.ELogLevel.INFO, "info:Log debug:Log warn:Warning error:Error fatal:Error")]
+	[InlineData(Sylania.Diagnostics.ELogLevel.DEBUG, "debug:Log warn:Warning error:Error fatal:Error")]
+	[InlineData(Sylania.Diagnostics.ELogLevel.WARN, "warn:Warning error:Error fatal:Error")]
+	[InlineData(Sylania.Diagnostics.ELogLevel.FATAL, "fatal:Error")]
+	[InlineData(Sylania.Diagnostics.ELogLevel.DISABLE, "")]
+	public void LevelsBelowTheSetOneAreDropped(Sylania.Diagnostics.ELogLevel level, string expected)
+	{
+		WithLogger((logger, capture) =>
+		{
+			logger.SetLevel(level);
+			int mod = logger.AddModule("Net"), cat = logger.AddCategory("Tcp");
+			logger.Info(mod, cat, "info");
+			logger.Debug(mod, cat, "debug");
+			logger.Warn(mod, cat, "warn");
+			logger.Error(mod, cat, "error");
+			logger.Fatal(mod, cat, "fatal");
+			Assert.Equal(expected, string.Join(" ", capture.lines.ConvertAll(l => l.Value.Replace("[Net/Tcp] ", "") + ":" + l.Key)));
+		});
+	}
+
+	[Fact]
+	public void LinesArePrefixedAndKeepTheirBraces()
+	{
+		WithLogger((logger, capture) =>
+		{
+			logger.Info(logger.AddModule("UI"), 7, "a b");
+			Debug.Log("x {y}");
+			Debug.LogWarningFormat("{0} left", 3);
+			Debug.LogException(new InvalidOperationException("boom"));
+			Assert.Equal("[UI/] a b", capture.lines[0].Value);
+			Assert.Equal("[Unity/Debug] x {y}", capture.lines[1].Value);
+			Assert.Equal(new KeyValuePair<LogType, string>(LogType.Warning, "[Unity/Debug] 3 left"), capture.lines[2]);
+			Assert.Equal(LogType.Error, capture.lines[3].Key);
+			Assert.Contains("boom", capture.lines[3].Value);
+		});
+	}
+
+	[Fact]
+	public void RemoteLoggingConnectsAgainAfterTheConnectionClosed()
+	{
+		var listener = new TcpListener(IPAddress.Loopback, 0);
+		listener.Start();
+		try
+		{
+			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			WithLogger((logger, capture) =>
+			{
+				logger.SetRemote("127.0.0.1", port);
+				listener.AcceptTcpClient().Close();
+				var second = listener.AcceptTcpClientAsync();
+				SylaniaStreamTests.WaitFor(() =>
+				{
+					Host.Frame();
+					logger.SetRemote("127.0.0.1", port);
+					return second.IsCompleted;
+				});
+				second.Result.Close();
+			});
+		}
+		finally
+		{
+			listener.Stop();
+		}
+	}
+}
+
+public class SylaniaUnityTests
+{
+	[Fact]
+	public void BillboardsTurnWithTheirTargetEachFrame()
+	{
+		using (var game = new TestGame())
+		{
+			var target = new GameObject("camera").transform;
+			var board = new GameObject("board").AddComponent<Sylania.Unity.Billboard>();
+			var once = new GameObject("once").AddComponent<Sylania.Unity.Billboard>();
+			try
+			{
+				board.target = once.target = target;
+				board.m_FixedRot = Quaternion.Euler(0, 0, 10);
+				once.m_bOnce = true;
+				target.rotation = Quaternion.Euler(0, 90, 0);
+				Host.Frame();
+				Assert.True(Quaternion.Angle(Quaternion.Euler(0, 90, 10), board.transform.rotation) < 0.01f);
+				Assert.True(Quaternion.Angle(target.rotation, once.transform.rotation) < 0.01f);
+
+				target.rotation = Quaternion.Euler(0, 45, 0);
+				Sylania.Unity.Billboard.OnceUpdate();
+				Host.Frame();
+				Assert.True(Quaternion.Angle(Quaternion.Euler(0, 45, 10), board.transform.rotation) < 0.01f);
+				Assert.True(Quaternion.Angle(Quaternion.Euler(0, 90, 0), once.transform.rotation) < 0.01f);
+				target.rotation = Quaternion.Euler(0, 0, 0);
+				Host.Frame();
+				Assert.True(Quaternion.Angle(Quaternion.Euler(0, 45, 10), board.transform.rotation) < 0.01f);
+				Sylania.Unity.Billboard.ContinueUpdate();
+				board.enabled = false;
+				Host.Frame();
+				Assert.True(Quaternion.Angle(Quaternion.Euler(0, 45, 10), board.transform.rotation) < 0.01f);
+			}
+			finally
+			{
+				Sylania.Unity.Billboard.ContinueUpdate();
+				UnityEngine.Object.DestroyImmediate(target.gameObject);
+				UnityEngine.Object.DestroyImmediate(board.gameObject);
+				UnityEngine.Object.DestroyImmediate(once.gameObject);
+			}
+		}
+	}
+
+	[Fact]
+	public void ASpriteHandleHoldsTheSpriteShownAndReleasesTheOneReplaced()
+	{
+		string index = "{\"bundles\":[{\"name\":\"ui.ab\",\"assets\":[{\"name\":\"a\",\"path\":\"Assets/UI/a.png\"},{\"name\":\"b\",\"path\":\"Assets/UI/b.png\"}]}]}";
+		using (new TestGame(TestGame.Entry("index.json", index), TestGame.Entry("ui.ab", "bundle")))
+		{
+			Sylania.Assets.PackageManager assets = App.GetPackageManager();
+			var image = new GameObject("image").AddComponent<UnityEngine.UI.Image>();
+			int called = 0;
+			Assert.True(image.gameObject.SetSprite("Assets/UI/a.png", () => called++));
+			Assert.Equal(1, called);
+			Sylania.Assets.IAsset shown = assets.GetAsset("Assets/UI/a.png", typeof(Sprite));
+			shown.RemoveRef();
+			Assert.Same(shown, assets.GetAsset("Assets/UI/a.png", typeof(Sprite)));
+			shown.RemoveRef();
+
+			// An unknown path changes nothing and never calls back.
+			image.gameObject.SetSprite("Assets/UI/none.png", () => called++);
+			Assert.Same(shown, assets.GetAsset("Assets/UI/a.png", typeof(Sprite)));
+			shown.RemoveRef();
+
+			image.gameObject.SetSprite("Assets/UI/b.png");
+			Assert.NotSame(shown, assets.GetAsset("Assets/UI/a.png", typeof(Sprite)));
+			Sylania.Assets.IAsset second = assets.GetAsset("Assets/UI/b.png", typeof(Sprite));
+			second.RemoveRef();
+			UnityEngine.Object.DestroyImmediate(image.gameObject);
+			Assert.NotSame(second, assets.GetAsset("Assets/UI/b.png", typeof(Sprite)));
+			Assert.Equal(1, called);
+		}
+	}
+
+	[Fact]
+	public void WaitForFrameHoldsACoroutineOneFrame()
+	{
+		using (var game = new TestGame())
+		{
+			int steps = 0;
+			game.app.StartCoroutine(Steps(() => steps++));
+			Assert.Equal(1, steps);
+			Host.Frame();
+			Assert.Equal(2, steps);
+			Host.Frame();
+			Assert.Equal(2, steps);
+		}
+	}
+
+	static System.Collections.IEnumerator Steps(Action step)
+	{
+		step();
+		yield return new Sylania.Async.WaitForFrame();
+		step();
+	}
+}
