@@ -361,8 +361,11 @@ namespace SLua
 			return ours ? Marshal.ReadInt32(lua.ToUserData(p)) : -1;
 		}
 
+		/// <summary>The object a method is called on (slot 1); a Lua string serves as a System.String.</summary>
 		public static object checkSelf(IntPtr l)
 		{
+			if (Lua.FromIntPtr(l).Type(1) == LuaType.String)
+				return checkVar(l, 1, typeof(string));
 			int id = userdataIndex(l, 1);
 			object o = id < 0 ? null : LuaState.get(l).cache.get(id);
 			if (o == null)
@@ -373,6 +376,48 @@ namespace SLua
 		public static bool checkType(IntPtr l, int p, out int v)
 		{
 			v = (int)checkVar(l, p, typeof(int));
+			return true;
+		}
+
+		public static bool checkType(IntPtr l, int p, out long v)
+		{
+			v = (long)checkVar(l, p, typeof(long));
+			return true;
+		}
+
+		public static bool checkType(IntPtr l, int p, out uint v)
+		{
+			v = (uint)checkVar(l, p, typeof(uint));
+			return true;
+		}
+
+		public static bool checkType(IntPtr l, int p, out ulong v)
+		{
+			v = (ulong)checkVar(l, p, typeof(ulong));
+			return true;
+		}
+
+		public static bool checkType(IntPtr l, int p, out short v)
+		{
+			v = (short)checkVar(l, p, typeof(short));
+			return true;
+		}
+
+		public static bool checkType(IntPtr l, int p, out ushort v)
+		{
+			v = (ushort)checkVar(l, p, typeof(ushort));
+			return true;
+		}
+
+		public static bool checkType(IntPtr l, int p, out byte v)
+		{
+			v = (byte)checkVar(l, p, typeof(byte));
+			return true;
+		}
+
+		public static bool checkType(IntPtr l, int p, out sbyte v)
+		{
+			v = (sbyte)checkVar(l, p, typeof(sbyte));
 			return true;
 		}
 
@@ -468,7 +513,7 @@ namespace SLua
 		}
 
 		/// <summary>The arguments from p to the top, as one array.</summary>
-		public static bool checkParams<T>(IntPtr l, int p, out T[] v) where T : class
+		public static bool checkParams<T>(IntPtr l, int p, out T[] v)
 		{
 			int top = Lua.FromIntPtr(l).GetTop();
 			v = new T[Math.Max(0, top - p + 1)];
