@@ -253,10 +253,13 @@ public class ResChecker : MonoBehaviour
 
     public void FindMissingScriptsInScene()
     {
+        StartCoroutine(_DoFindMissingScriptsInScene());
     }
 
     System.Collections.IEnumerator _DoFindMissingScriptsInScene()
     {
+        foreach (GameObject go in UnityEngine.SceneManagement.SceneManager.GetActiveScene().GetRootGameObjects())
+            FindInGO(go);
         yield return null;
     }
 
