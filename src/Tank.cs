@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.Audio;
 using UnityEngine.UI;
 using UnityEngine.AI;
 using SLua;
@@ -494,8 +493,7 @@ public class Tank : ActorBase
                 // Movement stays on the y=0 plane.
                 pos.y = 0;
                 m_Transform.position = pos;
-                // The return value is discarded, so m_fYaw itself is left unnormalised.
-                _StandardYaw(m_fYaw);
+                m_fYaw = _StandardYaw(m_fYaw);
                 m_Transform.rotation = Quaternion.AngleAxis(m_fYaw, Vector3.up);
             }
             // if bHitBack and bRush is true, just maintain the distance from tank to dog
@@ -524,7 +522,7 @@ public class Tank : ActorBase
                 {
                     pos.y = 0;
                     m_Transform.position = pos;
-                    _StandardYaw(m_fYaw);
+                    m_fYaw = _StandardYaw(m_fYaw);
                     m_Transform.rotation = Quaternion.AngleAxis(m_fYaw, Vector3.up);
                 }
             }
