@@ -15,6 +15,8 @@ namespace UnityEngine
 		internal static readonly List<Object> s_PendingDestroys = new List<Object>();
 		internal static readonly List<KeyValuePair<float, Object>> s_DelayedDestroys = new List<KeyValuePair<float, Object>>();
 		internal static bool s_InFrame;
+		// Engine systems that move things after the Updates and coroutines, before the LateUpdates (navigation agents).
+		internal static readonly List<Action> s_EngineUpdates = new List<Action>();
 		static Thread s_MainThread;
 		static readonly Dictionary<KeyValuePair<Type, string>, MethodInfo[]> s_Messages = new Dictionary<KeyValuePair<Type, string>, MethodInfo[]>();
 
@@ -47,6 +49,8 @@ namespace UnityEngine
 						coroutine.Step();
 				}
 				s_Coroutines.RemoveAll(c => c.m_Done);
+				foreach (Action update in s_EngineUpdates.ToArray())
+					update();
 				SendToStarted("LateUpdate");
 				RunDestroys();
 				Time.Advance();

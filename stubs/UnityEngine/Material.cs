@@ -1,0 +1,24 @@
+// Stand-in for the Unity engine's Material: keeps its shader, colour and render queue; nothing is drawn.
+namespace UnityEngine
+{
+	public partial class Material : Object
+	{
+		public Material(Shader shader)
+		{
+			this.shader = shader;
+		}
+
+		public Material(Material source)
+		{
+			shader = source.shader;
+			color = source.color;
+			renderQueue = source.renderQueue;
+			name = source.name;
+		}
+
+		public Shader shader { get; set; }
+		public Color color { get; set; } = Color.white;
+		// Geometry, the queue of the usual shaders.
+		public int renderQueue { get; set; } = 2000;
+	}
+}
