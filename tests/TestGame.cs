@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using ICSharpCode.SharpZipLib.Zip;
+using Sylania;
+using UnityEngine;
+
+/// <summary>
+/// A running GameApp (as the scene has it) over a core.zip in storage that holds the given files (and an empty updater.lua unless they hold one).
+/// </summary>
+internal sealed class TestGame : IDisposable
+{
+	public readonly Sylania.Game.GameApp app;
+	readonly GameObject _gui;
+
+	public TestGame(params KeyValuePair<string, byte[]>[] files)
+	{
+		var entries = new List<KeyValuePair<string, byte[]>>(files);
+		if (!entries.Exists(entry => entry.Key == "Assets/Scripts/updater.lua"))
+			entries.Add(Entry("Assets/Scripts/updater.lua", ""));
+		File.WriteAllBytes(App.GetStoragePath() + "core.zip", Zip(null, entries.ToArray()));
+		_gui = new GameObject("gui");
+		var root = new GameObject("root");
+		root.transform.SetParent(_gui.transform);
+		root.AddComponent<UnityEngine.UI.CanvasScaler>();
+		app = new GameObject("app").AddComponent<Sylania.Game.GameApp>();
+	}
+
+	public void Dispose()
+	{
+		UnityEngine.Object.DestroyImmediate(app.gameObject);
+		UnityEngine.Object.DestroyImmediate(_gui);
+		Host.Frame();
+	}
+
+	public static KeyValuePair<string, byte[]> Entry(string name, string text)
+	{
+		return new KeyValuePair<string, byte[]>(name, Encoding.UTF8.GetBytes(text));
+	}
+
+	public static byte[] Zip(string password, params KeyValuePair<string, byte[]>[] entries)
+	{
+		var output = new MemoryStream();
+		using (var zip = new ZipOutputStream(output))
+		{
+			zip.Password = password;
+			foreach (var entry in entries)
+			{
+				zip.PutNextEntry(new ZipEntry(entry.Key) { AESKeySize = 0 });
+				zip.Write(entry.Value, 0, entry.Value.Length);
+			}
+		}
+		return output.ToArray();
+	}
+
+	/// <summary>Lines written through Debug while the action runs (after the app's logger prefixed them).</summary>
+	public static List<string> Logs(Action action)
+	{
+		var lines = new List<string>();
+		Application.LogCallback callback = (condition, stackTrace, type) => lines.Add(condition);
+		Application.logMessageReceived += callback;
+		try
+		{
+			action();
+		}
+		finally
+		{
+			Application.logMessageReceived -= callback;
+		}
+		return lines;
+	}
+}
