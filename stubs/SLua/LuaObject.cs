@@ -21,7 +21,7 @@ namespace SLua
 		static readonly Dictionary<Type, MethodInfo> adapters = new Dictionary<Type, MethodInfo>();
 		static readonly Dictionary<Type, FieldInfo[]> tableFields = new Dictionary<Type, FieldInfo[]>();
 		/// <summary>Value types that cross as Lua tables of their fields.</summary>
-		static readonly HashSet<Type> tableTypes = new HashSet<Type> { typeof(Vector2), typeof(Vector3), typeof(Vector4), typeof(Quaternion), typeof(Color) };
+		static readonly HashSet<Type> tableTypes = new HashSet<Type> { typeof(Vector2), typeof(Vector3), typeof(Vector4), typeof(Quaternion), typeof(Color), typeof(Color32) };
 		static string currentTypeName;
 
 		// ---- registration ----

@@ -160,6 +160,7 @@ return register, errorHandler, objects, metatables, defaultMetatable
 		public LuaState()
 		{
 			lua = new Lua(true);
+			lua.Encoding = System.Text.Encoding.UTF8;
 			L = lua.Handle;
 			states.Add(L, this);
 			if (lua.LoadString(bootstrap, "=slua") != LuaStatus.OK)
