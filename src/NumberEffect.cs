@@ -30,8 +30,8 @@ public partial class NumberEffect : MonoBehaviour {
     private Text text_;
 
     private string GetCurrentNumberString() {
-		// Casting to int truncates toward zero and drops any fraction of from_.
-		int num = (int)from_;
+		// Casting to int truncates toward zero and drops any fraction of the current value.
+		int num = (int)(from_ + t_ * change_);
         if(is_full_number == "1") {
             // The "<b>" prefix together with the short-number setting at 0 selects the full-number
             // formatter.
@@ -57,9 +57,8 @@ public partial class NumberEffect : MonoBehaviour {
 		if(t_ <= 1.0f) {
             t_ += Time.deltaTime;
             double s = from_ + t_ * change_;
-			// Once the step passes the target, the exact final value is written; this comparison
-			// assumes change_ is not negative.
-			if(s <= from_ + change_) GetComponent<Text>().text = GetCurrentNumberString();
+			// Once the step passes the target, the exact final value is written.
+			if(change_ < 0 ? s >= from_ + change_ : s <= from_ + change_) GetComponent<Text>().text = GetCurrentNumberString();
 			else GetComponent<Text>().text = prefix + ((int)(from_ + change_)).ToString() + suffix;
 		}
 	}

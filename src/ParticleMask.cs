@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Rendering;
 
 public class ParticleMask : MonoBehaviour {
     public static void SetClip(RectTransform panel, RectTransform mask) {

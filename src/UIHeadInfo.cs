@@ -1,9 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Doozy.Engine.UI;
 using SLua;
 using Sylania.Scripting;
-using Sylania.Graphics2D;
 
 [CustomLuaClass]
 public class UIHeadInfo : MonoBehaviour

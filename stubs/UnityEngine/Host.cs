@@ -21,7 +21,7 @@ namespace UnityEngine
 		static readonly Dictionary<KeyValuePair<Type, string>, MethodInfo[]> s_Messages = new Dictionary<KeyValuePair<Type, string>, MethodInfo[]>();
 
 		/// <summary>
-		/// Runs one frame: Starts, Updates, coroutine steps, LateUpdates, pending destroys, then time moves on.
+		/// Runs one frame: Starts, Updates, coroutine steps, LateUpdates, the canvas update, pending destroys, then time moves on.
 		/// Returns false once Application.Quit() was called (after OnApplicationQuit and the teardown of every object).
 		/// </summary>
 		public static bool Frame()
@@ -52,6 +52,7 @@ namespace UnityEngine
 				foreach (Action update in s_EngineUpdates.ToArray())
 					update();
 				SendToStarted("LateUpdate");
+				Canvas.SendWillRenderCanvases();
 				RunDestroys();
 				Time.Advance();
 			}

@@ -1,4 +1,6 @@
 // Stand-in for the Unity engine's Material: keeps its shader, colour and render queue; nothing is drawn.
+using System.Collections.Generic;
+
 namespace UnityEngine
 {
 	public partial class Material : Object
@@ -14,6 +16,8 @@ namespace UnityEngine
 			color = source.color;
 			renderQueue = source.renderQueue;
 			name = source.name;
+			m_Floats = new Dictionary<string, float>(source.m_Floats);
+			m_Vectors = new Dictionary<string, Vector4>(source.m_Vectors);
 		}
 
 		public Shader shader { get; set; }
