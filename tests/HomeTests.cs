@@ -1,0 +1,121 @@
+using System;
+using BitBenderGames;
+using Home;
+using UnityEngine;
+using Xunit;
+
+public class HomeTests
+{
+	// A home scene: a HomeMesh and its camera, 20 up and tilted 45 degrees down, with a touch camera.
+	static HomeMesh CreateHome()
+	{
+		GameObject cameraObject = new GameObject("HomeCamera");
+		cameraObject.transform.position = new Vector3(0f, 20f, -20f);
+		cameraObject.transform.rotation = Quaternion.Euler(45f, 0f, 0f);
+		Camera camera = cameraObject.AddComponent<Camera>();
+		camera.orthographic = true;
+		camera.orthographicSize = 8f;
+		MobileTouchCamera touchCamera = cameraObject.AddComponent<MobileTouchCamera>();
+		touchCamera.CamZoomMin = 4f;
+		touchCamera.CamZoomMax = 12f;
+		HomeMesh home = new GameObject("HomeMesh").AddComponent<HomeMesh>();
+		home.homeCamera = cameraObject.AddComponent<HomeCamera>();
+		home.Init(5, 4);
+		home.homeCamera.SetCameraBoundary(0f, 40f, 0f, 30f);
+		return home;
+	}
+
+	static void DestroyHome(HomeMesh home)
+	{
+		UnityEngine.Object.Destroy(home.homeCamera.gameObject);
+		UnityEngine.Object.Destroy(home.gameObject);
+		Host.Frame();
+	}
+
+	// The ground point (y = 0) the camera looks at.
+	static Vector3 LookPoint(HomeCamera camera)
+	{
+		Transform t = camera.transform;
+		return t.position - t.forward * (t.position.y / t.forward.y);
+	}
+
+	// Runs frames until the callback came (at most 1000); returns how many it took.
+	static int RunUntil(Func<bool> done)
+	{
+		int frames = 0;
+		while (!done() && frames < 1000)
+		{
+			Host.Frame();
+			frames++;
+		}
+		return frames;
+	}
+
+	[Theory]
+	// Inside the boundary the view ends on the cell shifted by dir.
+	[InlineData(5f, -5f, 35f, 15f)]
+	// Outside it, on the boundary's edge.
+	[InlineData(100f, 0f, 40f, 20f)]
+	[InlineData(-100f, -100f, 0f, 0f)]
+	public void LookAtEndsInsideTheBoundary(float dirX, float dirZ, float x, float z)
+	{
+		HomeMesh home = CreateHome();
+		int calls = 0;
+		home.homeCamera.LookAt(home.transform.Find("cell_3_2"), new Vector2(dirX, dirZ), 0.5f, () => calls++, "", "");
+		RunUntil(() => calls > 0);
+		Host.Frame();
+		Assert.Equal(1, calls);
+		Vector3 look = LookPoint(home.homeCamera);
+		Assert.Equal(x, look.x, 3);
+		Assert.Equal(z, look.z, 3);
+		Assert.Equal(20f, home.homeCamera.transform.position.y, 3);
+		DestroyHome(home);
+	}
+
+	[Fact]
+	public void LookAtWithoutTimeGoesAtTheMoveSpeed()
+	{
+		HomeMesh home = CreateHome();
+		Transform cell = home.transform.Find("cell_4_3");
+		int calls = 0;
+		home.homeCamera.LookAt(cell, Vector2.zero, 0f, () => calls++, "", "");
+		Assert.Equal(1, RunUntil(() => calls > 0));
+		// 50 units at 50 per second: a second of frames.
+		home.SetCameraMoveSpeed(50f);
+		home.homeCamera.LookAt(home.transform.Find("cell_0_0"), Vector2.zero, 0f, () => calls++, "", "");
+		float start = Time.time;
+		RunUntil(() => calls > 1);
+		Assert.InRange(Time.time - start, 0.99f, 1.1f);
+		DestroyHome(home);
+	}
+
+	[Theory]
+	[InlineData(2f, 4f)]
+	[InlineData(20f, 12f)]
+	[InlineData(6f, 6f)]
+	public void ZoomStaysWithinTheLimitsAndGoesBack(float zoom, float expected)
+	{
+		HomeMesh home = CreateHome();
+		Camera camera = home.homeCamera.GetComponent<Camera>();
+		home.homeCamera.setCameraZoom(zoom);
+		Assert.Equal(expected, camera.orthographicSize);
+		home.homeCamera.dispointZoom();
+		Assert.Equal(8f, camera.orthographicSize);
+		DestroyHome(home);
+	}
+
+	[Fact]
+	public void InitReplacesTheGrid()
+	{
+		HomeMesh home = CreateHome();
+		home.Init(2, 3);
+		Host.Frame();
+		HomeSceneCell[] cells = home.GetComponentsInChildren<HomeSceneCell>();
+		Assert.Equal(6, cells.Length);
+		HomeSceneCell last = home.transform.Find("cell_1_2").GetComponent<HomeSceneCell>();
+		Assert.Equal(1, last.x);
+		Assert.Equal(2, last.z);
+		Assert.Equal(new Vector3(10f, 0f, 20f), last.transform.position);
+		DestroyHome(home);
+	}
+}
