@@ -12,7 +12,8 @@ namespace UnityEngine
 		public static event LogCallback logMessageReceived;
 
 		internal static bool s_QuitRequested;
-		static readonly string s_Root = Path.Combine(Path.GetTempPath(), "UnityStandIn").Replace('\\', '/');
+		// One folder per process, so that runs side by side do not share files.
+		static readonly string s_Root = Path.Combine(Path.GetTempPath(), "UnityStandIn-" + Environment.ProcessId).Replace('\\', '/');
 
 		/// <summary>The editor of the machine that runs it; a host or test may set a player platform.</summary>
 		public static RuntimePlatform platform { get; set; } =
