@@ -133,4 +133,147 @@ public class ScriptingTests
 			Assert.Equal(2L, Lua("return 1 + 1"));
 		}
 	}
+
+	[Fact]
+	public void LuaListenerOnAPointerHandlerRunsWhenTheEventComes()
+	{
+		using (new TestGame())
+		{
+			Register(Lua_UnityEngine_GameObject.reg, Lua_Sylania_UI_PointerHandler.reg);
+			var handler = (Sylania.UI.PointerHandler)Lua(
+				"events = {}\n" +
+				"local handler = UnityEngine.GameObject('button'):AddComponent(Sylania.UI.PointerHandler)\n" +
+				"handler:SetClickListener(function(e) events[#events + 1] = 'click' end)\n" +
+				"handler:SetDoubleClickListener(function(e) events[#events + 1] = 'double' end)\n" +
+				"handler:SetDownListener(function(e) events[#events + 1] = e and 'down' end)\n" +
+				"return handler");
+			var data = new UnityEngine.EventSystems.PointerEventData(null);
+			handler.OnPointerDown(data);
+			handler.OnPointerClick(data);
+			handler.OnPointerClick(data);
+			Assert.Equal("down,click,double", Lua("return table.concat(events, ',')"));
+			UnityEngine.Object.DestroyImmediate(handler.gameObject);
+		}
+	}
+
+	[Fact]
+	public void PointerHandlerListenersAndClickDuration()
+	{
+		using (new TestGame())
+		{
+			var handler = new GameObject("button").AddComponent<Sylania.UI.PointerHandler>();
+			var events = new List<string>();
+			handler.SetClickListener(e => events.Add("first"));
+			handler.AddClickListener(e => events.Add("added"));
+			handler.SetDoubleClickListener(e => events.Add("double"));
+			handler.SetUpListener(e => events.Add("up"));
+			handler.ClearUpListener();
+			handler.SetClickDuration(0.1f);
+			var data = new UnityEngine.EventSystems.PointerEventData(null);
+			handler.OnPointerUp(data);
+			handler.OnPointerClick(data);
+			for (int frame = 0; frame < 4; frame++)
+				Host.Frame();
+			handler.OnPointerClick(data);
+			handler.OnPointerClick(data);
+			handler.OnPointerClick(data);
+			handler.SetClickListener(e => events.Add("set"));
+			Host.Frame();
+			Host.Frame();
+			Host.Frame();
+			Host.Frame();
+			handler.OnPointerClick(data);
+			Assert.Equal(new[] { "first", "added", "first", "added", "double", "first", "added", "set" }, events);
+			UnityEngine.Object.DestroyImmediate(handler.gameObject);
+		}
+	}
+
+	[Fact]
+	public void CallbackFromCSharpRunsTheLuaFunctionThroughLuaDelegation()
+	{
+		using (new TestGame())
+		{
+			Register(Lua_Sylania_App.reg, Lua_Sylania_Game_GameApp.reg);
+			// GameApp's table has no StartHotUpdate: it is found on its parent, Sylania.App
+			Assert.Equal(true, Lua(
+				"local updated\n" +
+				"Sylania.App.GetInstance():StartHotUpdate(function(ok) updated = ok end)\n" +
+				"return updated"));
+		}
+	}
+
+	[Fact]
+	public void DelegatesAreAddedAndRemovedByTheOperationLuaGives()
+	{
+		using (new TestGame())
+		{
+			Register(Lua_Sylania_Net_TcpConnection.reg);
+			Assert.Equal("g", Lua(
+				"local calls = {}\n" +
+				"local function f() calls[#calls + 1] = 'f' end\n" +
+				"local connection = Sylania.Net.TcpConnection()\n" +
+				"connection.Closed = { '+=', f }\n" +
+				"connection.Closed = { '+=', function() calls[#calls + 1] = 'g' end }\n" +
+				"connection.Closed = { '-=', f }\n" +
+				"connection:Close()\n" +
+				"return table.concat(calls, ',')"));
+		}
+	}
+
+	[Fact]
+	public void ErrorInALuaCallbackIsLoggedAndTheOtherListenersStillRun()
+	{
+		using (new TestGame())
+		{
+			Register(Lua_UnityEngine_GameObject.reg, Lua_Sylania_UI_DragHandler.reg);
+			var handler = (Sylania.UI.DragHandler)Lua(
+				"dragged = false\n" +
+				"local handler = UnityEngine.GameObject('drag'):AddComponent(Sylania.UI.DragHandler)\n" +
+				"handler:AddDragListener(function(e) error('drag failed') end)\n" +
+				"handler:AddDragListener(function(e) dragged = true end)\n" +
+				"return handler");
+			List<string> logs = Logs(() => handler.OnDrag(new UnityEngine.EventSystems.PointerEventData(null)));
+			Assert.Contains(logs, line => line.Contains("drag failed"));
+			Assert.Equal(true, Lua("return dragged"));
+			UnityEngine.Object.DestroyImmediate(handler.gameObject);
+		}
+	}
+
+	[Fact]
+	public void ScriptSpringsAnObjectsScale()
+	{
+		using (new TestGame())
+		{
+			Register(Lua_UnityEngine_GameObject.reg, Lua_Sylania_Unity_Spring.reg);
+			var spring = (Sylania.Unity.Spring)Lua(
+				"return Sylania.Unity.Spring.CreateSpring(UnityEngine.GameObject('spring'), { x = 0, y = 0, z = 0 }, { x = 2, y = 2, z = 2 }, 200, 30)");
+			Assert.Equal(Vector3.zero, spring.transform.localScale);
+			for (int frame = 0; frame < 300 && spring.enabled; frame++)
+				Host.Frame();
+			Assert.False(spring.enabled);
+			Assert.Equal(new Vector3(2, 2, 2), spring.transform.localScale);
+			UnityEngine.Object.DestroyImmediate(spring.gameObject);
+		}
+	}
+
+	[Fact]
+	public void OrbitViewerTurnsTheViewerToTheAnglesATransitionGives()
+	{
+		using (new TestGame())
+		{
+			Register(Lua_UnityEngine_GameObject.reg, Lua_Sylania_Game_Unity_OrbitViewer.reg);
+			var orbit = new GameObject("orbit target").AddComponent<Sylania.Game.Unity.OrbitViewer>();
+			orbit.viewer = new GameObject("camera").transform;
+			Lua("local orbit = UnityEngine.GameObject.Find('orbit target'):GetComponent(Sylania.Game.Unity.OrbitViewer)\n" +
+				"orbit.pitch = 0\n" +
+				"orbit.distance = 10\n" +
+				"orbit:Transition(90, 0)");
+			for (int frame = 0; frame < 90; frame++)
+				Host.Frame();
+			Assert.Equal(90f, orbit.pitch);
+			Assert.True((orbit.viewer.position - new Vector3(0, 10, 0)).magnitude < 0.01f);
+			UnityEngine.Object.DestroyImmediate(orbit.viewer.gameObject);
+			UnityEngine.Object.DestroyImmediate(orbit.gameObject);
+		}
+	}
 }
