@@ -173,17 +173,30 @@ public class LevelTests : IDisposable
 		return (fog[cell >> 5] & (1 << (cell & 31))) != 0;
 	}
 
+	LevelManager MakeLevel()
+	{
+		GameObject go = Make("Level", Vector3.zero);
+		var level = go.AddComponent<LevelManager>();
+		level.battleCamera = MakeBattleCamera(false);
+		level.cameraRootTrans = level.battleCamera.transform;
+		level.fogOfWar = MakeFog();
+		level.m_PathPointManager = MakePathPoints(0, 5, 10, 30);
+		go.SetActive(true);
+		return level;
+	}
+
 	[Fact]
 	public void FogIsRevealedAroundThePlayerSerialisedAndRestored()
 	{
-		FogOfWar fog = MakeFog();
+		LevelManager level = MakeLevel();
 		GameObject player = Make("Player", new Vector3(4.5f, 0, 4.5f));
-		fog.SetPlayer(player.transform, 2);
+		player.SetActive(true);
+		level.SetFogOfWarTransform(player.transform, 2);
 		Host.Frame();
 		player.transform.position = new Vector3(12.5f, 0, 4.5f);
 		Host.Frame();
 
-		int[] saved = fog.SerializeFog();
+		int[] saved = level.SerializeFog();
 		Assert.Equal(8, saved.Length);
 		Assert.True(Explored(saved, 4, 4));
 		Assert.True(Explored(saved, 6, 4));
@@ -192,14 +205,20 @@ public class LevelTests : IDisposable
 		Assert.True(Explored(saved, 12, 4));
 		Assert.False(Explored(saved, 4, 12));
 
-		fog.SetPlayer(null, 0);
-		fog.Clear();
-		Assert.All(fog.SerializeFog(), bits => Assert.Equal(0, bits));
-		fog.DeserializeFog(saved);
-		Assert.Equal(saved, fog.SerializeFog());
+		level.SetFogOfWarTransform(null, 0);
+		level.ClearFog();
+		Assert.All(level.SerializeFog(), bits => Assert.Equal(0, bits));
+		level.DeserializeFog(saved);
+		Assert.Equal(saved, level.SerializeFog());
 		// Shorter data restores what it has; the rest stays fogged.
-		fog.DeserializeFog(new[] { -1 });
-		Assert.Equal(new[] { -1, 0, 0, 0, 0, 0, 0, 0 }, fog.SerializeFog());
+		level.DeserializeFog(new[] { -1 });
+		Assert.Equal(new[] { -1, 0, 0, 0, 0, 0, 0, 0 }, level.SerializeFog());
+
+		// A level without fog answers one empty int and ignores the rest.
+		level.fogOfWar = null;
+		Assert.Equal(new int[1], level.SerializeFog());
+		level.DeserializeFog(saved);
+		level.ClearFog();
 	}
 
 	[Fact]
@@ -262,5 +281,217 @@ public class LevelTests : IDisposable
 		Assert.Equal(4, point.m_GuardMonsterIndex);
 		Assert.Equal(new[] { 7, 8 }, point.m_RebornFor);
 		Assert.Equal(12, point.m_NpcID);
+	}
+
+	Soldier MakeSoldier(LevelManager level, int team, int group, float z)
+	{
+		GameObject go = Make("Soldier", new Vector3(0, 0, z));
+		var soldier = go.AddComponent<Soldier>();
+		soldier.m_Team = team;
+		go.SetActive(true);
+		level.AddSoldier(soldier, group);
+		return soldier;
+	}
+
+	[Fact]
+	public void LevelObjectsAreFoundAndSquadsMoveRestAndEscape()
+	{
+		LevelManager level = MakeLevel();
+		GameObject gate = Make("Gate", Vector3.zero);
+		level.levelObjects.AddRange(new[] { null, Make("Tower", Vector3.zero), gate, Make("Gate", Vector3.zero) });
+		Assert.Same(gate, level.FindGameObject("Gate"));
+		Assert.Null(level.FindGameObject("Bridge"));
+
+		var ours = new List<Soldier>();
+		for (int i = 0; i < 3; i++)
+			ours.Add(MakeSoldier(level, 0, 1, i));
+		Soldier dead = MakeSoldier(level, 0, 1, 3);
+		dead.Dead();
+		Soldier destroyed = MakeSoldier(level, 0, 1, 4);
+		UnityEngine.Object.DestroyImmediate(destroyed.gameObject);
+		// The team comes from a group's first soldier; a sixth soldier does not join.
+		Soldier theirs = MakeSoldier(level, 1, 2, 10);
+		MakeSoldier(level, 0, 2, 11);
+		Soldier extra = MakeSoldier(level, 0, 1, 20);
+
+		// Moves of 1 s at speed 2 with no rest before them, drifting toward +x (team 0) or -x (team 1).
+		level.BeginSoldierRandomMove(1, 1, 0, 0, 2, 2, new Vector3(100, 0, 0), new Vector3(-100, 0, 0));
+		Frames(16);
+		for (int i = 0; i < ours.Count; i++)
+		{
+			Assert.InRange(ours[i].transform.position.x, 0.45f, 1.55f);
+			Assert.InRange(ours[i].transform.position.z, i - 0.02f, i + 0.02f);
+		}
+		Assert.InRange(theirs.transform.position.x, -1.55f, -0.45f);
+		Assert.Equal(new Vector3(0, 0, 3), dead.transform.position);
+		Assert.Equal(new Vector3(0, 0, 20), extra.transform.position);
+
+		// After the move comes a rest (of 0 s here), then a new move.
+		Vector3 before = ours[0].transform.position;
+		Frames(15);
+		Assert.True(ours[0].transform.position.x > before.x);
+
+		// Team 1 flees against its drift (+x) at (2 * 2 + 2) * 2 = 12 per second, times its factor.
+		float theirX = theirs.transform.position.x;
+		level.SoldierEscape(1);
+		Frames(30);
+		Assert.InRange(theirs.transform.position.x - theirX, 5.8f, 18.1f);
+	}
+
+	[Fact]
+	public void CameraCommandsReachTheBattleCamera()
+	{
+		LevelManager level = MakeLevel();
+		BattleCamera battleCamera = level.battleCamera;
+		GameObject target = Make("Target", new Vector3(5, 0, 5));
+
+		level.PlayCameraFov(40);
+		level.CameraFocusTo(target.transform);
+		level.Shake(0.2f, 0.1f);
+		Frames(90);
+		Assert.Equal(40, level.GetCameraSize(), 1);
+		Assert.True((battleCamera.transform.position - new Vector3(5, 10, -5)).magnitude < 0.05f);
+		Assert.Equal(Vector3.zero, battleCamera.shakeMono.transform.localPosition);
+		level.ResetBattleCamera();
+		Frames(90);
+		Assert.True((battleCamera.transform.position - new Vector3(0, 10, -10)).magnitude < 0.05f);
+
+		level.SetCameraSize(25);
+		Assert.Equal(25, battleCamera.camera.fieldOfView);
+		level.SetUIVisible(false);
+		Assert.Equal(~(1 << 5), battleCamera.camera.cullingMask);
+		level.SetUIVisible(true);
+		Assert.Equal(-1, battleCamera.camera.cullingMask);
+
+		// The clip's length plus 0.05 s, then the animator is switched off.
+		var controller = new RuntimeAnimatorController();
+		controller.animationClips = new[] { new AnimationClip { name = "Intro", length = 0.5f } };
+		battleCamera.animator.runtimeAnimatorController = controller;
+		level.PlayCameraAnimation("Intro");
+		Assert.True(battleCamera.animator.enabled);
+		Frames(16);
+		Assert.True(battleCamera.animator.enabled);
+		Frames(2);
+		Assert.False(battleCamera.animator.enabled);
+	}
+
+	[Fact]
+	public void TheCameraRootMovesOnceAndBackToWhereTheFirstMoveFoundIt()
+	{
+		LevelManager level = MakeLevel();
+		Transform root = level.cameraRootTrans;
+		level.MoveCameraPos(new Vector3(3, 10, 0), 30, 0.5f);
+		Assert.False(level.battleCamera.enabled);
+		// The first step runs at once; 0.3 s of 0.5 s is 0.6 of the way.
+		Frames(8);
+		Assert.True((root.position - new Vector3(1.8f, 10, -4)).magnitude < 1e-4f);
+		// A second move before the way back is ignored.
+		level.MoveCameraPos(new Vector3(-20, 0, 0), 30, 0.5f);
+		Frames(10);
+		Assert.Equal(new Vector3(3, 10, 0), root.position);
+
+		level.MoveCameraOriginalPos(0.2f);
+		Frames(10);
+		Assert.Equal(new Vector3(0, 10, -10), root.position);
+		level.SetBattleCameraEnable(true);
+		Assert.True(level.battleCamera.enabled);
+	}
+
+	[Fact]
+	public void ScriptsReachTheLevelAndItsPathPointsThroughTheSingleton()
+	{
+		LevelManager level = MakeLevel();
+		LuaState lua = NewLua(Lua_LevelManager.reg, Lua_PathPointManager.reg, Lua_PathPoint.reg);
+		object found = lua.doString(@"
+			local points = LevelManager.instance.m_PathPointManager
+			points:AutoNeighbor()
+			local near = points:FindNearestPathPoint({ x = 9, y = 0, z = 1 })
+			LevelManager.instance:CameraFocusTo(near.m_Transform, 0)
+			return near.m_ID * 10 + (near:IsNeighbor(2) and 1 or 0)", "test");
+		Assert.Equal(31, Convert.ToInt32(found));
+	}
+
+	[Fact]
+	public void TheTwoSingletonsFollowEnableAndLifetime()
+	{
+		GameObject go = Make("ShipBattle", Vector3.zero);
+		var level = go.AddComponent<ShipBattleLevelManager>();
+		level.root0 = go.transform;
+		go.SetActive(true);
+		Assert.Same(level, LevelManager.instance);
+		Assert.Same(level, LevelManager.m_Instance);
+
+		LuaState lua = NewLua(Lua_LevelManager.reg, Lua_ShipBattleLevelManager.reg);
+		object root = lua.doString("local ship = LevelManager.m_Instance; ship.isBattleLevel = true; return ship.root0", "test");
+		Assert.Same(go.transform, root);
+		Assert.True(level.isBattleLevel);
+
+		go.SetActive(false);
+		Assert.Null(LevelManager.instance);
+		Assert.Same(level, LevelManager.m_Instance);
+		UnityEngine.Object.DestroyImmediate(go);
+		Assert.Null(LevelManager.m_Instance);
+	}
+
+	Collider MakeTank(int team)
+	{
+		GameObject go = Make("Tank", Vector3.zero);
+		go.AddComponent<Tank>().m_Team = team;
+		go.SetActive(true);
+		return go.AddComponent<Collider>();
+	}
+
+	[Fact]
+	public void ALevelTriggerTellsTheLevelScriptWhenATeamZeroTankEntersOrLeaves()
+	{
+		NewLua();
+		Sylania.Scripting.SLuaHelper.DoString(null, @"
+			seen = {}
+			level_script = {}
+			function level_script:onEnterTrigger(name) seen[#seen + 1] = 'enter ' .. name end
+			function level_script:onExitTrigger(name) seen[#seen + 1] = 'exit ' .. name end");
+		GameObject go = Make("Bridge's end", Vector3.zero);
+		go.AddComponent<LevelTrigger>();
+		go.SetActive(true);
+
+		go.SendMessage("OnTriggerEnter", MakeTank(1));
+		go.SendMessage("OnTriggerEnter", MakeTank(0));
+		go.SendMessage("OnTriggerExit", MakeTank(0));
+		go.SendMessage("OnTriggerEnter", Make("Rock", Vector3.zero).AddComponent<Collider>());
+		object seen = Sylania.Scripting.SLuaHelper.DoString(null, "return table.concat(seen, '|')");
+		Assert.Equal("enter Bridge's end|exit Bridge's end", seen);
+	}
+
+	[Fact]
+	public void ViewTriggerAndLevelMonsterReportTanks()
+	{
+		GameObject view = Make("View", Vector3.zero);
+		var viewTrigger = view.AddComponent<ViewTrigger>();
+		view.SetActive(true);
+		var seen = new List<int>();
+		viewTrigger.RegisterViewCallback(tank => seen.Add(tank.m_Team));
+		view.SendMessage("OnTriggerEnter", MakeTank(1));
+		view.SendMessage("OnTriggerEnter", Make("Rock", Vector3.zero).AddComponent<Collider>());
+		Assert.Equal(new[] { 1 }, seen);
+
+		GameObject go = Make("Monster", Vector3.zero);
+		var monster = go.AddComponent<LevelMonster>();
+		var obstacle = Make("Body", Vector3.zero, go.transform).AddComponent<UnityEngine.AI.NavMeshObstacle>();
+		Make("Head", Vector3.zero, obstacle.transform);
+		obstacle.gameObject.SetActive(true);
+		go.SetActive(true);
+		var calls = new List<string>();
+		monster.Init(7, 1, 0, new Vector3(3, 0, 3), () => calls.Add("meet"), () => calls.Add("leave"));
+		Assert.Equal(new Vector3(3, 0, 3), go.transform.position);
+		Assert.Same(obstacle.transform.GetChild(0), monster.FindChild("Head"));
+		Assert.Null(monster.FindChild("Tail"));
+
+		go.SendMessage("OnTriggerEnter", MakeTank(1));
+		go.SendMessage("OnTriggerEnter", MakeTank(0));
+		go.SendMessage("OnTriggerExit", MakeTank(0));
+		Assert.Equal(new[] { "meet", "leave" }, calls);
+		Assert.Equal(1, monster.m_Met);
+		monster.DisableObstacle();
+		Assert.False(obstacle.enabled);
 	}
 }
