@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's AssetBundle: keeps where it was loaded from; no real bundles exist, so it holds no assets.
+// Stand-in for the Unity engine's AssetBundle: keeps where it was loaded from; no real bundles exist, so it holds no assets, and a prefab asked from it is a blank placeholder.
 using System;
 using System.IO;
 
@@ -46,7 +46,7 @@ namespace UnityEngine
 			return request;
 		}
 
-		/// <summary>No asset can be read from a bundle here: null.</summary>
+		/// <summary>No asset can be read from a bundle here: null, or a blank placeholder for a prefab.</summary>
 		public Object LoadAsset(string name)
 		{
 			return LoadAsset(name, typeof(Object));
@@ -56,6 +56,8 @@ namespace UnityEngine
 		{
 			if (m_Unloaded)
 				Debug.LogError("AssetBundle was unloaded: " + this.name);
+			else if (type == typeof(GameObject))
+				return BlankPrefab(name);
 			return null;
 		}
 

@@ -38,6 +38,7 @@ namespace UnityEngine
 						SendMessage(behaviour, "Start", null);
 					}
 				}
+				RunFixedUpdates();
 				SendToStarted("Update");
 				foreach (Coroutine coroutine in s_Coroutines.ToArray())
 				{

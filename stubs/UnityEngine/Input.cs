@@ -9,5 +9,30 @@ namespace UnityEngine
 		{
 			return 0f;
 		}
+
+		public static bool GetMouseButton(int button)
+		{
+			return false;
+		}
+
+		public static bool GetMouseButtonDown(int button)
+		{
+			return false;
+		}
+
+		public static Vector3 mousePosition
+		{
+			get { return Vector3.zero; }
+		}
+
+		public static int touchCount
+		{
+			get { return 0; }
+		}
+
+		public static Touch GetTouch(int index)
+		{
+			throw new ArgumentException("Index out of bounds.");
+		}
 	}
 }

@@ -1,0 +1,10 @@
+// Stand-in for the Unity engine's BoxCollider: keeps its local centre and size.
+namespace UnityEngine
+{
+	public partial class BoxCollider : Collider
+	{
+		public Vector3 center { get; set; }
+
+		public Vector3 size { get; set; } = Vector3.one;
+	}
+}
