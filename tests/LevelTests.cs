@@ -51,27 +51,6 @@ public class LevelTests : IDisposable
 	}
 
 	[Fact]
-	public void BattleCameraEasesFovAndPositionToAFocusAndBack()
-	{
-		BattleCamera battleCamera = MakeBattleCamera(false);
-		GameObject target = Make("Target", new Vector3(5, 0, 5));
-
-		battleCamera.PlayCameraFov(30);
-		battleCamera.CameraFocusTo(target.transform, 1);
-		Host.Frame();
-		Assert.InRange(battleCamera.camera.fieldOfView, 30.5f, 59.5f);
-		Frames(90);
-		Assert.Equal(30, battleCamera.camera.fieldOfView, 1);
-		// The offset puts the camera back on its view ray over the target: (5,0,5) + (0,10,-10).
-		Assert.True((battleCamera.transform.position - new Vector3(5, 10, -5)).magnitude < 0.05f);
-
-		battleCamera.Reset();
-		Frames(90);
-		Assert.Equal(60, battleCamera.camera.fieldOfView, 1);
-		Assert.True((battleCamera.transform.position - new Vector3(0, 10, -10)).magnitude < 0.05f);
-	}
-
-	[Fact]
 	public void BattleCameraZoomsAnOrthographicCameraBySize()
 	{
 		BattleCamera battleCamera = MakeBattleCamera(true);
@@ -222,25 +201,29 @@ public class LevelTests : IDisposable
 	}
 
 	[Fact]
-	public void OperationTriggerPassesItselfToTheCallbacks()
+	public void OperationTriggerCallsTheScriptsCallbacksWithItself()
 	{
 		GameObject go = Make("Operation", Vector3.zero);
 		var trigger = go.AddComponent<OperationTrigger>();
 		go.AddComponent<Image>();
 		trigger.m_OperationType = 3;
 		go.SetActive(true);
-		GameObject other = Make("Tank", Vector3.zero);
-		var collider = other.AddComponent<Collider>();
-
-		var seen = new List<string>();
+		var collider = Make("Tank", Vector3.zero).AddComponent<Collider>();
 		go.SendMessage("OnTriggerEnter", collider);
-		trigger.onTriggerEnterCallback = t => seen.Add("enter " + t.m_OperationType);
-		trigger.onTriggerExitCallback = t => seen.Add("exit " + t.m_OperationType);
+
+		LuaState lua = NewLua(Lua_OperationTrigger.reg);
+		SetGlobal(lua, "trigger", trigger);
+		lua.doString(@"
+			seen = {}
+			local function exit(t) seen[#seen + 1] = 'exit ' .. t.m_OperationType end
+			trigger.onTriggerEnterCallback = function(t) seen[#seen + 1] = 'enter ' .. t.m_OperationType end
+			trigger.onTriggerExitCallback = { '+=', exit }
+			trigger.onTriggerExitCallback = { '+=', function() seen[#seen + 1] = 'again' end }
+			trigger.onTriggerExitCallback = { '-=', exit }
+			trigger:SetColor({ r = 1, g = 0, b = 0, a = 1 })", "test");
 		go.SendMessage("OnTriggerEnter", collider);
 		go.SendMessage("OnTriggerExit", collider);
-		Assert.Equal(new[] { "enter 3", "exit 3" }, seen);
-
-		trigger.SetColor(Color.red);
+		Assert.Equal("enter 3|again", lua.doString("return table.concat(seen, '|')", "test"));
 		Assert.Equal(Color.red, go.GetComponent<Image>().color);
 	}
 
@@ -348,6 +331,9 @@ public class LevelTests : IDisposable
 		level.PlayCameraFov(40);
 		level.CameraFocusTo(target.transform);
 		level.Shake(0.2f, 0.1f);
+		// Eased, not set.
+		Host.Frame();
+		Assert.InRange(level.GetCameraSize(), 40.5f, 59.9f);
 		Frames(90);
 		Assert.Equal(40, level.GetCameraSize(), 1);
 		Assert.True((battleCamera.transform.position - new Vector3(5, 10, -5)).magnitude < 0.05f);
@@ -463,33 +449,37 @@ public class LevelTests : IDisposable
 	}
 
 	[Fact]
-	public void ViewTriggerAndLevelMonsterReportTanks()
+	public void ViewTriggerAndLevelMonsterCallTheScriptAboutTanks()
 	{
 		GameObject view = Make("View", Vector3.zero);
 		var viewTrigger = view.AddComponent<ViewTrigger>();
 		view.SetActive(true);
-		var seen = new List<int>();
-		viewTrigger.RegisterViewCallback(tank => seen.Add(tank.m_Team));
-		view.SendMessage("OnTriggerEnter", MakeTank(1));
-		view.SendMessage("OnTriggerEnter", Make("Rock", Vector3.zero).AddComponent<Collider>());
-		Assert.Equal(new[] { 1 }, seen);
-
 		GameObject go = Make("Monster", Vector3.zero);
 		var monster = go.AddComponent<LevelMonster>();
 		var obstacle = Make("Body", Vector3.zero, go.transform).AddComponent<UnityEngine.AI.NavMeshObstacle>();
 		Make("Head", Vector3.zero, obstacle.transform);
 		obstacle.gameObject.SetActive(true);
 		go.SetActive(true);
-		var calls = new List<string>();
-		monster.Init(7, 1, 0, new Vector3(3, 0, 3), () => calls.Add("meet"), () => calls.Add("leave"));
+
+		LuaState lua = NewLua(Lua_ViewTrigger.reg, Lua_LevelMonster.reg);
+		SetGlobal(lua, "view", viewTrigger);
+		SetGlobal(lua, "monster", monster);
+		lua.doString(@"
+			seen = {}
+			view:RegisterViewCallback(function(tank) seen[#seen + 1] = 'view' end)
+			monster:Init(7, 1, 0, { x = 3, y = 0, z = 3 },
+				function() seen[#seen + 1] = 'meet' end, function() seen[#seen + 1] = 'leave' end)", "test");
 		Assert.Equal(new Vector3(3, 0, 3), go.transform.position);
 		Assert.Same(obstacle.transform.GetChild(0), monster.FindChild("Head"));
 		Assert.Null(monster.FindChild("Tail"));
 
+		view.SendMessage("OnTriggerEnter", MakeTank(1));
+		view.SendMessage("OnTriggerEnter", Make("Rock", Vector3.zero).AddComponent<Collider>());
+		// The monster meets tanks of the other teams only.
 		go.SendMessage("OnTriggerEnter", MakeTank(1));
 		go.SendMessage("OnTriggerEnter", MakeTank(0));
 		go.SendMessage("OnTriggerExit", MakeTank(0));
-		Assert.Equal(new[] { "meet", "leave" }, calls);
+		Assert.Equal("view|meet|leave", lua.doString("return table.concat(seen, '|')", "test"));
 		Assert.Equal(1, monster.m_Met);
 		monster.DisableObstacle();
 		Assert.False(obstacle.enabled);
