@@ -86,11 +86,12 @@ public class HexMapTests : IDisposable
 	[Fact]
 	public void GeneratedMapFromLuaHasCellsChunkMeshesRegionsAndGrid()
 	{
-		Assert.Equal("20,20", Lua(@"
+		Assert.Equal("true,20,20", Lua(@"
 			map = HexMapLua.instance
-			map:GenerateMap(20, 20, nil)
+			generated = false
+			map:GenerateMap(20, 20, function() generated = true end)
 			local x, z = map:GetXZ(map:GetCellPos(20, 20))
-			return x .. ',' .. z"));
+			return tostring(generated) .. ',' .. x .. ',' .. z"));
 		// The camera rig stands on cell (20, 20): x = 20 * 17.32, z = 20 * 15.
 		Near(new Vector3(346.41f, 0f, 300f), rig.transform.position);
 		Frames(3);
@@ -119,6 +120,12 @@ public class HexMapTests : IDisposable
 		Assert.Equal("false,true,true,false", Lua(@"
 			return tostring(map:IsGridShow()) .. ',' .. tostring(map:ToggleGridShow()) .. ','
 				.. tostring(map:IsGridShow()) .. ',' .. tostring(map:ToggleGridShow())"));
+
+		// The camera glides to another cell and says so once it is there.
+		Lua("arrived = false map:LookAtPos(24, 20, function() arrived = true end)");
+		Frames(60);
+		Assert.Equal(true, Lua("return arrived"));
+		Assert.Equal("24,20", Lua("local c = map:GetCameraCoord() return string.format('%d,%d', c.x, c.y)"));
 	}
 
 	[Fact]

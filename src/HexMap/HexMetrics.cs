@@ -9,8 +9,8 @@ namespace HexMap
     /// </summary>
     public static class HexMetrics
     {
-        public const float outerRadius = 10f;
-        public const float innerRadius = outerRadius * 0.8660254f;
+        const float outerRadius = 10f;
+        const float innerRadius = outerRadius * 0.8660254f;
 
         public const int chunkSizeX = 8, chunkSizeZ = 8;
 
