@@ -1,6 +1,7 @@
 using System;
 using BitBenderGames;
 using Home;
+using SLua;
 using UnityEngine;
 using Xunit;
 
@@ -49,6 +50,36 @@ public class HomeTests
 			frames++;
 		}
 		return frames;
+	}
+
+	[Fact]
+	public void FromLuaTheHomeBuildsItsGridAndItsCameraLooksAtACellAndCallsBack()
+	{
+		HomeMesh home = CreateHome();
+		// The bindings as the program registers them (BindCustom).
+		new LuaSvr().init(null, null);
+		LuaObject.pushValue(LuaSvr.mainState.L, home);
+		KeraLua.Lua.FromIntPtr(LuaSvr.mainState.L).SetGlobal("home");
+		// The cell that Init will build at (5, 4), standing in for one the script finds.
+		GameObject target = new GameObject("target");
+		target.transform.position = new Vector3(50f, 0f, 40f);
+		LuaObject.pushValue(LuaSvr.mainState.L, target.transform);
+		KeraLua.Lua.FromIntPtr(LuaSvr.mainState.L).SetGlobal("target");
+		LuaSvr.mainState.doString(@"
+			home:Init(6, 5)
+			local camera = home.homeCamera
+			camera:SetCameraBoundary(0, 50, 0, 40)
+			camera:setCameraZoom(10)
+			camera:LookAt(target, { x = 0, y = 0 }, 1, function() arrived = true end, '', '')", "home");
+		Host.Frame();
+		Assert.Equal(30, home.GetComponentsInChildren<HomeSceneCell>().Length);
+		Assert.Equal(10f, home.homeCamera.GetComponent<Camera>().orthographicSize);
+		Assert.InRange(RunUntil(() => true.Equals(LuaSvr.mainState.doString("return arrived", "arrived"))), 29, 31);
+		Vector3 look = LookPoint(home.homeCamera);
+		Assert.Equal(50f, look.x, 3);
+		Assert.Equal(40f, look.z, 3);
+		UnityEngine.Object.Destroy(target);
+		DestroyHome(home);
 	}
 
 	[Theory]
