@@ -85,13 +85,13 @@ public class TrailerBody : MonoBehaviour
 
     #region Link
     //挂连接
-    // A head with a "connect" child takes the trailer as its child; any other head is linked
-    // through the joint, which fails (false) when no joint is set.
+    // A head with a "connect" child takes the trailer as its child; a head without one is linked
+    // through the joint when one is set.
     public bool ConnectTo(Tank head)
     {
-        if (HardConnectTo(head))
-            return true;
-        return JointConnectTo(head);
+        if (head.FindChild("connect") == null && m_Joint)
+            return JointConnectTo(head);
+        return HardConnectTo(head);
     }
 
     private bool HardConnectTo(Tank head)

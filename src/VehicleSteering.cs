@@ -16,7 +16,7 @@ public class VehicleSteering
     public NavMeshAgent m_DogAgent;
 
     // The owner drives only while forward · (direction to the dog) is above this; below it, it
-    // turns first.
+    // turns on the spot first.
     public float FORWARD_DOT_THRESHOLD = 0;
     // With the dog distance limited, the dog waits while it is farther than this from the owner.
     public float m_fMaxDogDist = 5;
@@ -147,8 +147,14 @@ public class VehicleSteering
 
         yaw = _Turn(yaw, Mathf.Atan2(toDog.x, toDog.z) * Mathf.Rad2Deg, dt);
         Vector3 forward = Quaternion.AngleAxis(yaw, Vector3.up) * Vector3.forward;
-        bool bAhead = Vector3.Dot(forward, toDog / fDist) > FORWARD_DOT_THRESHOLD;
-        m_fSpeed = Mathf.MoveTowards(m_fSpeed, bAhead ? m_fMaxSpeed : 0, m_fAcceleration * dt);
+        // The speed is held to what lets the owner's turn meet the dog: the arc through the dog
+        // has radius dist / (2 sin angle), so it does not circle round a dog to its side.
+        float fDot = Vector3.Dot(forward, toDog / fDist);
+        float fSin = Mathf.Sqrt(Mathf.Max(0, 1 - fDot * fDot));
+        float fSpeed = fDot > FORWARD_DOT_THRESHOLD ? m_fMaxSpeed : 0;
+        if (fSin > 0.001f)
+            fSpeed = Mathf.Min(fSpeed, m_fTurnSpeed * Mathf.Deg2Rad * fDist / (2 * fSin));
+        m_fSpeed = Mathf.MoveTowards(m_fSpeed, fSpeed, m_fAcceleration * dt);
         pos += forward * Mathf.Min(m_fSpeed * dt, fDist);
         return true;
     }
