@@ -3,7 +3,7 @@ using UnityEngine;
 using SLua;
 
 /// <summary>
-/// Base of the scene actors (Tank, WorldMapActor): team and id, movement parameters, the yaw, the
+/// Base of the scene actors (Tank, WorldMapActor): the team, movement parameters, the yaw, the
 /// animations that can be played in unscaled time and the effects simulated in unscaled time.
 /// The movement commands are virtual; an actor that does not move keeps the base versions.
 /// </summary>
@@ -30,10 +30,6 @@ public class ActorBase : MonoBehaviour
     public Transform m_Transform;
     [HideInInspector]
     public int m_Team;
-    [HideInInspector]
-    public int m_ID;
-    [HideInInspector]
-    public int m_Group;
 
     // Set together with m_strAnimName, the named state of every animation in m_Animations is
     // sampled in unscaled time.
@@ -95,8 +91,6 @@ public class ActorBase : MonoBehaviour
     public virtual void Init(int iTeam, int iID, int iGroup, bool bLimitDogDist)
     {
         m_Team = iTeam;
-        m_ID = iID;
-        m_Group = iGroup;
         m_bDead = false;
     }
 
