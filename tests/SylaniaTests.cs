@@ -136,6 +136,15 @@ public class SylaniaStreamTests
 	}
 
 	[Fact]
+	public void ACommandOver0x7FFFComesOutOfTheArrayDecoderAsWritten()
+	{
+		byte[] frame = Frame(0x8001, new byte[] { 1 });
+		var packet = new StreamPacket();
+		packet.InputBytes(frame, 4, frame.Length - 4);
+		Assert.Equal(0x8001, packet.cmd);
+	}
+
+	[Fact]
 	public void TcpConnectionReadsFramesSendsAndReportsClosed()
 	{
 		var listener = new TcpListener(IPAddress.Loopback, 0);
@@ -398,6 +407,21 @@ public class SylaniaFileTests : IDisposable
 		Assert.Equal("two", File.ReadAllText(dst + "f.txt"));
 		Assert.False(FileUtils.UpdateFile(dst, "g.txt", _dir + "/none.txt"));
 	}
+
+	[Fact]
+	public void AZipWithoutFolderEntriesUnpacksIntoStorage()
+	{
+		string id = Path.GetFileName(_dir);
+		try
+		{
+			Assert.True(FileUtils.SaveZipToStorage(id, TestGame.Zip(null, TestGame.Entry("a/b/c.txt", "x")), null));
+			Assert.Equal("x", FileUtils.ReadTextFromStorage(id + "/a/b/c.txt"));
+		}
+		finally
+		{
+			Directory.Delete(App.GetStoragePath() + id, true);
+		}
+	}
 }
 
 public class SylaniaZipFileSystemTests
@@ -425,6 +449,20 @@ public class SylaniaZipFileSystemTests
 			Assert.Equal("A2", Encoding.UTF8.GetString(fs.LoadFile("dir/a.txt")));
 			fs.Close();
 			Assert.Null(fs.LoadFile("b.txt"));
+		}
+	}
+
+	[Fact]
+	public void AnArchiveReplacedByOneThatFailsToOpenLeavesTheOthersReadable()
+	{
+		using (new TestGame())
+		{
+			var fs = new Sylania.Assets.ZipFileSystem("core.zip");
+			fs.AddSubFileSystem("a.zip", TestGame.Zip(null, TestGame.Entry("a.txt", "A")));
+			fs.AddSubFileSystem("b.zip", TestGame.Zip(null, TestGame.Entry("b.txt", "B")));
+			Assert.False(fs.AddSubFileSystem("a.zip", new byte[] { 1, 2, 3 }));
+			Assert.Equal("B", Encoding.UTF8.GetString(fs.LoadFile("b.txt")));
+			Assert.Null(fs.LoadFile("a.txt"));
 		}
 	}
 

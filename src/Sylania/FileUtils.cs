@@ -245,9 +245,8 @@ namespace Sylania
 								continue;
 							}
 
-							// Parent folders are not created here, so a file entry needs its
-							// directory to exist already, usually through an earlier directory
-							// entry.
+							// Parent folders are created too: a zip need not hold directory entries.
+							DirectoryUtils.CreateDirectoryForFile(file_path);
 							stream = File.Create(file_path);
 
 							int size = 2048;

@@ -61,6 +61,7 @@ namespace Sylania.Assets
                 if(zipFile != null)
                 {
                     zipFile.Close();
+                    _subFS[fileName] = null;
                 }
                 App.GetLogger().Info("Assets", "ZipFileSystem", "AddSubFileSystem {0}", fileName);
             }

@@ -45,7 +45,7 @@ namespace Sylania.Net
         public void InputBytes(Byte[] data,int offset,int size){
             var available = size - 2;
             if(available >= 0){
-                cmd = (int)IPAddress.NetworkToHostOrder(BitConverter.ToInt16(data,offset));
+                cmd = (ushort)IPAddress.NetworkToHostOrder(BitConverter.ToInt16(data,offset));
                 available -= 4;
                 if(available >= 0){
                     unused = (int)IPAddress.NetworkToHostOrder(BitConverter.ToInt32(data,offset+2));
