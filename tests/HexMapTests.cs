@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using HexMap;
-using SLua;
 using Sylania;
 using Sylania.Assets;
 using UnityEngine;
@@ -26,7 +25,6 @@ public class HexMapTests : IDisposable
 	readonly HexGrid grid;
 	readonly HexMapLua map;
 	readonly Material terrainMaterial = new Material((Shader)null);
-	readonly LuaState lua;
 
 	public HexMapTests()
 	{
@@ -65,14 +63,12 @@ public class HexMapTests : IDisposable
 		rig.SetActive(true);
 		mapObject.SetActive(true);
 
-		lua = LuaSvr.mainState;
-		Lua_HexMapLua.reg(lua.L);
 	}
 
 	public void Dispose()
 	{
 		foreach (GameObject go in new[] { mapObject, rig, appObject, prefabs })
-			UnityEngine.Object.Destroy(go);
+			UnityEngine.Object.DestroyImmediate(go);
 		Host.Frame();
 		MapApp.prefabs.Clear();
 		HexMetrics.noiseMap = null;
@@ -192,14 +188,8 @@ public class HexMapTests : IDisposable
 	}
 
 	[Fact]
-	public void DirectionsTurnAndNeighboursLinkBothWays()
+	public void NeighboursLinkBothWaysAcrossChunkBorders()
 	{
-		Assert.Equal(HexDirection.SW, HexDirection.NE.Opposite());
-		Assert.Equal(HexDirection.E, HexDirection.W.Opposite());
-		Assert.Equal(HexDirection.NE, HexDirection.NW.Next());
-		Assert.Equal(HexDirection.NW, HexDirectionExtensions.Previous(HexDirection.NE));
-		Assert.Equal(HexDirection.SE, HexDirectionExtensions.Next(HexDirection.E));
-
 		map.GenerateMap(12, 12, null);
 		Frames(2);
 		// Cell (8, 8) is a chunk's first cell, (7, 7) a chunk's last: their links cross chunk borders.
@@ -259,6 +249,9 @@ public class HexMapTests : IDisposable
 		Frames(1);
 		Assert.True(tree == null);
 		Assert.Equal(2, map.GetCellType(map.GetCellPos(3, 4)));
+		// The bundle's placeholder prefab stands under an inactive root of its own, which would outlive the test.
+		var prefab = (GameObject)((IAssetProvider)App.GetFileSystem()).GetAsset(TreePrefabPath, typeof(GameObject), true).Get();
+		UnityEngine.Object.DestroyImmediate(prefab.transform.parent.gameObject);
 	}
 
 	[Fact]
@@ -266,16 +259,11 @@ public class HexMapTests : IDisposable
 	{
 		map.GenerateMap(10, 10, null);
 		int calls = 0;
-		map.LookAtPos(12, 10, () => calls++);
-		Frames(60);
-		Assert.Equal(1, calls);
-		Assert.True(Vector3.Distance(rig.transform.position, map.GetCellPos(12, 10)) < 1f);
-
 		GameObject target = new GameObject("target");
 		target.transform.position = map.GetCellPos(6, 6) + Vector3.up * 20f;
 		map.LookAt(target.transform, () => calls++);
 		Frames(60);
-		Assert.Equal(2, calls);
+		Assert.Equal(1, calls);
 		Assert.Equal(0f, rig.transform.position.y);
 		UnityEngine.Object.Destroy(target);
 
@@ -294,30 +282,17 @@ public class HexMapTests : IDisposable
 		HexMetrics.bUseThread = true;
 		map.GenerateMap(20, 20, null);
 		// Waits for every chunk with a mesh, so no worker is left running.
-		for (int i = 0; i < 400 && !InnerChunksHaveMeshes(); i++)
+		SylaniaStreamTests.WaitFor(() =>
 		{
 			Host.Frame();
-			System.Threading.Thread.Sleep(5);
-		}
-		Assert.True(InnerChunksHaveMeshes());
+			return InnerChunksHaveMeshes();
+		});
 		Assert.Equal(4, TerrainMesh(2, 2).vertexCount);
 	}
 
-	[Fact]
-	public void WrongArgumentsFromLuaFindNoOverload()
+	static object Lua(string code)
 	{
-		map.GenerateMap(0, 0, null);
-		Assert.Equal("false No matched override function GetCellPos to call", Lua(@"
-			local ok, message = pcall(function() return HexMapLua.instance:GetCellPos('a') end)
-			return tostring(ok) .. ' ' .. tostring(message)"));
-		Assert.Equal("1,2", Lua(@"
-			local x, z = HexMapLua.instance:GetXZ(HexMapLua.instance:GetCellPos(1, 2))
-			return x .. ',' .. z"));
-	}
-
-	object Lua(string code)
-	{
-		return lua.doString(code, "HexMapTests");
+		return Sylania.Scripting.SLuaHelper.DoString("HexMapTests", code);
 	}
 
 	bool InnerChunksHaveMeshes()

@@ -1,7 +1,7 @@
 using System;
 using BitBenderGames;
 using Home;
-using SLua;
+using Sylania.Scripting;
 using UnityEngine;
 using Xunit;
 
@@ -55,31 +55,30 @@ public class HomeTests
 	[Fact]
 	public void FromLuaTheHomeBuildsItsGridAndItsCameraLooksAtACellAndCallsBack()
 	{
-		HomeMesh home = CreateHome();
-		// The bindings as the program registers them (BindCustom).
-		new LuaSvr().init(null, null);
-		LuaObject.pushValue(LuaSvr.mainState.L, home);
-		KeraLua.Lua.FromIntPtr(LuaSvr.mainState.L).SetGlobal("home");
-		// The cell that Init will build at (5, 4), standing in for one the script finds.
-		GameObject target = new GameObject("target");
-		target.transform.position = new Vector3(50f, 0f, 40f);
-		LuaObject.pushValue(LuaSvr.mainState.L, target.transform);
-		KeraLua.Lua.FromIntPtr(LuaSvr.mainState.L).SetGlobal("target");
-		LuaSvr.mainState.doString(@"
-			home:Init(6, 5)
-			local camera = home.homeCamera
-			camera:SetCameraBoundary(0, 50, 0, 40)
-			camera:setCameraZoom(10)
-			camera:LookAt(target, { x = 0, y = 0 }, 1, function() arrived = true end, '', '')", "home");
-		Host.Frame();
-		Assert.Equal(30, home.GetComponentsInChildren<HomeSceneCell>().Length);
-		Assert.Equal(10f, home.homeCamera.GetComponent<Camera>().orthographicSize);
-		Assert.InRange(RunUntil(() => true.Equals(LuaSvr.mainState.doString("return arrived", "arrived"))), 29, 31);
-		Vector3 look = LookPoint(home.homeCamera);
-		Assert.Equal(50f, look.x, 3);
-		Assert.Equal(40f, look.z, 3);
-		UnityEngine.Object.Destroy(target);
-		DestroyHome(home);
+		using (new TestGame())
+		{
+			HomeMesh home = CreateHome();
+			TestGame.SetGlobal("home", home);
+			SLuaHelper.DoString("home", "home:Init(6, 5)");
+			Host.Frame();
+			// The new grid replaced the old one: cell (5, 4) stands 10 apart on each axis.
+			Assert.Equal(30, home.GetComponentsInChildren<HomeSceneCell>().Length);
+			HomeSceneCell cell = home.transform.Find("cell_5_4").GetComponent<HomeSceneCell>();
+			Assert.Equal((5, 4), (cell.x, cell.z));
+			Assert.Equal(new Vector3(50f, 0f, 40f), cell.transform.position);
+			TestGame.SetGlobal("target", cell.transform);
+			SLuaHelper.DoString("home", @"
+				local camera = home.homeCamera
+				camera:SetCameraBoundary(0, 50, 0, 40)
+				camera:setCameraZoom(10)
+				camera:LookAt(target, { x = 0, y = 0 }, 1, function() arrived = true end, '', '')");
+			Assert.Equal(10f, home.homeCamera.GetComponent<Camera>().orthographicSize);
+			Assert.InRange(RunUntil(() => true.Equals(SLuaHelper.DoString("arrived", "return arrived"))), 29, 31);
+			Vector3 look = LookPoint(home.homeCamera);
+			Assert.Equal(50f, look.x, 3);
+			Assert.Equal(40f, look.z, 3);
+			DestroyHome(home);
+		}
 	}
 
 	[Theory]
@@ -132,21 +131,6 @@ public class HomeTests
 		Assert.Equal(expected, camera.orthographicSize);
 		home.homeCamera.dispointZoom();
 		Assert.Equal(8f, camera.orthographicSize);
-		DestroyHome(home);
-	}
-
-	[Fact]
-	public void InitReplacesTheGrid()
-	{
-		HomeMesh home = CreateHome();
-		home.Init(2, 3);
-		Host.Frame();
-		HomeSceneCell[] cells = home.GetComponentsInChildren<HomeSceneCell>();
-		Assert.Equal(6, cells.Length);
-		HomeSceneCell last = home.transform.Find("cell_1_2").GetComponent<HomeSceneCell>();
-		Assert.Equal(1, last.x);
-		Assert.Equal(2, last.z);
-		Assert.Equal(new Vector3(10f, 0f, 20f), last.transform.position);
 		DestroyHome(home);
 	}
 }

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using SLua;
+using Sylania.Scripting;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -203,67 +203,62 @@ public class LevelTests : IDisposable
 	[Fact]
 	public void OperationTriggerCallsTheScriptsCallbacksWithItself()
 	{
-		GameObject go = Make("Operation", Vector3.zero);
-		var trigger = go.AddComponent<OperationTrigger>();
-		go.AddComponent<Image>();
-		trigger.m_OperationType = 3;
-		go.SetActive(true);
-		var collider = Make("Tank", Vector3.zero).AddComponent<Collider>();
-		go.SendMessage("OnTriggerEnter", collider);
+		using (new TestGame())
+		{
+			GameObject go = Make("Operation", Vector3.zero);
+			var trigger = go.AddComponent<OperationTrigger>();
+			go.AddComponent<Image>();
+			trigger.m_OperationType = 3;
+			go.SetActive(true);
+			var collider = Make("Tank", Vector3.zero).AddComponent<Collider>();
+			go.SendMessage("OnTriggerEnter", collider);
 
-		LuaState lua = NewLua(Lua_OperationTrigger.reg);
-		SetGlobal(lua, "trigger", trigger);
-		lua.doString(@"
-			seen = {}
-			local function exit(t) seen[#seen + 1] = 'exit ' .. t.m_OperationType end
-			trigger.onTriggerEnterCallback = function(t) seen[#seen + 1] = 'enter ' .. t.m_OperationType end
-			trigger.onTriggerExitCallback = { '+=', exit }
-			trigger.onTriggerExitCallback = { '+=', function() seen[#seen + 1] = 'again' end }
-			trigger.onTriggerExitCallback = { '-=', exit }
-			trigger:SetColor({ r = 1, g = 0, b = 0, a = 1 })", "test");
-		go.SendMessage("OnTriggerEnter", collider);
-		go.SendMessage("OnTriggerExit", collider);
-		Assert.Equal("enter 3|again", lua.doString("return table.concat(seen, '|')", "test"));
-		Assert.Equal(Color.red, go.GetComponent<Image>().color);
+			TestGame.SetGlobal("trigger", trigger);
+			Lua(@"
+				seen = {}
+				local function exit(t) seen[#seen + 1] = 'exit ' .. t.m_OperationType end
+				trigger.onTriggerEnterCallback = function(t) seen[#seen + 1] = 'enter ' .. t.m_OperationType end
+				trigger.onTriggerExitCallback = { '+=', exit }
+				trigger.onTriggerExitCallback = { '+=', function() seen[#seen + 1] = 'again' end }
+				trigger.onTriggerExitCallback = { '-=', exit }
+				trigger:SetColor({ r = 1, g = 0, b = 0, a = 1 })");
+			go.SendMessage("OnTriggerEnter", collider);
+			go.SendMessage("OnTriggerExit", collider);
+			Assert.Equal("enter 3|again", Lua("return table.concat(seen, '|')"));
+			Assert.Equal(Color.red, go.GetComponent<Image>().color);
+		}
 	}
 
-	static LuaState NewLua(params Action<IntPtr>[] bindings)
+	static object Lua(string code)
 	{
-		new LuaSvr();
-		foreach (Action<IntPtr> reg in bindings)
-			reg(LuaSvr.mainState.L);
-		return LuaSvr.mainState;
-	}
-
-	static void SetGlobal(LuaState state, string name, UnityEngine.Object value)
-	{
-		LuaObject.pushValue(state.L, value);
-		KeraLua.Lua.FromIntPtr(state.L).SetGlobal(name);
+		return SLuaHelper.DoString("LevelTests", code);
 	}
 
 	[Fact]
 	public void LevelPointSettingsGoThroughTheirDataCopyInLua()
 	{
-		GameObject go = Make("Point", Vector3.zero);
-		var point = go.AddComponent<LevelPoint>();
-		point.m_Type = LevelPoint.LevelPointType.NPC;
-		point.m_NpcID = 12;
-		LuaState lua = NewLua(Lua_LevelPoint.reg, Lua_LevelPoint_LevelPointType.reg, Lua_LevelPoint_stPointData.reg);
-		SetGlobal(lua, "point", point);
+		using (new TestGame())
+		{
+			GameObject go = Make("Point", Vector3.zero);
+			var point = go.AddComponent<LevelPoint>();
+			point.m_Type = LevelPoint.LevelPointType.NPC;
+			point.m_NpcID = 12;
+			TestGame.SetGlobal("point", point);
 
-		object npc = lua.doString(@"
-			local data = point:ToData()
-			local npc = data.m_NpcID
-			data.m_Type = LevelPoint.LevelPointType.MONSTER
-			data.m_GuardMonsterIndex = 4
-			data.m_RebornFor = { 7, 8 }
-			point:FromData(data)
-			return npc", "test");
-		Assert.Equal(12, Convert.ToInt32(npc));
-		Assert.Equal(LevelPoint.LevelPointType.MONSTER, point.m_Type);
-		Assert.Equal(4, point.m_GuardMonsterIndex);
-		Assert.Equal(new[] { 7, 8 }, point.m_RebornFor);
-		Assert.Equal(12, point.m_NpcID);
+			object npc = Lua(@"
+				local data = point:ToData()
+				local npc = data.m_NpcID
+				data.m_Type = LevelPoint.LevelPointType.MONSTER
+				data.m_GuardMonsterIndex = 4
+				data.m_RebornFor = { 7, 8 }
+				point:FromData(data)
+				return npc");
+			Assert.Equal(12, Convert.ToInt32(npc));
+			Assert.Equal(LevelPoint.LevelPointType.MONSTER, point.m_Type);
+			Assert.Equal(4, point.m_GuardMonsterIndex);
+			Assert.Equal(new[] { 7, 8 }, point.m_RebornFor);
+			Assert.Equal(12, point.m_NpcID);
+		}
 	}
 
 	Soldier MakeSoldier(LevelManager level, int team, int group, float z)
@@ -386,37 +381,41 @@ public class LevelTests : IDisposable
 	[Fact]
 	public void ScriptsReachTheLevelAndItsPathPointsThroughTheSingleton()
 	{
-		LevelManager level = MakeLevel();
-		LuaState lua = NewLua(Lua_LevelManager.reg, Lua_PathPointManager.reg, Lua_PathPoint.reg);
-		object found = lua.doString(@"
-			local points = LevelManager.instance.m_PathPointManager
-			points:AutoNeighbor()
-			local near = points:FindNearestPathPoint({ x = 9, y = 0, z = 1 })
-			LevelManager.instance:CameraFocusTo(near.m_Transform, 0)
-			return near.m_ID * 10 + (near:IsNeighbor(2) and 1 or 0)", "test");
-		Assert.Equal(31, Convert.ToInt32(found));
+		using (new TestGame())
+		{
+			LevelManager level = MakeLevel();
+			object found = Lua(@"
+				local points = LevelManager.instance.m_PathPointManager
+				points:AutoNeighbor()
+				local near = points:FindNearestPathPoint({ x = 9, y = 0, z = 1 })
+				LevelManager.instance:CameraFocusTo(near.m_Transform, 0)
+				return near.m_ID * 10 + (near:IsNeighbor(2) and 1 or 0)");
+			Assert.Equal(31, Convert.ToInt32(found));
+		}
 	}
 
 	[Fact]
 	public void TheTwoSingletonsFollowEnableAndLifetime()
 	{
-		GameObject go = Make("ShipBattle", Vector3.zero);
-		var level = go.AddComponent<ShipBattleLevelManager>();
-		level.root0 = go.transform;
-		go.SetActive(true);
-		Assert.Same(level, LevelManager.instance);
-		Assert.Same(level, LevelManager.m_Instance);
+		using (new TestGame())
+		{
+			GameObject go = Make("ShipBattle", Vector3.zero);
+			var level = go.AddComponent<ShipBattleLevelManager>();
+			level.root0 = go.transform;
+			go.SetActive(true);
+			Assert.Same(level, LevelManager.instance);
+			Assert.Same(level, LevelManager.m_Instance);
 
-		LuaState lua = NewLua(Lua_LevelManager.reg, Lua_ShipBattleLevelManager.reg);
-		object root = lua.doString("local ship = LevelManager.m_Instance; ship.isBattleLevel = true; return ship.root0", "test");
-		Assert.Same(go.transform, root);
-		Assert.True(level.isBattleLevel);
+			object root = Lua("local ship = LevelManager.m_Instance; ship.isBattleLevel = true; return ship.root0");
+			Assert.Same(go.transform, root);
+			Assert.True(level.isBattleLevel);
 
-		go.SetActive(false);
-		Assert.Null(LevelManager.instance);
-		Assert.Same(level, LevelManager.m_Instance);
-		UnityEngine.Object.DestroyImmediate(go);
-		Assert.Null(LevelManager.m_Instance);
+			go.SetActive(false);
+			Assert.Null(LevelManager.instance);
+			Assert.Same(level, LevelManager.m_Instance);
+			UnityEngine.Object.DestroyImmediate(go);
+			Assert.Null(LevelManager.m_Instance);
+		}
 	}
 
 	Collider MakeTank(int team)
@@ -430,58 +429,62 @@ public class LevelTests : IDisposable
 	[Fact]
 	public void ALevelTriggerTellsTheLevelScriptWhenATeamZeroTankEntersOrLeaves()
 	{
-		NewLua();
-		Sylania.Scripting.SLuaHelper.DoString(null, @"
-			seen = {}
-			level_script = {}
-			function level_script:onEnterTrigger(name) seen[#seen + 1] = 'enter ' .. name end
-			function level_script:onExitTrigger(name) seen[#seen + 1] = 'exit ' .. name end");
-		GameObject go = Make("Bridge's end", Vector3.zero);
-		go.AddComponent<LevelTrigger>();
-		go.SetActive(true);
+		using (new TestGame())
+		{
+			Lua(@"
+				seen = {}
+				level_script = {}
+				function level_script:onEnterTrigger(name) seen[#seen + 1] = 'enter ' .. name end
+				function level_script:onExitTrigger(name) seen[#seen + 1] = 'exit ' .. name end");
+			GameObject go = Make("Bridge's end", Vector3.zero);
+			go.AddComponent<LevelTrigger>();
+			go.SetActive(true);
 
-		go.SendMessage("OnTriggerEnter", MakeTank(1));
-		go.SendMessage("OnTriggerEnter", MakeTank(0));
-		go.SendMessage("OnTriggerExit", MakeTank(0));
-		go.SendMessage("OnTriggerEnter", Make("Rock", Vector3.zero).AddComponent<Collider>());
-		object seen = Sylania.Scripting.SLuaHelper.DoString(null, "return table.concat(seen, '|')");
-		Assert.Equal("enter Bridge's end|exit Bridge's end", seen);
+			go.SendMessage("OnTriggerEnter", MakeTank(1));
+			go.SendMessage("OnTriggerEnter", MakeTank(0));
+			go.SendMessage("OnTriggerExit", MakeTank(0));
+			go.SendMessage("OnTriggerEnter", Make("Rock", Vector3.zero).AddComponent<Collider>());
+			object seen = Lua("return table.concat(seen, '|')");
+			Assert.Equal("enter Bridge's end|exit Bridge's end", seen);
+		}
 	}
 
 	[Fact]
 	public void ViewTriggerAndLevelMonsterCallTheScriptAboutTanks()
 	{
-		GameObject view = Make("View", Vector3.zero);
-		var viewTrigger = view.AddComponent<ViewTrigger>();
-		view.SetActive(true);
-		GameObject go = Make("Monster", Vector3.zero);
-		var monster = go.AddComponent<LevelMonster>();
-		var obstacle = Make("Body", Vector3.zero, go.transform).AddComponent<UnityEngine.AI.NavMeshObstacle>();
-		Make("Head", Vector3.zero, obstacle.transform);
-		obstacle.gameObject.SetActive(true);
-		go.SetActive(true);
+		using (new TestGame())
+		{
+			GameObject view = Make("View", Vector3.zero);
+			var viewTrigger = view.AddComponent<ViewTrigger>();
+			view.SetActive(true);
+			GameObject go = Make("Monster", Vector3.zero);
+			var monster = go.AddComponent<LevelMonster>();
+			var obstacle = Make("Body", Vector3.zero, go.transform).AddComponent<UnityEngine.AI.NavMeshObstacle>();
+			Make("Head", Vector3.zero, obstacle.transform);
+			obstacle.gameObject.SetActive(true);
+			go.SetActive(true);
 
-		LuaState lua = NewLua(Lua_ViewTrigger.reg, Lua_LevelMonster.reg);
-		SetGlobal(lua, "view", viewTrigger);
-		SetGlobal(lua, "monster", monster);
-		lua.doString(@"
-			seen = {}
-			view:RegisterViewCallback(function(tank) seen[#seen + 1] = 'view' end)
-			monster:Init(7, 1, 0, { x = 3, y = 0, z = 3 },
-				function() seen[#seen + 1] = 'meet' end, function() seen[#seen + 1] = 'leave' end)", "test");
-		Assert.Equal(new Vector3(3, 0, 3), go.transform.position);
-		Assert.Same(obstacle.transform.GetChild(0), monster.FindChild("Head"));
-		Assert.Null(monster.FindChild("Tail"));
+			TestGame.SetGlobal("view", viewTrigger);
+			TestGame.SetGlobal("monster", monster);
+			Lua(@"
+				seen = {}
+				view:RegisterViewCallback(function(tank) seen[#seen + 1] = 'view' end)
+				monster:Init(7, 1, 0, { x = 3, y = 0, z = 3 },
+					function() seen[#seen + 1] = 'meet' end, function() seen[#seen + 1] = 'leave' end)");
+			Assert.Equal(new Vector3(3, 0, 3), go.transform.position);
+			Assert.Same(obstacle.transform.GetChild(0), monster.FindChild("Head"));
+			Assert.Null(monster.FindChild("Tail"));
 
-		view.SendMessage("OnTriggerEnter", MakeTank(1));
-		view.SendMessage("OnTriggerEnter", Make("Rock", Vector3.zero).AddComponent<Collider>());
-		// The monster meets tanks of the other teams only.
-		go.SendMessage("OnTriggerEnter", MakeTank(1));
-		go.SendMessage("OnTriggerEnter", MakeTank(0));
-		go.SendMessage("OnTriggerExit", MakeTank(0));
-		Assert.Equal("view|meet|leave", lua.doString("return table.concat(seen, '|')", "test"));
-		Assert.Equal(1, monster.m_Met);
-		monster.DisableObstacle();
-		Assert.False(obstacle.enabled);
+			view.SendMessage("OnTriggerEnter", MakeTank(1));
+			view.SendMessage("OnTriggerEnter", Make("Rock", Vector3.zero).AddComponent<Collider>());
+			// The monster meets tanks of the other teams only.
+			go.SendMessage("OnTriggerEnter", MakeTank(1));
+			go.SendMessage("OnTriggerEnter", MakeTank(0));
+			go.SendMessage("OnTriggerExit", MakeTank(0));
+			Assert.Equal("view|meet|leave", Lua("return table.concat(seen, '|')"));
+			Assert.Equal(1, monster.m_Met);
+			monster.DisableObstacle();
+			Assert.False(obstacle.enabled);
+		}
 	}
 }

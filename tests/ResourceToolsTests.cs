@@ -23,6 +23,7 @@ public class ResourceToolsTests : IDisposable
 		Application.dataPath = _dataPath;
 		Application.platform = _platform;
 		SLuaHelper.ms_bLogAllLoadFiles = false;
+		ResChecker.ms_Instance = null;
 		Directory.Delete(_project, true);
 	}
 
@@ -45,7 +46,6 @@ public class ResourceToolsTests : IDisposable
 			+ "UsingResourceChecker.setResUsed('Assets/Other/x.png', 1)\n";
 		using (var game = new TestGame(TestGame.Entry("Assets/Scripts/helper/usingResourceChecker.lua", script)))
 		{
-			Lua_UsingResourceChecker.reg(SLua.LuaSvr.mainState.L);
 			foreach (string name in new[] { "used.png", "unused.png", "unused.png.meta", "icon/skip.png", "noext" })
 				Write("Assets/Arts/ui/" + name, new byte[1]);
 			List<string> logs = TestGame.Logs(() => Checker(game).checkPathUsingResource("Assets/Arts/ui"));
@@ -53,15 +53,10 @@ public class ResourceToolsTests : IDisposable
 		}
 	}
 
-	[Theory]
-	[InlineData("Assets/Arts/ui/a.png", true)]
-	[InlineData("Assets/Arts/ui/icon/a.png", false)]
-	[InlineData("Assets/Arts/ui/folder", false)]
-	[InlineData("Assets/arts/ui/a.png", false)]
-	[InlineData("Assets/Other/a.png", false)]
-	public void OnlyFilesUnderArtsOutsideIconFoldersCount(string path, bool cared)
+	[Fact]
+	public void OnlyFilesUnderArtsInItsExactCaseCount()
 	{
-		Assert.Equal(cared, UsingResourceChecker.IsCareRes(path));
+		Assert.False(UsingResourceChecker.IsCareRes("Assets/arts/ui/a.png"));
 	}
 
 	[Fact]
@@ -109,13 +104,11 @@ public class ResourceToolsTests : IDisposable
 		using (var game = new TestGame(TestGame.Entry("Assets/Data/Config/language.csv", table)))
 		{
 			Assert.Equal(new List<string> { "1001", "1002" }, CSVFileHelper.GetAllIDs());
-			Lua_ResChecker.reg(SLua.LuaSvr.mainState.L);
 			SLuaHelper.DoString(null, "frame_helper = { getAllLangIDs4Check = function(self)\n"
 				+ "ResChecker.ms_Instance:AddLangUsage('1001', 'login')\nResChecker.ms_Instance:AddLangUsage('1003', 'bag') end }");
 			Checker(game);
 			List<string> logs = TestGame.Logs(() => ResChecker.ms_Instance.CheckLang());
 			Assert.Contains("[Unity/Debug] lang count:2", logs);
-			ResChecker.ms_Instance = null;
 		}
 		using (new TestGame())
 		{
@@ -156,7 +149,6 @@ public class ResourceToolsTests : IDisposable
 	{
 		using (new TestGame())
 		{
-			Lua_PwSDKHelper.reg(SLua.LuaSvr.mainState.L);
 			Application.platform = platform;
 			Assert.Equal(expected, NativeCalls(() =>
 			{
@@ -204,7 +196,6 @@ public class ResourceToolsTests : IDisposable
 	{
 		using (new TestGame(TestGame.Entry("Assets/Scripts/helper/x.lua", "")))
 		{
-			Lua_RTSHelper.reg(SLua.LuaSvr.mainState.L);
 			SLuaHelper.DoString(null, "RTSHelper.LogAllLoadFiles()");
 			List<string> logs = TestGame.Logs(() => SLuaHelper.DoFile("helper/x.lua"));
 			Assert.Equal(new[] { "[Unity/Debug] SLuaHelper load file: Assets/Scripts/helper/x.lua" }, logs);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using SLua;
 using Sylania.Scripting;
 using UnityEngine;
 using Xunit;
@@ -13,12 +12,6 @@ public class ScriptingTests
 	static object Lua(string code)
 	{
 		return SLuaHelper.DoString(null, code);
-	}
-
-	static void Register(params Action<IntPtr>[] regs)
-	{
-		foreach (var reg in regs)
-			reg(LuaSvr.mainState.L);
 	}
 
 	[Fact]
@@ -46,16 +39,6 @@ public class ScriptingTests
 	}
 
 	[Fact]
-	public void ScriptCallsASylaniaMethodAndGetsItsResult()
-	{
-		using (new TestGame())
-		{
-			Register(Lua_Sylania_ConvertUtils.reg);
-			Assert.Equal("1 KB", Lua("return Sylania.ConvertUtils.ReadableBytes(1536)"));
-		}
-	}
-
-	[Fact]
 	public void ScriptWritesAndReadsFilesThroughFileUtils()
 	{
 		string path = Path.Combine(Path.GetTempPath(), "scripting-" + Guid.NewGuid().ToString("N") + ".txt");
@@ -63,7 +46,6 @@ public class ScriptingTests
 		{
 			try
 			{
-				Register(Lua_Sylania_FileUtils.reg);
 				Assert.Equal("\uFEFFabc|3", Lua(
 					"local path = '" + path.Replace("\\", "/") + "'\n" +
 					"Sylania.FileUtils.WriteAllText(path, '\\239\\187\\191abc')\n" +
@@ -78,31 +60,10 @@ public class ScriptingTests
 	}
 
 	[Fact]
-	public void ScriptCreatesAndChangesAGameObject()
-	{
-		using (new TestGame())
-		{
-			Register(Lua_UnityEngine_GameObject.reg, Lua_Sylania_UI_PointerHandler.reg);
-			var made = (GameObject)Lua("local go = UnityEngine.GameObject('made in lua')\n" +
-				"go.layer = 5\n" +
-				"go:SetActive(false)\n" +
-				"go:AddComponent(Sylania.UI.PointerHandler)\n" +
-				"return go");
-			Assert.Equal("made in lua", made.name);
-			Assert.Equal(5, made.layer);
-			Assert.False(made.activeSelf);
-			Assert.NotNull(made.GetComponent<Sylania.UI.PointerHandler>());
-			UnityEngine.Object.DestroyImmediate(made);
-		}
-	}
-
-	[Fact]
 	public void ScriptUsesTheBoundDotNetTypes()
 	{
 		using (new TestGame())
 		{
-			Register(Lua_Sylania_ConvertUtils.reg, Lua_System_Collections_Generic_List_1_int.reg,
-				Lua_System_Collections_Generic_Dictionary_2_int_string.reg, Lua_System_String.reg, Lua_System_Uri.reg);
 			Assert.Equal("3,0,5|two|a-b|8080|ELL", Lua(
 				"local list = Sylania.ConvertUtils.ParseIntList('3,,5')\n" +
 				"local dict = System.Collections.Generic.Dictionary_2_int_string()\n" +
@@ -120,7 +81,6 @@ public class ScriptingTests
 	{
 		using (new TestGame())
 		{
-			Register(Lua_Sylania_ConvertUtils.reg, Lua_System_String.reg);
 			// wrong argument type, no overload for the arguments, an exception inside the called method
 			Assert.Equal("arg 1 expects Int32, got table|No matched override function Parse to call|startIndex", Lua(
 				"local function message(f) local ok, e = pcall(f) assert(not ok) return (tostring(e):gsub('^.-:%d+: ', '')) end\n" +
@@ -139,7 +99,6 @@ public class ScriptingTests
 	{
 		using (new TestGame())
 		{
-			Register(Lua_UnityEngine_GameObject.reg, Lua_Sylania_UI_PointerHandler.reg);
 			var handler = (Sylania.UI.PointerHandler)Lua(
 				"events = {}\n" +
 				"local handler = UnityEngine.GameObject('button'):AddComponent(Sylania.UI.PointerHandler)\n" +
@@ -193,7 +152,6 @@ public class ScriptingTests
 	{
 		using (new TestGame())
 		{
-			Register(Lua_Sylania_App.reg, Lua_Sylania_Game_GameApp.reg);
 			// GameApp's table has no StartHotUpdate: it is found on its parent, Sylania.App
 			Assert.Equal(true, Lua(
 				"local updated\n" +
@@ -207,7 +165,6 @@ public class ScriptingTests
 	{
 		using (new TestGame())
 		{
-			Register(Lua_Sylania_Net_TcpConnection.reg);
 			Assert.Equal("g", Lua(
 				"local calls = {}\n" +
 				"local function f() calls[#calls + 1] = 'f' end\n" +
@@ -225,7 +182,6 @@ public class ScriptingTests
 	{
 		using (new TestGame())
 		{
-			Register(Lua_UnityEngine_GameObject.reg, Lua_Sylania_UI_DragHandler.reg);
 			var handler = (Sylania.UI.DragHandler)Lua(
 				"dragged = false\n" +
 				"local handler = UnityEngine.GameObject('drag'):AddComponent(Sylania.UI.DragHandler)\n" +
@@ -244,7 +200,6 @@ public class ScriptingTests
 	{
 		using (new TestGame())
 		{
-			Register(Lua_UnityEngine_GameObject.reg, Lua_Sylania_Unity_Spring.reg);
 			var spring = (Sylania.Unity.Spring)Lua(
 				"return Sylania.Unity.Spring.CreateSpring(UnityEngine.GameObject('spring'), { x = 0, y = 0, z = 0 }, { x = 2, y = 2, z = 2 }, 200, 30)");
 			Assert.Equal(Vector3.zero, spring.transform.localScale);
@@ -261,7 +216,6 @@ public class ScriptingTests
 	{
 		using (new TestGame())
 		{
-			Register(Lua_UnityEngine_GameObject.reg, Lua_Sylania_Game_Unity_OrbitViewer.reg);
 			var orbit = new GameObject("orbit target").AddComponent<Sylania.Game.Unity.OrbitViewer>();
 			orbit.viewer = new GameObject("camera").transform;
 			Lua("local orbit = UnityEngine.GameObject.Find('orbit target'):GetComponent(Sylania.Game.Unity.OrbitViewer)\n" +

@@ -29,6 +29,9 @@ internal sealed class TestGame : IDisposable
 
 	public void Dispose()
 	{
+		// GameApp keeps its log handlers for the program's lifetime; this app's ends with the test.
+		Application.logMessageReceived -= (Application.LogCallback)Delegate.CreateDelegate(typeof(Application.LogCallback), app, "Application_logMessageReceived");
+		Application.logMessageReceived -= (Application.LogCallback)Delegate.CreateDelegate(typeof(Application.LogCallback), typeof(Sylania.Game.GameApp), "OnApplicationLogMessageReceived");
 		UnityEngine.Object.DestroyImmediate(app.gameObject);
 		UnityEngine.Object.DestroyImmediate(_gui);
 		Host.Frame();
@@ -52,6 +55,13 @@ internal sealed class TestGame : IDisposable
 			}
 		}
 		return output.ToArray();
+	}
+
+	/// <summary>Sets a Lua global of the running app's VM to a C# object, as a wrapper hands it to Lua.</summary>
+	public static void SetGlobal(string name, object value)
+	{
+		SLua.LuaObject.pushValue(SLua.LuaSvr.mainState.L, value);
+		KeraLua.Lua.FromIntPtr(SLua.LuaSvr.mainState.L).SetGlobal(name);
 	}
 
 	/// <summary>Lines written through Debug while the action runs (after the app's logger prefixed them).</summary>

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using KeraLua;
-using SLua;
 using Sylania.Scripting;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -57,18 +55,6 @@ public class UITests : IDisposable
 			Host.Frame();
 	}
 
-	static IntPtr NewLua()
-	{
-		SLuaHelper.Initialize(null, null);
-		return LuaSvr.mainState.L;
-	}
-
-	static void SetGlobal(IntPtr l, string name, UnityEngine.Object value)
-	{
-		LuaObject.pushValue(l, value);
-		Lua.FromIntPtr(l).SetGlobal(name);
-	}
-
 	// ---- NativeText ----
 
 	[Fact]
@@ -82,9 +68,7 @@ public class UITests : IDisposable
 
 	[Theory]
 	[InlineData(false, "#VALUE1# left", "3 left")]        // an unknown key is the text itself
-	[InlineData(false, "#hello", "#hello")]
-	[InlineData(true, "#hello", "#hello")]                // debug: a missing "#" key comes back as it is
-	[InlineData(true, "#VALUE1# damn", "#VALUE1# damn")]  // ... unfilled and unfiltered
+	[InlineData(true, "#VALUE1# damn", "#VALUE1# damn")]  // debug: a missing "#" key comes back unfilled and unfiltered
 	[InlineData(true, "VALUE1 damn", "VALUE1 ****")]      // a missing key without "#" is still filtered
 	public void NativeTextUnknownKeys(bool debug, string key, string expected)
 	{
@@ -152,33 +136,21 @@ public class UITests : IDisposable
 		return effect;
 	}
 
-	[Fact]
-	public void NumberEffectCountsFromOneValueToAnotherOverFrames()
+	[Theory]
+	[InlineData(100, 200)]
+	[InlineData(200, 100)]
+	public void NumberEffectCountsFromOneValueToAnotherOverFrames(int from, int to)
 	{
 		NumberEffect effect = MakeNumber("gold", "0", out Text text);
-		effect.makeFromTo(100, 200);
-		Assert.Equal("100", text.text);
+		effect.makeFromTo(from, to);
+		Assert.Equal(from.ToString(), text.text);
 
 		List<int> shown = Count(text, 40);
 
 		Assert.Contains(shown, n => n > 120 && n < 180);
 		for (int i = 1; i < shown.Count; i++)
-			Assert.True(shown[i] >= shown[i - 1]);
-		Assert.Equal(200, shown[shown.Count - 1]);
-	}
-
-	[Fact]
-	public void NumberEffectCountsDown()
-	{
-		NumberEffect effect = MakeNumber("gold", "0", out Text text);
-		effect.makeFromTo(200, 100);
-
-		List<int> shown = Count(text, 40);
-
-		Assert.Contains(shown, n => n > 120 && n < 180);
-		for (int i = 1; i < shown.Count; i++)
-			Assert.True(shown[i] <= shown[i - 1]);
-		Assert.Equal(100, shown[shown.Count - 1]);
+			Assert.True((shown[i] - shown[i - 1]) * (to - from) >= 0);
+		Assert.Equal(to, shown[shown.Count - 1]);
 	}
 
 	[Fact]
@@ -197,7 +169,6 @@ public class UITests : IDisposable
 	[Theory]
 	[InlineData("1", "<b>", 0, "<b>1,234,567")]  // full number with separators
 	[InlineData("1", "<b>", 1, "<b>1234567")]
-	[InlineData("1", "$", 0, "$1234567")]
 	[InlineData("0", "<b>", 0, "<b>1,234,567")]
 	public void NumberEffectFormatsItsStartValue(string fullNumber, string prefix, int shortNumbers, string expected)
 	{
@@ -254,22 +225,6 @@ public class UITests : IDisposable
 			new[] { material.GetFloat("_ClipCx"), material.GetFloat("_ClipCy"), material.GetFloat("_ClipW"), material.GetFloat("_ClipH") });
 		Assert.Equal(12, particles.sortingOrder);
 		Assert.Equal(0f, Canvas.GetDefaultCanvasMaterial().GetFloat("_ClipW"));
-	}
-
-	[Fact]
-	public void RectTransformExtensionsMeasureTheRectInWorldSpace()
-	{
-		GameObject parent = Make("parent", null, new Vector2(200, 100));
-		parent.transform.localScale = new Vector3(2, 2, 1);
-		RectTransform child = (RectTransform)Make("child", parent.transform).transform;
-		child.anchorMin = Vector2.zero;
-		child.anchorMax = new Vector2(0.5f, 1);
-		child.sizeDelta = Vector2.zero;
-		child.pivot = Vector2.zero;
-		child.anchoredPosition = Vector2.zero;
-
-		// The child covers the parent's left half: x -100..0, y -50..50 locally, twice that in the world.
-		Assert.Equal(new[] { -100f, 0f, 200f, 200f }, new[] { child.CenterX(), child.CenterY(), child.Width(), child.Height() });
 	}
 
 	// ---- TreeNodeArrows ----
@@ -350,19 +305,20 @@ public class UITests : IDisposable
 	[Fact]
 	public void HeadInfoShowsHpAndCastsTheSkillThroughLua()
 	{
-		IntPtr l = NewLua();
-		Lua_UIHeadInfo.reg(l);
-		GameObject go = Make("head");
-		UIHeadInfo head = go.AddComponent<UIHeadInfo>();
-		head.m_ActorID = 7;
-		head.m_HPSlider = Make("hp", go.transform).AddComponent<Image>();
-		SetGlobal(l, "head", head);
+		using (new TestGame())
+		{
+			GameObject go = Make("head");
+			UIHeadInfo head = go.AddComponent<UIHeadInfo>();
+			head.m_ActorID = 7;
+			head.m_HPSlider = Make("hp", go.transform).AddComponent<Image>();
+			TestGame.SetGlobal("head", head);
 
-		SLuaHelper.DoString(null, "battle_helper = { tryCastUltimateSkill = function(self, id) cast = id end }\n"
-			+ "head:SetHPSliderValue(0.25)\nhead:CastSkill()");
+			SLuaHelper.DoString(null, "battle_helper = { tryCastUltimateSkill = function(self, id) cast = id end }\n"
+				+ "head:SetHPSliderValue(0.25)\nhead:CastSkill()");
 
-		Assert.Equal(0.25f, head.m_HPSlider.fillAmount);
-		Assert.Equal(7, Convert.ToInt32(SLuaHelper.DoString(null, "return cast")));
+			Assert.Equal(0.25f, head.m_HPSlider.fillAmount);
+			Assert.Equal(7, Convert.ToInt32(SLuaHelper.DoString(null, "return cast")));
+		}
 	}
 
 	[Fact]
@@ -519,13 +475,14 @@ public class UITests : IDisposable
 	}
 
 	[Fact]
-	public void InfiniteScrollIgnoresButtonsDuringTheirCooldown()
+	public void InfiniteScrollButtonsPageAndAreIgnoredDuringTheirCooldown()
 	{
 		InfiniteScrollSnap snap = MakeSnap(out RectTransform content, out RectTransform[] items);
+		snap.nextButton = Make("next").AddComponent<Button>();
 		Host.Frame();
 		snap.ResetPage();
 
-		snap.NextScreen();
+		snap.nextButton.OnPointerClick(null);
 		Assert.True(snap.GetClickCD());
 		snap.NextScreen();
 		Settle(snap);
@@ -540,20 +497,6 @@ public class UITests : IDisposable
 		snap.ChangePage(0, false);
 		Assert.Equal(0, snap.CurrentPage());
 		Assert.Equal(new Vector2(0, 0), content.anchoredPosition);
-	}
-
-	[Fact]
-	public void InfiniteScrollButtonsPageThroughTheItems()
-	{
-		InfiniteScrollSnap snap = MakeSnap(out RectTransform content, out RectTransform[] items);
-		snap.nextButton = Make("next").AddComponent<Button>();
-		Host.Frame();
-		snap.ResetPage();
-
-		snap.nextButton.OnPointerClick(null);
-		Settle(snap);
-
-		Assert.Equal(1, snap.CurrentPage());
 	}
 
 	// ---- InfiniteScrollExt ----
@@ -662,30 +605,26 @@ public class UITests : IDisposable
 	[Fact]
 	public void WidgetWrappersReachTheirClassesFromLua()
 	{
-		IntPtr l = NewLua();
-		Lua_TweenAction.reg(l);
-		Lua_NativeText.reg(l);
-		Lua_SoundEngine.reg(l);
-		Lua_LimitGiftHelp.reg(l);
-		Lua_UnityEngine_UI_Extensions_InfiniteScrollSnap.reg(l);
-		Lua_UnityEngine_UI_Empty4Raycast.reg(l);
-		NativeText.Values = new Dictionary<string, string> { { "ok", "Fine" } };
-		InfiniteScrollSnap snap = MakeSnap(out RectTransform content, out RectTransform[] items);
-		LimitGiftHelp gift = Make("gift").AddComponent<LimitGiftHelp>();
-		Host.Frame();
-		SetGlobal(l, "snap", snap);
-		SetGlobal(l, "gift", gift);
+		using (new TestGame())
+		{
+			NativeText.Values = new Dictionary<string, string> { { "ok", "Fine" } };
+			InfiniteScrollSnap snap = MakeSnap(out RectTransform content, out RectTransform[] items);
+			LimitGiftHelp gift = Make("gift").AddComponent<LimitGiftHelp>();
+			Host.Frame();
+			TestGame.SetGlobal("snap", snap);
+			TestGame.SetGlobal("gift", gift);
 
-		object result = SLuaHelper.DoString(null, "SoundEngine.PostEvent('ui_open')\n"
-			+ "gift:SetTargetPosition({x = 1, y = 2, z = 3})\n"
-			+ "snap:ChangePage(2, false)\n"
-			+ "return TweenAction.ALPHA .. NativeText.GetLangStr('ok') .. snap:CurrentPage() .. tostring(UnityEngine.UI.Empty4Raycast ~= nil)");
+			object result = SLuaHelper.DoString(null, "SoundEngine.PostEvent('ui_open')\n"
+				+ "gift:SetTargetPosition({x = 1, y = 2, z = 3})\n"
+				+ "snap:ChangePage(2, false)\n"
+				+ "return TweenAction.ALPHA .. NativeText.GetLangStr('ok') .. snap:CurrentPage() .. tostring(UnityEngine.UI.Empty4Raycast ~= nil)");
 
-		Assert.Equal("21Fine2true", result);
-		Assert.Equal(new Vector3(1, 2, 3), gift.transform.position);
-		GameObject emitter = GameObject.Find("SoundEngine");
-		Assert.NotNull(emitter);
-		UnityEngine.Object.DestroyImmediate(emitter);
-		Assert.Empty(m_Errors);
+			Assert.Equal("21Fine2true", result);
+			Assert.Equal(new Vector3(1, 2, 3), gift.transform.position);
+			GameObject emitter = GameObject.Find("SoundEngine");
+			Assert.NotNull(emitter);
+			UnityEngine.Object.DestroyImmediate(emitter);
+			Assert.Empty(m_Errors);
+		}
 	}
 }

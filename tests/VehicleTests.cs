@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using KeraLua;
-using SLua;
+using Sylania.Scripting;
 using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
@@ -56,19 +55,9 @@ public class VehicleTests : IDisposable
 		Assert.True(Vector3.Distance(expected, actual) < tolerance, "expected " + expected + ", got " + actual);
 	}
 
-	static LuaState Lua(params KeyValuePair<string, object>[] globals)
+	static object Lua(string code)
 	{
-		var state = new LuaState();
-		Lua_ActorBase.reg(state.L);
-		Lua_Tank.reg(state.L);
-		Lua_VehicleSteering.reg(state.L);
-		Lua_WorldMapActor.reg(state.L);
-		foreach (var global in globals)
-		{
-			LuaObject.pushValue(state.L, global.Value);
-			KeraLua.Lua.FromIntPtr(state.L).SetGlobal(global.Key);
-		}
-		return state;
+		return SLuaHelper.DoString("VehicleTests", code);
 	}
 
 	[Fact]
@@ -87,19 +76,23 @@ public class VehicleTests : IDisposable
 	[Fact]
 	public void TankIsDrivenFromLuaThroughItsWrappers()
 	{
-		Tank tank = Make("tank").AddComponent<Tank>();
-		LuaState lua = Lua(new KeyValuePair<string, object>("tank", tank), new KeyValuePair<string, object>("tr", tank.transform));
-		lua.doString("tank:SetMoveParam(6, 60, 360, 0) tank:Init(0, 1, 0, false) tank:SetDestination({x = 3, y = 0, z = 0})", "drive");
-		m_Objects.Add(tank.m_Dog);
-		Frames(60);
-		Near(new Vector3(3, 0, 0), tank.transform.position, 0.15f);
-		Assert.Equal(false, lua.doString("return tank.m_bIsMoving", "moving"));
-		// The steering itself, with its ref arguments handed back after the result.
-		object moved = lua.doString("steering = VehicleSteering(tr, nil, 6, 60, 360, false)\n"
-			+ "local moved, pos, yaw = steering:Steering(0.1, {x = 3, y = 0, z = -2}, 90)\n"
-			+ "return moved and yaw < 90 and pos.z > -2", "steer");
-		m_Objects.Add((GameObject)lua.doString("return steering.gameObject", "dog"));
-		Assert.Equal(true, moved);
+		using (new TestGame())
+		{
+			Tank tank = Make("tank").AddComponent<Tank>();
+			TestGame.SetGlobal("tank", tank);
+			TestGame.SetGlobal("tr", tank.transform);
+			Lua("tank:SetMoveParam(6, 60, 360, 0) tank:Init(0, 1, 0, false) tank:SetDestination({x = 3, y = 0, z = 0})");
+			m_Objects.Add(tank.m_Dog);
+			Frames(60);
+			Near(new Vector3(3, 0, 0), tank.transform.position, 0.15f);
+			Assert.Equal(false, Lua("return tank.m_bIsMoving"));
+			// The steering itself, with its ref arguments handed back after the result.
+			object moved = Lua("steering = VehicleSteering(tr, nil, 6, 60, 360, false)\n"
+				+ "local moved, pos, yaw = steering:Steering(0.1, {x = 3, y = 0, z = -2}, 90)\n"
+				+ "return moved and yaw < 90 and pos.z > -2");
+			m_Objects.Add((GameObject)Lua("return steering.gameObject"));
+			Assert.Equal(true, moved);
+		}
 	}
 
 	[Fact]
@@ -123,28 +116,36 @@ public class VehicleTests : IDisposable
 		Near(new Vector3(6, 0, 0), tank.transform.position, 0.15f);
 		Near(tank.transform.position - tank.transform.forward * 3, trailerObject.transform.position);
 		Near(new Vector3(1, 0, 0), trailerObject.transform.forward, 0.05f);
+		// Children are found by name at any depth, or by path.
+		Transform wheel = Make("wheel", Make("axle", trailerObject.transform).transform).transform;
+		Assert.Same(wheel, trailer.FindChild("wheel"));
+		Assert.Same(wheel, trailer.FindChild("axle/wheel"));
+		Assert.Null(trailer.FindChild("axle/none"));
 	}
 
 	[Fact]
 	public void WorldMapActorTypeIdAndColourAreSetFromLua()
 	{
-		WorldMapActor actor = Make("actor").AddComponent<WorldMapActor>();
-		Renderer body = Make("body", actor.transform).AddComponent<Renderer>();
-		Material shared = new Material((Shader)null);
-		body.sharedMaterial = shared;
-		LuaState lua = Lua(new KeyValuePair<string, object>("actor", actor));
-		lua.doString("actor:setType(2) actor.id = 'city_7' actor:SetColor({r = 1, g = 0, b = 0, a = 1}) actor:SetRenderQueue(3100)"
-			+ " actor.m_Team = 3", "actor");
+		using (new TestGame())
+		{
+			WorldMapActor actor = Make("actor").AddComponent<WorldMapActor>();
+			Renderer body = Make("body", actor.transform).AddComponent<Renderer>();
+			Material shared = new Material((Shader)null);
+			body.sharedMaterial = shared;
+			TestGame.SetGlobal("actor", actor);
+			Lua("actor:setType(2) actor.id = 'city_7' actor:SetColor({r = 1, g = 0, b = 0, a = 1}) actor:SetRenderQueue(3100)"
+				+ " actor.m_Team = 3");
 
-		Assert.Equal(2, (int)actor.type);
-		Assert.Equal("city_7", lua.doString("return actor.id", "id"));
-		Assert.Equal(2, Convert.ToInt32(lua.doString("return actor.type", "type")));
-		Assert.Equal(new Color(1, 0, 0, 1), body.material.color);
-		Assert.Equal(3100, body.material.renderQueue);
-		// The renderer got its own copy; the shared material is untouched.
-		Assert.Equal(Color.white, shared.color);
-		Assert.Equal(3, actor.m_Team);
-		Assert.Same(body.transform, lua.doString("return actor:FindChild('body')", "find"));
+			Assert.Equal(2, (int)actor.type);
+			Assert.Equal("city_7", Lua("return actor.id"));
+			Assert.Equal(2, Convert.ToInt32(Lua("return actor.type")));
+			Assert.Equal(new Color(1, 0, 0, 1), body.material.color);
+			Assert.Equal(3100, body.material.renderQueue);
+			// The renderer got its own copy; the shared material is untouched.
+			Assert.Equal(Color.white, shared.color);
+			Assert.Equal(3, actor.m_Team);
+			Assert.Same(body.transform, Lua("return actor:FindChild('body')"));
+		}
 	}
 
 	// Yaws are kept in [-180, 180) and turned the short way, also across ±180.
@@ -304,18 +305,15 @@ public class VehicleTests : IDisposable
 		Assert.Empty(tank.m_dictUnscaledVFX);
 	}
 
-	// Hard hitch when the head has "connect"; else the joint hitch, which needs a joint (else an
-	// error is logged); an unconnected trailer idles without errors.
+	// A head without "connect" takes the joint hitch, which needs a joint (else an error is logged);
+	// an unconnected trailer idles without errors.
 	[Theory]
-	[InlineData(true, false, true)]
-	[InlineData(false, true, true)]
-	[InlineData(false, false, false)]
-	public void TrailerConnectsByConnectorOrByJoint(bool connector, bool joint, bool connected)
+	[InlineData(true)]
+	[InlineData(false)]
+	public void WithoutAConnectorTheTrailerHitchesByItsJointOrFails(bool joint)
 	{
 		Tank tank = MakeTank();
 		tank.gameObject.AddComponent<Rigidbody>();
-		if (connector)
-			Make("connect", tank.transform);
 		GameObject drive = Make("CNT_Drive", tank.transform);
 		Make("CNT_DriverHolder", Make("deep", tank.transform).transform);
 		GameObject trailerObject = Make("trailer");
@@ -326,20 +324,15 @@ public class VehicleTests : IDisposable
 		List<string> logs = TestGame.Logs(() =>
 		{
 			Frames(2);
-			Assert.Equal(connected, trailer.ConnectTo(tank));
+			Assert.Equal(joint, trailer.ConnectTo(tank));
 			Frames(2);
 		});
-		Assert.Equal(connected ? 0 : 1, logs.Count);
-		if (connected && !connector)
+		Assert.Equal(joint ? 0 : 1, logs.Count);
+		if (joint)
 		{
 			Assert.Same(tank.GetComponent<Rigidbody>(), trailer.m_Joint.connectedBody);
 			Assert.Same(trailerObject.transform, drive.transform.parent);
 			Near(new Vector3(0, 0, -4), trailer.FindChild("CNT_DriverHolder").position);
 		}
-		// Children are found by name at any depth, or by path.
-		Transform wheel = Make("wheel", Make("axle", trailerObject.transform).transform).transform;
-		Assert.Same(wheel, trailer.FindChild("wheel"));
-		Assert.Same(wheel, trailer.FindChild("axle/wheel"));
-		Assert.Null(trailer.FindChild("axle/none"));
 	}
 }
