@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using SLua;
+using Sylania;
 
 /// <summary>
 /// Base of the scene actors (Tank, WorldMapActor): the team, movement parameters, the yaw, the
@@ -71,21 +72,7 @@ public class ActorBase : MonoBehaviour
     /// </summary>
     public Transform FindChild(string strName)
     {
-        return _FindChild(transform, strName);
-    }
-
-    private Transform _FindChild(Transform t, string strName)
-    {
-        if (t.name == strName)
-            return t;
-
-        for (int i = 0; i < t.childCount; i++)
-        {
-            Transform target = _FindChild(t.GetChild(i), strName);
-            if (target != null)
-                return target;
-        }
-        return null;
+        return this.FindTransform(strName);
     }
 
     public virtual void Init(int iTeam, int iID, int iGroup, bool bLimitDogDist)

@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using UnityEngine.AI;
+using Sylania;
 
 /// <summary>
 /// A monster standing on a level map. Init places it and hands it two script callbacks: the first
@@ -48,11 +49,7 @@ public class LevelMonster : MonoBehaviour
     {
         foreach (Transform child in parent)
         {
-            if (child.name == strName)
-            {
-                return child;
-            }
-            Transform found = FindInTransform(child, strName);
+            Transform found = child.FindTransform(strName);
             if (found != null)
             {
                 return found;
