@@ -3,23 +3,19 @@ using System.Collections.Generic;
 namespace HexMap
 {
     /// <summary>
-    /// Pool of lists for mesh building. Lists are taken on the triangulation thread and given
-    /// back on the main thread, so every access holds the lock.
+    /// Pool of lists for mesh building, kept in TPool. Lists are taken on the triangulation thread
+    /// and given back on the main thread.
     /// </summary>
     public static class ListPool<T>
     {
-        static Stack<List<T>> stack = new Stack<List<T>>();
-
         public static List<T> Get(int capacity)
         {
-            lock (stack)
+            List<T> list = TPool<List<T>>.Get();
+            if (list.Capacity < capacity)
             {
-                if (stack.Count > 0)
-                {
-                    return stack.Pop();
-                }
+                list.Capacity = capacity;
             }
-            return new List<T>(capacity);
+            return list;
         }
 
         /// <summary>
@@ -28,18 +24,12 @@ namespace HexMap
         public static void Destroy(List<T> list)
         {
             list.Clear();
-            lock (stack)
-            {
-                stack.Push(list);
-            }
+            TPool<List<T>>.Destroy(list);
         }
 
         public static void Clear()
         {
-            lock (stack)
-            {
-                stack.Clear();
-            }
+            TPool<List<T>>.Clear();
         }
     }
 }
