@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using System.Text;
 using Sylania;
+using Sylania.Assets;
 using SLua;
 
 /// <summary>
@@ -18,11 +18,11 @@ public class CSVFileHelper
     public static List<string> GetAllIDs()
     {
         List<string> ids = new List<string>();
-        byte[] bytes = App.GetFileSystem().LoadFile(LangTablePath);
-        if (bytes == null)
+        string text = Helper.ReadAllTextFS(LangTablePath);
+        if (text == null)
             return ids;
 
-        string[] lines = StringUtils.StripBOM(Encoding.UTF8.GetString(bytes)).Split('\n');
+        string[] lines = StringUtils.StripBOM(text).Split('\n');
         for (int i = 1; i < lines.Length; ++i)
         {
             string line = lines[i].TrimEnd('\r');
