@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// A background soldier of a battle scene. LevelManager moves it with its squad and skips it once
 /// it is dead.
