@@ -282,7 +282,7 @@ public class HexMapTests : IDisposable
 		HexMetrics.bUseThread = true;
 		map.GenerateMap(20, 20, null);
 		// Waits for every chunk with a mesh, so no worker is left running.
-		SylaniaStreamTests.WaitFor(() =>
+		TestGame.WaitFor(() =>
 		{
 			Host.Frame();
 			return InnerChunksHaveMeshes();

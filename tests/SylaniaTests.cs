@@ -176,12 +176,12 @@ public class SylaniaStreamTests
 				stream.Flush();
 				System.Threading.Thread.Sleep(100);
 				stream.Write(second, 5, second.Length - 5);
-				WaitFor(() => { connection.Update(); return received.Count == 2; });
+				TestGame.WaitFor(() => { connection.Update(); return received.Count == 2; });
 			}
 			Assert.Equal(new[] { 2, 3 }, received.ConvertAll(p => p.Key));
 			Assert.Equal(new byte[] { 2, 3 }, received[1].Value);
 
-			WaitFor(() => { connection.Update(); return closed > 0; });
+			TestGame.WaitFor(() => { connection.Update(); return closed > 0; });
 			connection.Update();
 			connection.Close();
 			Assert.Equal(1, closed);
@@ -204,17 +204,7 @@ public class SylaniaStreamTests
 		bool closed = false;
 		connection.Closed += () => closed = true;
 		connection.BeginConnect("127.0.0.1", port);
-		WaitFor(() => { connection.Update(); return closed; });
-	}
-
-	internal static void WaitFor(Func<bool> done)
-	{
-		DateTime end = DateTime.Now.AddSeconds(10);
-		while (!done())
-		{
-			Assert.True(DateTime.Now < end, "timed out");
-			System.Threading.Thread.Sleep(10);
-		}
+		TestGame.WaitFor(() => { connection.Update(); return closed; });
 	}
 }
 
@@ -738,7 +728,7 @@ public class SylaniaLoggerTests
 				logger.SetRemote("127.0.0.1", port);
 				listener.AcceptTcpClient().Close();
 				var second = listener.AcceptTcpClientAsync();
-				SylaniaStreamTests.WaitFor(() =>
+				TestGame.WaitFor(() =>
 				{
 					Host.Frame();
 					logger.SetRemote("127.0.0.1", port);

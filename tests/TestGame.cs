@@ -5,6 +5,7 @@ using System.Text;
 using ICSharpCode.SharpZipLib.Zip;
 using Sylania;
 using UnityEngine;
+using Xunit;
 
 /// <summary>
 /// A running GameApp (as the scene has it) over a core.zip in storage that holds the given files (and an empty updater.lua unless they hold one).
@@ -79,5 +80,16 @@ internal sealed class TestGame : IDisposable
 			Application.logMessageReceived -= callback;
 		}
 		return lines;
+	}
+
+	/// <summary>Waits (up to 10 s) until done() holds, for work on other threads or sockets.</summary>
+	public static void WaitFor(Func<bool> done)
+	{
+		DateTime end = DateTime.Now.AddSeconds(10);
+		while (!done())
+		{
+			Assert.True(DateTime.Now < end, "timed out");
+			System.Threading.Thread.Sleep(10);
+		}
 	}
 }
