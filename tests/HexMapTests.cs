@@ -6,6 +6,7 @@ using Sylania;
 using Sylania.Assets;
 using UnityEngine;
 using Xunit;
+using static TestGame;
 
 /// <summary>
 /// The world map as its scene sets it up: an app over core.zip that also has the map's prefabs, a
@@ -311,12 +312,6 @@ public class HexMapTests : IDisposable
 	static void Near(Vector3 expected, Vector3 actual)
 	{
 		Assert.True(Vector3.Distance(expected, actual) < 0.01f, expected + " != " + actual);
-	}
-
-	static void Frames(int count)
-	{
-		for (int i = 0; i < count; i++)
-			Host.Frame();
 	}
 
 	HexGridChunk Chunk(int x, int z)

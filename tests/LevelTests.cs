@@ -4,6 +4,7 @@ using Sylania.Scripting;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static TestGame;
 
 // Tests of the level and battle objects: battle camera, path points, fog of war, triggers, level points.
 public class LevelTests : IDisposable
@@ -27,12 +28,6 @@ public class LevelTests : IDisposable
 		foreach (GameObject go in m_Objects)
 			UnityEngine.Object.DestroyImmediate(go);
 		Host.Frame();
-	}
-
-	static void Frames(int count)
-	{
-		for (int i = 0; i < count; i++)
-			Host.Frame();
 	}
 
 	BattleCamera MakeBattleCamera(bool orthographic)

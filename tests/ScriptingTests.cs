@@ -131,16 +131,12 @@ public class ScriptingTests
 			var data = new UnityEngine.EventSystems.PointerEventData(null);
 			handler.OnPointerUp(data);
 			handler.OnPointerClick(data);
-			for (int frame = 0; frame < 4; frame++)
-				Host.Frame();
+			Frames(4);
 			handler.OnPointerClick(data);
 			handler.OnPointerClick(data);
 			handler.OnPointerClick(data);
 			handler.SetClickListener(e => events.Add("set"));
-			Host.Frame();
-			Host.Frame();
-			Host.Frame();
-			Host.Frame();
+			Frames(4);
 			handler.OnPointerClick(data);
 			Assert.Equal(new[] { "first", "added", "first", "added", "double", "first", "added", "set" }, events);
 			UnityEngine.Object.DestroyImmediate(handler.gameObject);
@@ -222,8 +218,7 @@ public class ScriptingTests
 				"orbit.pitch = 0\n" +
 				"orbit.distance = 10\n" +
 				"orbit:Transition(90, 0)");
-			for (int frame = 0; frame < 90; frame++)
-				Host.Frame();
+			Frames(90);
 			Assert.Equal(90f, orbit.pitch);
 			Assert.True((orbit.viewer.position - new Vector3(0, 10, 0)).magnitude < 0.01f);
 			UnityEngine.Object.DestroyImmediate(orbit.viewer.gameObject);

@@ -82,6 +82,13 @@ internal sealed class TestGame : IDisposable
 		return lines;
 	}
 
+	/// <summary>Runs the given number of frames.</summary>
+	public static void Frames(int count)
+	{
+		for (int i = 0; i < count; i++)
+			Host.Frame();
+	}
+
 	/// <summary>Waits (up to 10 s) until done() holds, for work on other threads or sockets.</summary>
 	public static void WaitFor(Func<bool> done)
 	{

@@ -6,6 +6,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using UnityEngine.UI.Extensions;
 using Xunit;
+using static TestGame;
 
 // Tests of the UI widgets and texts: localised texts, counting labels, particle clipping, tech-tree arrows, the battle
 // head bar, link texts and the endless scroll lists.
@@ -47,12 +48,6 @@ public class UITests : IDisposable
 		if (size.HasValue)
 			((RectTransform)go.transform).sizeDelta = size.Value;
 		return go;
-	}
-
-	static void Frames(int count)
-	{
-		for (int i = 0; i < count; i++)
-			Host.Frame();
 	}
 
 	// ---- NativeText ----
@@ -430,8 +425,7 @@ public class UITests : IDisposable
 
 	static void Settle(InfiniteScrollSnap snap)
 	{
-		for (int i = 0; i < 120; i++)
-			Host.Frame();
+		Frames(120);
 	}
 
 	[Fact]

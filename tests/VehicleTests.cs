@@ -4,6 +4,7 @@ using System.Reflection;
 using Sylania.Scripting;
 using UnityEngine;
 using Xunit;
+using static TestGame;
 using Object = UnityEngine.Object;
 
 // Tests of the vehicles: a Tank following its steering dog, trailers, world-map actors and their Lua wrappers.
@@ -37,12 +38,6 @@ public class VehicleTests : IDisposable
 		tank.Init(0, 1, 0, limitDogDist);
 		m_Objects.Add(tank.m_Dog);
 		return tank;
-	}
-
-	static void Frames(int n)
-	{
-		for (int i = 0; i < n; i++)
-			Host.Frame();
 	}
 
 	static float Yaw(Tank tank)
