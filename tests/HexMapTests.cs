@@ -291,11 +291,6 @@ public class HexMapTests : IDisposable
 		Assert.Equal(4, TerrainMesh(2, 2).vertexCount);
 	}
 
-	static object Lua(string code)
-	{
-		return Sylania.Scripting.SLuaHelper.DoString("HexMapTests", code);
-	}
-
 	bool InnerChunksHaveMeshes()
 	{
 		for (int x = 1; x <= 3; x++)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Sylania.Scripting;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -222,11 +221,6 @@ public class LevelTests : IDisposable
 			Assert.Equal("enter 3|again", Lua("return table.concat(seen, '|')"));
 			Assert.Equal(Color.red, go.GetComponent<Image>().color);
 		}
-	}
-
-	static object Lua(string code)
-	{
-		return SLuaHelper.DoString("LevelTests", code);
 	}
 
 	[Fact]

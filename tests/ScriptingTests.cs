@@ -9,11 +9,6 @@ using static TestGame;
 /// <summary>Lua scripts reaching the game through the SLua stand-in, SLuaHelper and the Lua_* wrappers.</summary>
 public class ScriptingTests
 {
-	static object Lua(string code)
-	{
-		return SLuaHelper.DoString(null, code);
-	}
-
 	[Fact]
 	public void RequireReadsModulesThroughEachSearchPath()
 	{

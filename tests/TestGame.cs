@@ -65,6 +65,12 @@ internal sealed class TestGame : IDisposable
 		KeraLua.Lua.FromIntPtr(SLua.LuaSvr.mainState.L).SetGlobal(name);
 	}
 
+	/// <summary>Runs a piece of Lua code in the running app's VM and gives back what it returns.</summary>
+	public static object Lua(string code)
+	{
+		return Sylania.Scripting.SLuaHelper.DoString(null, code);
+	}
+
 	/// <summary>Lines written through Debug while the action runs (after the app's logger prefixed them).</summary>
 	public static List<string> Logs(Action action)
 	{

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using Sylania.Scripting;
 using UnityEngine;
 using Xunit;
 using static TestGame;
@@ -48,11 +47,6 @@ public class VehicleTests : IDisposable
 	static void Near(Vector3 expected, Vector3 actual, float tolerance = 0.1f)
 	{
 		Assert.True(Vector3.Distance(expected, actual) < tolerance, "expected " + expected + ", got " + actual);
-	}
-
-	static object Lua(string code)
-	{
-		return SLuaHelper.DoString("VehicleTests", code);
 	}
 
 	[Fact]
