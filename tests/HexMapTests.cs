@@ -304,11 +304,6 @@ public class HexMapTests : IDisposable
 		return true;
 	}
 
-	static void Near(Vector3 expected, Vector3 actual)
-	{
-		Assert.True(Vector3.Distance(expected, actual) < 0.01f, expected + " != " + actual);
-	}
-
 	HexGridChunk Chunk(int x, int z)
 	{
 		return grid.GetChunk(x, z);

@@ -320,11 +320,11 @@ public class LevelTests : IDisposable
 		Assert.InRange(level.GetCameraSize(), 40.5f, 59.9f);
 		Frames(90);
 		Assert.Equal(40, level.GetCameraSize(), 1);
-		Assert.True((battleCamera.transform.position - new Vector3(5, 10, -5)).magnitude < 0.05f);
+		Near(new Vector3(5, 10, -5), battleCamera.transform.position, 0.05f);
 		Assert.Equal(Vector3.zero, battleCamera.shakeMono.transform.localPosition);
 		level.ResetBattleCamera();
 		Frames(90);
-		Assert.True((battleCamera.transform.position - new Vector3(0, 10, -10)).magnitude < 0.05f);
+		Near(new Vector3(0, 10, -10), battleCamera.transform.position, 0.05f);
 
 		level.SetCameraSize(25);
 		Assert.Equal(25, battleCamera.camera.fieldOfView);
@@ -354,7 +354,7 @@ public class LevelTests : IDisposable
 		Assert.False(level.battleCamera.enabled);
 		// The first step runs at once; 0.3 s of 0.5 s is 0.6 of the way.
 		Frames(8);
-		Assert.True((root.position - new Vector3(1.8f, 10, -4)).magnitude < 1e-4f);
+		Near(new Vector3(1.8f, 10, -4), root.position, 1e-4f);
 		// A second move before the way back is ignored.
 		level.MoveCameraPos(new Vector3(-20, 0, 0), 30, 0.5f);
 		Frames(10);

@@ -215,7 +215,7 @@ public class ScriptingTests
 				"orbit:Transition(90, 0)");
 			Frames(90);
 			Assert.Equal(90f, orbit.pitch);
-			Assert.True((orbit.viewer.position - new Vector3(0, 10, 0)).magnitude < 0.01f);
+			Near(new Vector3(0, 10, 0), orbit.viewer.position);
 			UnityEngine.Object.DestroyImmediate(orbit.viewer.gameObject);
 			UnityEngine.Object.DestroyImmediate(orbit.gameObject);
 		}

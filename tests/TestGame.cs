@@ -95,6 +95,12 @@ internal sealed class TestGame : IDisposable
 			Host.Frame();
 	}
 
+	/// <summary>Asserts that a point lies within the tolerance of where it is expected.</summary>
+	public static void Near(Vector3 expected, Vector3 actual, float tolerance = 0.01f)
+	{
+		Assert.True(Vector3.Distance(expected, actual) < tolerance, "expected " + expected + ", got " + actual);
+	}
+
 	/// <summary>Waits (up to 10 s) until done() holds, for work on other threads or sockets.</summary>
 	public static void WaitFor(Func<bool> done)
 	{

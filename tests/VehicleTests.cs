@@ -44,11 +44,6 @@ public class VehicleTests : IDisposable
 		return (float)typeof(ActorBase).GetField("m_fYaw", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tank);
 	}
 
-	static void Near(Vector3 expected, Vector3 actual, float tolerance = 0.1f)
-	{
-		Assert.True(Vector3.Distance(expected, actual) < tolerance, "expected " + expected + ", got " + actual);
-	}
-
 	[Fact]
 	public void TankDrivesToItsDestinationOverFramesAndStops()
 	{
@@ -103,7 +98,7 @@ public class VehicleTests : IDisposable
 		Assert.Null(trailerObject.GetComponent<CharacterJoint>());
 		Assert.Null(trailerObject.GetComponent<Rigidbody>());
 		Near(new Vector3(6, 0, 0), tank.transform.position, 0.15f);
-		Near(tank.transform.position - tank.transform.forward * 3, trailerObject.transform.position);
+		Near(tank.transform.position - tank.transform.forward * 3, trailerObject.transform.position, 0.1f);
 		Near(new Vector3(1, 0, 0), trailerObject.transform.forward, 0.05f);
 		// Children are found by name at any depth, or by path.
 		Transform wheel = Make("wheel", Make("axle", trailerObject.transform).transform).transform;
@@ -321,7 +316,7 @@ public class VehicleTests : IDisposable
 		{
 			Assert.Same(tank.GetComponent<Rigidbody>(), trailer.m_Joint.connectedBody);
 			Assert.Same(trailerObject.transform, drive.transform.parent);
-			Near(new Vector3(0, 0, -4), trailer.FindChild("CNT_DriverHolder").position);
+			Near(new Vector3(0, 0, -4), trailer.FindChild("CNT_DriverHolder").position, 0.1f);
 		}
 	}
 }
