@@ -5,8 +5,10 @@ using Sylania.Scripting;
 using UnityEngine;
 using Xunit;
 
-public class HomeTests
+public class HomeTests : IDisposable
 {
+	readonly HomeMesh home = CreateHome();
+
 	// A home scene: a HomeMesh and its camera, 20 up and tilted 45 degrees down, with a touch camera.
 	static HomeMesh CreateHome()
 	{
@@ -26,7 +28,7 @@ public class HomeTests
 		return home;
 	}
 
-	static void DestroyHome(HomeMesh home)
+	public void Dispose()
 	{
 		UnityEngine.Object.Destroy(home.homeCamera.gameObject);
 		UnityEngine.Object.Destroy(home.gameObject);
@@ -57,7 +59,6 @@ public class HomeTests
 	{
 		using (new TestGame())
 		{
-			HomeMesh home = CreateHome();
 			TestGame.SetGlobal("home", home);
 			SLuaHelper.DoString("home", "home:Init(6, 5)");
 			Host.Frame();
@@ -77,7 +78,6 @@ public class HomeTests
 			Vector3 look = LookPoint(home.homeCamera);
 			Assert.Equal(50f, look.x, 3);
 			Assert.Equal(40f, look.z, 3);
-			DestroyHome(home);
 		}
 	}
 
@@ -89,7 +89,6 @@ public class HomeTests
 	[InlineData(-100f, -100f, 0f, 0f)]
 	public void LookAtEndsInsideTheBoundary(float dirX, float dirZ, float x, float z)
 	{
-		HomeMesh home = CreateHome();
 		int calls = 0;
 		home.homeCamera.LookAt(home.transform.Find("cell_3_2"), new Vector2(dirX, dirZ), 0.5f, () => calls++, "", "");
 		RunUntil(() => calls > 0);
@@ -99,13 +98,11 @@ public class HomeTests
 		Assert.Equal(x, look.x, 3);
 		Assert.Equal(z, look.z, 3);
 		Assert.Equal(20f, home.homeCamera.transform.position.y, 3);
-		DestroyHome(home);
 	}
 
 	[Fact]
 	public void LookAtWithoutTimeGoesAtTheMoveSpeed()
 	{
-		HomeMesh home = CreateHome();
 		Transform cell = home.transform.Find("cell_4_3");
 		int calls = 0;
 		home.homeCamera.LookAt(cell, Vector2.zero, 0f, () => calls++, "", "");
@@ -116,7 +113,6 @@ public class HomeTests
 		float start = Time.time;
 		RunUntil(() => calls > 1);
 		Assert.InRange(Time.time - start, 0.99f, 1.1f);
-		DestroyHome(home);
 	}
 
 	[Theory]
@@ -125,12 +121,10 @@ public class HomeTests
 	[InlineData(6f, 6f)]
 	public void ZoomStaysWithinTheLimitsAndGoesBack(float zoom, float expected)
 	{
-		HomeMesh home = CreateHome();
 		Camera camera = home.homeCamera.GetComponent<Camera>();
 		home.homeCamera.setCameraZoom(zoom);
 		Assert.Equal(expected, camera.orthographicSize);
 		home.homeCamera.dispointZoom();
 		Assert.Equal(8f, camera.orthographicSize);
-		DestroyHome(home);
 	}
 }
