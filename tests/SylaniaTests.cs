@@ -5,7 +5,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using ICSharpCode.SharpZipLib.Zip;
 using Sylania;
 using Sylania.Net;
 using UnityEngine;
