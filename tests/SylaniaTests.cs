@@ -411,46 +411,46 @@ public class SylaniaFileTests : IDisposable
 	}
 }
 
-public class SylaniaZipFileSystemTests
+public class SylaniaZipFileSystemTests : IDisposable
 {
 	static readonly string Index = "{\"bundles\":[{\"name\":\"ui.ab\",\"size\":0,\"priority\":0,\"hash\":\"\",\"startup\":true,\"dependencies\":[\"common.ab\"],"
 		+ "\"assets\":[{\"name\":\"icon\",\"path\":\"Assets/UI/icon.png\"}]},{\"name\":\"common.ab\",\"assets\":[{\"name\":\"font\",\"path\":\"Assets/UI/font.ttf\"}]}]}";
 
+	readonly TestGame game = new TestGame();
+	readonly Sylania.Assets.ZipFileSystem fs = new Sylania.Assets.ZipFileSystem("core.zip");
+
+	public void Dispose()
+	{
+		game.Dispose();
+	}
+
 	[Fact]
 	public void SubFileSystemsServeFilesAndClose()
 	{
-		using (new TestGame())
-		{
-			var fs = new Sylania.Assets.ZipFileSystem("core.zip");
-			Assert.True(fs.AddSubFileSystem("a.zip", TestGame.Zip(null, TestGame.Entry("dir/a.txt", "A"))));
-			Assert.True(fs.AddSubFileSystem("b.zip", TestGame.Zip(null, TestGame.Entry("b.txt", "B"))));
-			Assert.False(fs.AddSubFileSystem("bad.zip", new byte[] { 1, 2, 3 }));
-			Assert.True(fs.FindFile("dir/a.txt"));
-			Assert.Equal("B", Encoding.UTF8.GetString(fs.LoadFile("b.txt")));
-			Assert.Null(fs.LoadFile("c.txt"));
-			Assert.False(fs.FindFile("c.txt"));
+		Assert.True(fs.AddSubFileSystem("a.zip", TestGame.Zip(null, TestGame.Entry("dir/a.txt", "A"))));
+		Assert.True(fs.AddSubFileSystem("b.zip", TestGame.Zip(null, TestGame.Entry("b.txt", "B"))));
+		Assert.False(fs.AddSubFileSystem("bad.zip", new byte[] { 1, 2, 3 }));
+		Assert.True(fs.FindFile("dir/a.txt"));
+		Assert.Equal("B", Encoding.UTF8.GetString(fs.LoadFile("b.txt")));
+		Assert.Null(fs.LoadFile("c.txt"));
+		Assert.False(fs.FindFile("c.txt"));
 
-			fs.CloseSubFileSystem("a.zip");
-			Assert.Null(fs.LoadFile("dir/a.txt"));
-			Assert.True(fs.AddSubFileSystem("a.zip", TestGame.Zip(null, TestGame.Entry("dir/a.txt", "A2"))));
-			Assert.Equal("A2", Encoding.UTF8.GetString(fs.LoadFile("dir/a.txt")));
-			fs.Close();
-			Assert.Null(fs.LoadFile("b.txt"));
-		}
+		fs.CloseSubFileSystem("a.zip");
+		Assert.Null(fs.LoadFile("dir/a.txt"));
+		Assert.True(fs.AddSubFileSystem("a.zip", TestGame.Zip(null, TestGame.Entry("dir/a.txt", "A2"))));
+		Assert.Equal("A2", Encoding.UTF8.GetString(fs.LoadFile("dir/a.txt")));
+		fs.Close();
+		Assert.Null(fs.LoadFile("b.txt"));
 	}
 
 	[Fact]
 	public void AnArchiveReplacedByOneThatFailsToOpenLeavesTheOthersReadable()
 	{
-		using (new TestGame())
-		{
-			var fs = new Sylania.Assets.ZipFileSystem("core.zip");
-			fs.AddSubFileSystem("a.zip", TestGame.Zip(null, TestGame.Entry("a.txt", "A")));
-			fs.AddSubFileSystem("b.zip", TestGame.Zip(null, TestGame.Entry("b.txt", "B")));
-			Assert.False(fs.AddSubFileSystem("a.zip", new byte[] { 1, 2, 3 }));
-			Assert.Equal("B", Encoding.UTF8.GetString(fs.LoadFile("b.txt")));
-			Assert.Null(fs.LoadFile("a.txt"));
-		}
+		fs.AddSubFileSystem("a.zip", TestGame.Zip(null, TestGame.Entry("a.txt", "A")));
+		fs.AddSubFileSystem("b.zip", TestGame.Zip(null, TestGame.Entry("b.txt", "B")));
+		Assert.False(fs.AddSubFileSystem("a.zip", new byte[] { 1, 2, 3 }));
+		Assert.Equal("B", Encoding.UTF8.GetString(fs.LoadFile("b.txt")));
+		Assert.Null(fs.LoadFile("a.txt"));
 	}
 
 	[Fact]
@@ -459,60 +459,48 @@ public class SylaniaZipFileSystemTests
 		var big = new StringBuilder();
 		for (int i = 0; i < 20000; i++)
 			big.Append(i).Append(',');
-		using (new TestGame())
-		{
-			var fs = new Sylania.Assets.ZipFileSystem("core.zip");
-			fs.AddSubFileSystem("secret.zip", TestGame.Zip("A_Pass_Word", TestGame.Entry("s.txt", "secret"), TestGame.Entry("big.txt", big.ToString())));
-			Assert.Equal("secret", Encoding.UTF8.GetString(fs.LoadFile("s.txt")));
-			Assert.Equal(big.ToString(), Encoding.UTF8.GetString(fs.LoadFile("big.txt")));
-		}
+		fs.AddSubFileSystem("secret.zip", TestGame.Zip("A_Pass_Word", TestGame.Entry("s.txt", "secret"), TestGame.Entry("big.txt", big.ToString())));
+		Assert.Equal("secret", Encoding.UTF8.GetString(fs.LoadFile("s.txt")));
+		Assert.Equal(big.ToString(), Encoding.UTF8.GetString(fs.LoadFile("big.txt")));
 	}
 
 	[Fact]
 	public void ReloadIsSkippedWhileTheHashIsUnchanged()
 	{
-		using (new TestGame())
-		{
-			var fs = new Sylania.Assets.ZipFileSystem("core.zip");
-			byte[] first = TestGame.Zip(null, TestGame.Entry("v.txt", "1"));
-			byte[] second = TestGame.Zip(null, TestGame.Entry("v.txt", "2"));
-			fs.AddSubFileSystem("data.zip", first);
-			fs.Reload("data.zip", second, Sylania.Assets.Helper.ComputeHash(first));
-			Assert.Equal("1", Encoding.UTF8.GetString(fs.LoadFile("v.txt")));
-			fs.Reload("data.zip", second, Sylania.Assets.Helper.ComputeHash(second));
-			Assert.Equal("2", Encoding.UTF8.GetString(fs.LoadFile("v.txt")));
-		}
+		byte[] first = TestGame.Zip(null, TestGame.Entry("v.txt", "1"));
+		byte[] second = TestGame.Zip(null, TestGame.Entry("v.txt", "2"));
+		fs.AddSubFileSystem("data.zip", first);
+		fs.Reload("data.zip", second, Sylania.Assets.Helper.ComputeHash(first));
+		Assert.Equal("1", Encoding.UTF8.GetString(fs.LoadFile("v.txt")));
+		fs.Reload("data.zip", second, Sylania.Assets.Helper.ComputeHash(second));
+		Assert.Equal("2", Encoding.UTF8.GetString(fs.LoadFile("v.txt")));
 	}
 
 	[Fact]
 	public void TheIndexJsonOfTheMainArchiveListsTheAssets()
 	{
-		using (new TestGame())
-		{
-			var fs = new Sylania.Assets.ZipFileSystem("core.zip");
-			fs.AddSubFileSystem("core.zip", TestGame.Zip(null, TestGame.Entry("index.json", Index), TestGame.Entry("ui.ab", "bundle")));
-			Assert.Null(fs.GetAsset("Assets/UI/none.png", null, true));
+		fs.AddSubFileSystem("core.zip", TestGame.Zip(null, TestGame.Entry("index.json", Index), TestGame.Entry("ui.ab", "bundle")));
+		Assert.Null(fs.GetAsset("Assets/UI/none.png", null, true));
 
-			var icon = (Sylania.Assets.Asset)fs.GetAsset("Assets/UI/icon.png", null, true);
-			Assert.True(icon.isDone);
-			Assert.Equal("ui.ab", icon.package.name);
-			Assert.False(icon.package.isError);
-			// The bundle shares its package; its dependency (not in any archive) failed to load.
-			var again = (Sylania.Assets.Asset)fs.GetAsset("Assets/UI/icon.png", null, true);
-			Assert.Same(icon, again);
-			var font = (Sylania.Assets.Asset)fs.GetAsset("Assets/UI/font.ttf", null, true);
-			Assert.True(font.package.isError);
+		var icon = (Sylania.Assets.Asset)fs.GetAsset("Assets/UI/icon.png", null, true);
+		Assert.True(icon.isDone);
+		Assert.Equal("ui.ab", icon.package.name);
+		Assert.False(icon.package.isError);
+		// The bundle shares its package; its dependency (not in any archive) failed to load.
+		var again = (Sylania.Assets.Asset)fs.GetAsset("Assets/UI/icon.png", null, true);
+		Assert.Same(icon, again);
+		var font = (Sylania.Assets.Asset)fs.GetAsset("Assets/UI/font.ttf", null, true);
+		Assert.True(font.package.isError);
 
-			// Released by every holder, the package goes and a new one is made.
-			icon.RemoveRef();
-			again.RemoveRef();
-			var third = (Sylania.Assets.Asset)fs.GetAsset("Assets/UI/icon.png", null, true);
-			Assert.NotSame(icon.package, third.package);
+		// Released by every holder, the package goes and a new one is made.
+		icon.RemoveRef();
+		again.RemoveRef();
+		var third = (Sylania.Assets.Asset)fs.GetAsset("Assets/UI/icon.png", null, true);
+		Assert.NotSame(icon.package, third.package);
 
-			// Another main archive without index.json drops the index.
-			fs.AddSubFileSystem("core.zip", TestGame.Zip(null, TestGame.Entry("x.txt", "")));
-			Assert.Null(fs.GetAsset("Assets/UI/icon.png", null, true));
-		}
+		// Another main archive without index.json drops the index.
+		fs.AddSubFileSystem("core.zip", TestGame.Zip(null, TestGame.Entry("x.txt", "")));
+		Assert.Null(fs.GetAsset("Assets/UI/icon.png", null, true));
 	}
 }
 
