@@ -35,17 +35,12 @@ namespace UnityEngine
 			int ba = p[p[xi + 1] + yi], bb = p[p[xi + 1] + yi + 1];
 			float x1 = Lerp(Gradient(aa, xf, yf), Gradient(ba, xf - 1f, yf), u);
 			float x2 = Lerp(Gradient(ab, xf, yf - 1f), Gradient(bb, xf - 1f, yf - 1f), u);
-			return (LerpUnclamped(x1, x2, v) + 1f) * 0.5f;
+			return (Lerp(x1, x2, v) + 1f) * 0.5f;
 		}
 
 		static float Fade(float t)
 		{
 			return t * t * t * (t * (t * 6f - 15f) + 10f);
-		}
-
-		static float LerpUnclamped(float a, float b, float t)
-		{
-			return a + (b - a) * t;
 		}
 
 		static float Gradient(int hash, float x, float y)
