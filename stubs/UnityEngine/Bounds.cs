@@ -24,12 +24,6 @@ namespace UnityEngine
 			set { m_Extents = value; }
 		}
 
-		public Vector3 size
-		{
-			get { return m_Extents * 2f; }
-			set { m_Extents = value * 0.5f; }
-		}
-
 		public Vector3 min
 		{
 			get { return m_Center - m_Extents; }

@@ -163,35 +163,6 @@ namespace UnityEngine
 			return new Quaternion(q.x / length, q.y / length, q.z / length, q.w / length);
 		}
 
-		public Quaternion normalized
-		{
-			get { return Normalize(this); }
-		}
-
-		public static Quaternion Lerp(Quaternion a, Quaternion b, float t)
-		{
-			t = Mathf.Clamp01(t);
-			float sign = Dot(a, b) < 0f ? -1f : 1f;
-			return Normalize(new Quaternion(a.x + (sign * b.x - a.x) * t, a.y + (sign * b.y - a.y) * t, a.z + (sign * b.z - a.z) * t, a.w + (sign * b.w - a.w) * t));
-		}
-
-		public static Quaternion Slerp(Quaternion a, Quaternion b, float t)
-		{
-			t = Mathf.Clamp01(t);
-			float dot = Dot(a, b);
-			if (dot < 0f)
-			{
-				b = new Quaternion(-b.x, -b.y, -b.z, -b.w);
-				dot = -dot;
-			}
-			if (dot > 0.9995f)
-				return Lerp(a, b, t);
-			double theta = Math.Acos(dot);
-			float wa = (float)(Math.Sin((1 - t) * theta) / Math.Sin(theta));
-			float wb = (float)(Math.Sin(t * theta) / Math.Sin(theta));
-			return new Quaternion(a.x * wa + b.x * wb, a.y * wa + b.y * wb, a.z * wa + b.z * wb, a.w * wa + b.w * wb);
-		}
-
 		public static Quaternion operator *(Quaternion lhs, Quaternion rhs)
 		{
 			return new Quaternion(
@@ -207,16 +178,6 @@ namespace UnityEngine
 			var q = new Vector3(rotation.x, rotation.y, rotation.z);
 			Vector3 t = 2f * Vector3.Cross(q, point);
 			return point + rotation.w * t + Vector3.Cross(q, t);
-		}
-
-		public static bool operator ==(Quaternion lhs, Quaternion rhs)
-		{
-			return Dot(lhs, rhs) > 0.999999f;
-		}
-
-		public static bool operator !=(Quaternion lhs, Quaternion rhs)
-		{
-			return !(lhs == rhs);
 		}
 
 		public bool Equals(Quaternion other)

@@ -5,11 +5,6 @@ namespace UnityEngine
 	{
 		static System.Random s_Random = new System.Random();
 
-		public static void InitState(int seed)
-		{
-			s_Random = new System.Random(seed);
-		}
-
 		/// <summary>A float in [0, 1], both ends included.</summary>
 		public static float value
 		{
@@ -20,12 +15,6 @@ namespace UnityEngine
 		public static float Range(float min, float max)
 		{
 			return min + (max - min) * value;
-		}
-
-		/// <summary>An int in [min, max), max excluded.</summary>
-		public static int Range(int min, int max)
-		{
-			return max <= min ? min : s_Random.Next(min, max);
 		}
 	}
 }

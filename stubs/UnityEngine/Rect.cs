@@ -29,7 +29,6 @@ namespace UnityEngine
 		public float yMax { get { return Math.Max(y, y + height); } }
 		public Vector2 position { get { return new Vector2(x, y); } set { x = value.x; y = value.y; } }
 		public Vector2 size { get { return new Vector2(width, height); } set { width = value.x; height = value.y; } }
-		public Vector2 center { get { return new Vector2(x + width / 2f, y + height / 2f); } }
 
 		public bool Contains(Vector2 point)
 		{
@@ -40,9 +39,6 @@ namespace UnityEngine
 		{
 			return other.xMax > xMin && other.xMin < xMax && other.yMax > yMin && other.yMin < yMax;
 		}
-
-		public static bool operator ==(Rect lhs, Rect rhs) { return lhs.Equals(rhs); }
-		public static bool operator !=(Rect lhs, Rect rhs) { return !lhs.Equals(rhs); }
 
 		public bool Equals(Rect other)
 		{

@@ -17,9 +17,6 @@ namespace UnityEngine
 
 		public static Vector2 zero { get { return new Vector2(0f, 0f); } }
 		public static Vector2 one { get { return new Vector2(1f, 1f); } }
-		public static Vector2 up { get { return new Vector2(0f, 1f); } }
-		public static Vector2 down { get { return new Vector2(0f, -1f); } }
-		public static Vector2 left { get { return new Vector2(-1f, 0f); } }
 		public static Vector2 right { get { return new Vector2(1f, 0f); } }
 
 		public float sqrMagnitude
@@ -39,17 +36,6 @@ namespace UnityEngine
 				float length = magnitude;
 				return length > 1E-05f ? this / length : zero;
 			}
-		}
-
-		public void Set(float newX, float newY)
-		{
-			x = newX;
-			y = newY;
-		}
-
-		public static float Dot(Vector2 lhs, Vector2 rhs)
-		{
-			return lhs.x * rhs.x + lhs.y * rhs.y;
 		}
 
 		public static float Distance(Vector2 a, Vector2 b)
@@ -72,7 +58,6 @@ namespace UnityEngine
 		public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
 		public static Vector2 operator -(Vector2 a) { return new Vector2(-a.x, -a.y); }
 		public static Vector2 operator *(Vector2 a, float d) { return new Vector2(a.x * d, a.y * d); }
-		public static Vector2 operator *(float d, Vector2 a) { return new Vector2(a.x * d, a.y * d); }
 		public static Vector2 operator /(Vector2 a, float d) { return new Vector2(a.x / d, a.y / d); }
 		public static bool operator ==(Vector2 lhs, Vector2 rhs) { return (lhs - rhs).sqrMagnitude < 9.99999944E-11f; }
 		public static bool operator !=(Vector2 lhs, Vector2 rhs) { return !(lhs == rhs); }
