@@ -22,11 +22,6 @@ namespace UnityEngine
 			return s_DefaultCanvasMaterial;
 		}
 
-		public static void ForceUpdateCanvases()
-		{
-			SendWillRenderCanvases();
-		}
-
 		internal static void SendWillRenderCanvases()
 		{
 			if (willRenderCanvases != null)

@@ -12,16 +12,6 @@ namespace UnityEngine.Events
 			m_Calls.Add(call);
 		}
 
-		public void RemoveListener(UnityAction call)
-		{
-			m_Calls.Remove(call);
-		}
-
-		public void RemoveAllListeners()
-		{
-			m_Calls.Clear();
-		}
-
 		public void Invoke()
 		{
 			foreach (UnityAction call in m_Calls.ToArray())
@@ -41,11 +31,6 @@ namespace UnityEngine.Events
 		public void RemoveListener(UnityAction<T0> call)
 		{
 			m_Calls.Remove(call);
-		}
-
-		public void RemoveAllListeners()
-		{
-			m_Calls.Clear();
 		}
 
 		public void Invoke(T0 arg0)

@@ -6,6 +6,5 @@ namespace UnityEngine.UI
 	public partial class CanvasScaler : UIBehaviour
 	{
 		public float matchWidthOrHeight { get; set; }
-		public Vector2 referenceResolution { get; set; } = new Vector2(800f, 600f);
 	}
 }

@@ -39,11 +39,6 @@ namespace UnityEngine.UI
 			get { return GetComponent<CanvasRenderer>(); }
 		}
 
-		public Canvas canvas
-		{
-			get { return GetComponentInParent<Canvas>(); }
-		}
-
 		public virtual void SetAllDirty()
 		{
 			SetVerticesDirty();

@@ -13,11 +13,6 @@ namespace UnityEngine.UI
 			get { return m_Vertices.Count; }
 		}
 
-		public int currentIndexCount
-		{
-			get { return m_Indices.Count; }
-		}
-
 		public void Clear()
 		{
 			m_Vertices.Clear();
@@ -27,11 +22,6 @@ namespace UnityEngine.UI
 		public void PopulateUIVertex(ref UIVertex vertex, int i)
 		{
 			vertex = m_Vertices[i];
-		}
-
-		public void AddVert(UIVertex v)
-		{
-			m_Vertices.Add(v);
 		}
 
 		public void AddVert(Vector3 position, Color32 color, Vector2 uv0)
