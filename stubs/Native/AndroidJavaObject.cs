@@ -1,9 +1,7 @@
 // Stand-in for the Unity engine's AndroidJavaObject (the native Android SDK side): logs each call and answers nothing.
-using System;
-
 namespace UnityEngine
 {
-	public partial class AndroidJavaObject : IDisposable
+	public partial class AndroidJavaObject
 	{
 		internal readonly string m_ClassName;
 
@@ -21,18 +19,6 @@ namespace UnityEngine
 		public void Call(string methodName, params object[] args)
 		{
 			NativeLog.Write(m_ClassName + "." + methodName, args);
-		}
-
-		public T Call<T>(string methodName, params object[] args)
-		{
-			NativeLog.Write(m_ClassName + "." + methodName, args);
-			return Answer<T>(methodName);
-		}
-
-		public T Get<T>(string fieldName)
-		{
-			NativeLog.Write(m_ClassName + "." + fieldName, null);
-			return Answer<T>(fieldName);
 		}
 
 		public void CallStatic(string methodName, params object[] args)
@@ -58,10 +44,6 @@ namespace UnityEngine
 			if (typeof(T) == typeof(AndroidJavaObject))
 				return (T)(object)new AndroidJavaObject(member, true);
 			return default(T);
-		}
-
-		public void Dispose()
-		{
 		}
 	}
 }

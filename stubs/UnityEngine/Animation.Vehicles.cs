@@ -10,7 +10,6 @@ namespace UnityEngine
 
 		public bool Play(string animation, PlayMode mode)
 		{
-			m_Playing = animation;
 			return true;
 		}
 

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's AnimationCurve: keys joined by cubic Hermite segments, held flat before the first and after the last key.
+// Stand-in for the Unity engine's AnimationCurve: keys joined by cubic Hermite segments (flat at each key), held flat before the first and after the last key.
 using System;
 
 namespace UnityEngine
@@ -26,13 +26,9 @@ namespace UnityEngine
 			while (m_Keys[i].time < time)
 				i++;
 			Keyframe k0 = m_Keys[i - 1], k1 = m_Keys[i];
-			float dt = k1.time - k0.time;
-			float t = (time - k0.time) / dt;
+			float t = (time - k0.time) / (k1.time - k0.time);
 			float t2 = t * t, t3 = t2 * t;
-			return (2f * t3 - 3f * t2 + 1f) * k0.value
-				+ (t3 - 2f * t2 + t) * dt * k0.outTangent
-				+ (-2f * t3 + 3f * t2) * k1.value
-				+ (t3 - t2) * dt * k1.inTangent;
+			return (2f * t3 - 3f * t2 + 1f) * k0.value + (-2f * t3 + 3f * t2) * k1.value;
 		}
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's Camera: the culling mask and the replacement shader.
+// Stand-in for the Unity engine's Camera: the culling mask, and the replacement shader (nothing is drawn, so nothing is replaced).
 namespace UnityEngine
 {
 	public sealed partial class Camera
@@ -6,14 +6,8 @@ namespace UnityEngine
 		/// <summary>The layers the camera draws, one bit per layer; all of them by default.</summary>
 		public int cullingMask { get; set; } = -1;
 
-		public Shader replacementShader { get; private set; }
-
-		public string replacementTag { get; private set; }
-
 		public void SetReplacementShader(Shader shader, string replacementTag)
 		{
-			replacementShader = shader;
-			this.replacementTag = replacementTag;
 		}
 	}
 }

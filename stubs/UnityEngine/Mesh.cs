@@ -15,12 +15,6 @@ namespace UnityEngine
 		{
 		}
 
-		public Vector3[] vertices
-		{
-			get { return (Vector3[])m_Vertices.Clone(); }
-			set { m_Vertices = (Vector3[])value.Clone(); RecalculateBounds(); }
-		}
-
 		public int vertexCount
 		{
 			get { return m_Vertices.Length; }
@@ -34,11 +28,6 @@ namespace UnityEngine
 		public Color[] colors
 		{
 			get { return (Color[])m_Colors.Clone(); }
-		}
-
-		public int[] triangles
-		{
-			get { return (int[])m_Triangles.Clone(); }
 		}
 
 		public Bounds bounds

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's ParticleSystem: playing and emitting state, passed on to child systems; nothing is drawn.
+// Stand-in for the Unity engine's ParticleSystem: playing state, passed on to child systems; nothing is drawn.
 namespace UnityEngine
 {
 	public partial class ParticleSystem : Component
@@ -6,11 +6,6 @@ namespace UnityEngine
 		bool m_Playing;
 
 		public bool isPlaying
-		{
-			get { return m_Playing; }
-		}
-
-		public bool isEmitting
 		{
 			get { return m_Playing; }
 		}
