@@ -7,10 +7,6 @@ namespace UnityEngine
 	{
 		readonly byte[] m_Bytes;
 
-		public TextAsset() : this("")
-		{
-		}
-
 		public TextAsset(string text)
 		{
 			m_Bytes = Encoding.UTF8.GetBytes(text ?? "");

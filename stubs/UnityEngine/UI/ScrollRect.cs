@@ -18,12 +18,11 @@ namespace UnityEngine.UI
 		public bool horizontal { get; set; } = true;
 		public bool vertical { get; set; } = true;
 		public float scrollSensitivity { get; set; } = 1f;
-		public Vector2 velocity { get; set; }
 		public ScrollRectEvent onValueChanged { get; set; } = new ScrollRectEvent();
 
+		// No input drags it, so it never moves on by itself.
 		public void StopMovement()
 		{
-			velocity = Vector2.zero;
 		}
 
 		// 0 where the content's bottom-left edge meets the view's, 1 at its top-right; an axis on which the content is
