@@ -18,10 +18,8 @@ namespace UnityEngine
 		{
 			get
 			{
-				foreach (GameObject go in Host.s_GameObjects)
+				foreach (GameObject go in GameObject.FindGameObjectsWithTag("MainCamera"))
 				{
-					if (go.tag != "MainCamera" || !go.activeInHierarchy)
-						continue;
 					Camera camera = go.GetComponent<Camera>();
 					if (camera != null && camera.enabled)
 						return camera;
