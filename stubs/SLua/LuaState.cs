@@ -1,6 +1,7 @@
 // Stand-in for SLua's LuaState: one Lua VM (KeraLua), the bridge that lets Lua call C# functions, and script loading.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using KeraLua;
 using UnityEngine;
 
@@ -34,7 +35,8 @@ namespace SLua
 		/// </summary>
 		static readonly KeraLua.LuaFunction dispatcher = Dispatch;
 		static readonly List<LuaCSFunction> functions = new List<LuaCSFunction>();
-		static readonly Dictionary<LuaCSFunction, int> functionIndex = new Dictionary<LuaCSFunction, int>();
+		// Keyed by target and method: delegates of static methods all hash alike, which would make the lookup walk every entry.
+		static readonly Dictionary<(object, MethodInfo), int> functionIndex = new Dictionary<(object, MethodInfo), int>();
 
 		static readonly LuaCSFunction logFunction = Log;
 		static readonly LuaCSFunction logErrorFunction = LogError;
@@ -214,11 +216,12 @@ return register, errorHandler, objects, metatables, defaultMetatable
 		internal static void pushFunction(IntPtr l, LuaCSFunction f)
 		{
 			int index;
-			if (!functionIndex.TryGetValue(f, out index))
+			var key = (f.Target, f.Method);
+			if (!functionIndex.TryGetValue(key, out index))
 			{
 				index = functions.Count;
 				functions.Add(f);
-				functionIndex.Add(f, index);
+				functionIndex.Add(key, index);
 			}
 			Lua lua = Lua.FromIntPtr(l);
 			lua.PushInteger(index);
