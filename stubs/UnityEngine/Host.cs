@@ -18,7 +18,7 @@ namespace UnityEngine
 		// Engine systems that move things after the Updates and coroutines, before the LateUpdates (navigation agents).
 		internal static readonly List<Action> s_EngineUpdates = new List<Action>();
 		static Thread s_MainThread;
-		static readonly Dictionary<KeyValuePair<Type, string>, MethodInfo[]> s_Messages = new Dictionary<KeyValuePair<Type, string>, MethodInfo[]>();
+		static readonly Dictionary<(Type, string), MethodInfo[]> s_Messages = new Dictionary<(Type, string), MethodInfo[]>();
 
 		/// <summary>
 		/// Runs one frame: Starts, Updates, coroutine steps, LateUpdates, the canvas update, pending destroys, then time moves on.
@@ -152,7 +152,7 @@ namespace UnityEngine
 		static MethodInfo FindMessage(Type type, string message, bool withValue)
 		{
 			MethodInfo[] found;
-			var key = new KeyValuePair<Type, string>(type, message);
+			var key = (type, message);
 			if (!s_Messages.TryGetValue(key, out found))
 			{
 				found = new MethodInfo[2];
