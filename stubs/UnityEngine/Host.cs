@@ -13,7 +13,6 @@ namespace UnityEngine
 		internal static readonly List<MonoBehaviour> s_Behaviours = new List<MonoBehaviour>();
 		internal static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
 		internal static readonly List<Object> s_PendingDestroys = new List<Object>();
-		internal static readonly List<KeyValuePair<float, Object>> s_DelayedDestroys = new List<KeyValuePair<float, Object>>();
 		internal static bool s_InFrame;
 		// Engine systems that move things after the Updates and coroutines, before the LateUpdates (navigation agents).
 		internal static readonly List<Action> s_EngineUpdates = new List<Action>();
@@ -90,14 +89,6 @@ namespace UnityEngine
 
 		static void RunDestroys()
 		{
-			for (int i = s_DelayedDestroys.Count - 1; i >= 0; i--)
-			{
-				if (s_DelayedDestroys[i].Key <= Time.time)
-				{
-					Object.Destroy(s_DelayedDestroys[i].Value);
-					s_DelayedDestroys.RemoveAt(i);
-				}
-			}
 			while (s_PendingDestroys.Count > 0)
 			{
 				Object[] pending = s_PendingDestroys.ToArray();

@@ -18,11 +18,6 @@ namespace UnityEngine
 			set { m_Name = value; }
 		}
 
-		public int GetInstanceID()
-		{
-			return m_InstanceId;
-		}
-
 		static bool IsNull(Object o)
 		{
 			return ReferenceEquals(o, null) || o.m_Destroyed;
@@ -72,26 +67,10 @@ namespace UnityEngine
 			Host.s_PendingDestroys.Add(obj);
 		}
 
-		public static void Destroy(Object obj, float t)
-		{
-			if (t <= 0f)
-			{
-				Destroy(obj);
-				return;
-			}
-			if (!IsNull(obj))
-				Host.s_DelayedDestroys.Add(new KeyValuePair<float, Object>(Time.time + t, obj));
-		}
-
 		public static void DestroyImmediate(Object obj)
 		{
 			if (!IsNull(obj))
 				obj.DestroyNow();
-		}
-
-		public static void DestroyImmediate(Object obj, bool allowDestroyingAssets)
-		{
-			DestroyImmediate(obj);
 		}
 
 		internal virtual void DestroyNow()
@@ -106,16 +85,6 @@ namespace UnityEngine
 
 		public static Object Instantiate(Object original)
 		{
-			return Instantiate(original, null, false);
-		}
-
-		public static Object Instantiate(Object original, Transform parent)
-		{
-			return Instantiate(original, parent, false);
-		}
-
-		public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace)
-		{
 			if (IsNull(original))
 				throw new ArgumentException("The Object you want to instantiate is null.");
 			GameObject source = original as GameObject ?? (original as Component)?.gameObject;
@@ -128,38 +97,14 @@ namespace UnityEngine
 			var map = new Dictionary<Object, Object>();
 			GameObject clone = source.CloneHierarchy(map);
 			clone.name = source.name + "(Clone)";
-			if (parent != null)
-				clone.transform.SetParent(parent, instantiateInWorldSpace);
 			clone.RemapReferences(map);
 			clone.AwakeHierarchy();
 			return map[original];
 		}
 
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-		{
-			Object copy = Instantiate(original, null, false);
-			Transform t = (copy as GameObject)?.transform ?? (copy as Component)?.transform;
-			if (t != null)
-			{
-				t.position = position;
-				t.rotation = rotation;
-			}
-			return copy;
-		}
-
 		public static T Instantiate<T>(T original) where T : Object
 		{
 			return (T)Instantiate((Object)original);
-		}
-
-		public static T Instantiate<T>(T original, Transform parent) where T : Object
-		{
-			return (T)Instantiate((Object)original, parent, false);
-		}
-
-		public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object
-		{
-			return (T)Instantiate((Object)original, parent, worldPositionStays);
 		}
 
 		/// <summary>A shallow copy with a fresh identity (assets: sprites, textures, ...).</summary>
