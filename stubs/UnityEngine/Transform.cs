@@ -35,12 +35,6 @@ namespace UnityEngine
 			set { m_LocalScale = value; }
 		}
 
-		public Vector3 localEulerAngles
-		{
-			get { return m_LocalRotation.eulerAngles; }
-			set { m_LocalRotation = Quaternion.Euler(value); }
-		}
-
 		public Vector3 position
 		{
 			get { return m_Parent == null ? m_LocalPosition : m_Parent.TransformPoint(m_LocalPosition); }
@@ -51,12 +45,6 @@ namespace UnityEngine
 		{
 			get { return m_Parent == null ? m_LocalRotation : m_Parent.rotation * m_LocalRotation; }
 			set { localRotation = m_Parent == null ? value : Quaternion.Inverse(m_Parent.rotation) * value; }
-		}
-
-		public Vector3 eulerAngles
-		{
-			get { return rotation.eulerAngles; }
-			set { rotation = Quaternion.Euler(value); }
 		}
 
 		public Vector3 lossyScale
@@ -88,42 +76,10 @@ namespace UnityEngine
 			return m_Parent == null ? inParent : m_Parent.TransformPoint(inParent);
 		}
 
-		public Vector3 TransformPoint(float x, float y, float z)
-		{
-			return TransformPoint(new Vector3(x, y, z));
-		}
-
 		public Vector3 InverseTransformPoint(Vector3 position)
 		{
 			Vector3 inParent = m_Parent == null ? position : m_Parent.InverseTransformPoint(position);
 			return Divide(Quaternion.Inverse(m_LocalRotation) * (inParent - m_LocalPosition), m_LocalScale);
-		}
-
-		public Vector3 InverseTransformPoint(float x, float y, float z)
-		{
-			return InverseTransformPoint(new Vector3(x, y, z));
-		}
-
-		public Vector3 TransformDirection(Vector3 direction)
-		{
-			return rotation * direction;
-		}
-
-		public Vector3 InverseTransformDirection(Vector3 direction)
-		{
-			return Quaternion.Inverse(rotation) * direction;
-		}
-
-		public Vector3 TransformVector(Vector3 vector)
-		{
-			Vector3 inParent = m_LocalRotation * Vector3.Scale(m_LocalScale, vector);
-			return m_Parent == null ? inParent : m_Parent.TransformVector(inParent);
-		}
-
-		public Vector3 InverseTransformVector(Vector3 vector)
-		{
-			Vector3 inParent = m_Parent == null ? vector : m_Parent.InverseTransformVector(vector);
-			return Divide(Quaternion.Inverse(m_LocalRotation) * inParent, m_LocalScale);
 		}
 
 		static Vector3 Divide(Vector3 v, Vector3 scale)
@@ -131,67 +87,10 @@ namespace UnityEngine
 			return new Vector3(scale.x == 0f ? 0f : v.x / scale.x, scale.y == 0f ? 0f : v.y / scale.y, scale.z == 0f ? 0f : v.z / scale.z);
 		}
 
-		public void LookAt(Transform target)
-		{
-			LookAt(target.position, Vector3.up);
-		}
-
-		public void LookAt(Transform target, Vector3 worldUp)
-		{
-			LookAt(target.position, worldUp);
-		}
-
-		public void LookAt(Vector3 worldPosition)
-		{
-			LookAt(worldPosition, Vector3.up);
-		}
-
-		public void LookAt(Vector3 worldPosition, Vector3 worldUp)
-		{
-			Vector3 direction = worldPosition - position;
-			if (direction.sqrMagnitude > 0f)
-				rotation = Quaternion.LookRotation(direction, worldUp);
-		}
-
-		public void Translate(Vector3 translation)
-		{
-			Translate(translation, Space.Self);
-		}
-
-		public void Translate(Vector3 translation, Space relativeTo)
-		{
-			position += relativeTo == Space.World ? translation : TransformDirection(translation);
-		}
-
-		public void Rotate(Vector3 eulers)
-		{
-			Rotate(eulers, Space.Self);
-		}
-
-		public void Rotate(Vector3 eulers, Space relativeTo)
-		{
-			Quaternion turn = Quaternion.Euler(eulers);
-			if (relativeTo == Space.Self)
-				localRotation = m_LocalRotation * turn;
-			else
-				rotation = turn * rotation;
-		}
-
-		public void SetPositionAndRotation(Vector3 position, Quaternion rotation)
-		{
-			this.position = position;
-			this.rotation = rotation;
-		}
-
 		public Transform parent
 		{
 			get { return m_Parent; }
 			set { SetParent(value, true); }
-		}
-
-		public Transform root
-		{
-			get { return m_Parent == null ? this : m_Parent.root; }
 		}
 
 		public int childCount
@@ -253,22 +152,6 @@ namespace UnityEngine
 			}
 		}
 
-		public void DetachChildren()
-		{
-			foreach (Transform child in m_Children.ToArray())
-				child.SetParent(null, true);
-		}
-
-		public bool IsChildOf(Transform parent)
-		{
-			for (Transform t = this; t != null; t = t.m_Parent)
-			{
-				if (t == parent)
-					return true;
-			}
-			return false;
-		}
-
 		/// <summary>Finds a child by name or by a path of names ("a/b").</summary>
 		public Transform Find(string n)
 		{
@@ -289,30 +172,6 @@ namespace UnityEngine
 				current = next;
 			}
 			return current;
-		}
-
-		public int GetSiblingIndex()
-		{
-			return m_Parent == null ? 0 : m_Parent.m_Children.IndexOf(this);
-		}
-
-		public void SetSiblingIndex(int index)
-		{
-			if (m_Parent == null)
-				return;
-			List<Transform> siblings = m_Parent.m_Children;
-			siblings.Remove(this);
-			siblings.Insert(Math.Max(0, Math.Min(index, siblings.Count)), this);
-		}
-
-		public void SetAsFirstSibling()
-		{
-			SetSiblingIndex(0);
-		}
-
-		public void SetAsLastSibling()
-		{
-			SetSiblingIndex(int.MaxValue);
 		}
 
 		public IEnumerator GetEnumerator()

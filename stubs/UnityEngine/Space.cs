@@ -1,9 +1,0 @@
-// Stand-in for the Unity engine's Space: the coordinate space of Transform.Translate/Rotate.
-namespace UnityEngine
-{
-	public enum Space
-	{
-		World = 0,
-		Self = 1
-	}
-}
