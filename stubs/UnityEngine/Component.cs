@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine's Component: belongs to one GameObject and forwards component lookups to it.
 using System;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -24,17 +23,6 @@ namespace UnityEngine
 			set { m_GameObject.name = value; }
 		}
 
-		public string tag
-		{
-			get { return m_GameObject.tag; }
-			set { m_GameObject.tag = value; }
-		}
-
-		public bool CompareTag(string tag)
-		{
-			return m_GameObject.CompareTag(tag);
-		}
-
 		public T GetComponent<T>()
 		{
 			return m_GameObject.GetComponent<T>();
@@ -45,44 +33,9 @@ namespace UnityEngine
 			return m_GameObject.GetComponent(type);
 		}
 
-		public Component GetComponent(string type)
-		{
-			return m_GameObject.GetComponent(type);
-		}
-
-		public T[] GetComponents<T>()
-		{
-			return m_GameObject.GetComponents<T>();
-		}
-
-		public Component[] GetComponents(Type type)
-		{
-			return m_GameObject.GetComponents(type);
-		}
-
-		public void GetComponents(Type type, List<Component> results)
-		{
-			m_GameObject.GetComponents(type, results);
-		}
-
 		public T GetComponentInChildren<T>()
 		{
 			return m_GameObject.GetComponentInChildren<T>();
-		}
-
-		public T GetComponentInChildren<T>(bool includeInactive)
-		{
-			return m_GameObject.GetComponentInChildren<T>(includeInactive);
-		}
-
-		public Component GetComponentInChildren(Type type)
-		{
-			return m_GameObject.GetComponentInChildren(type);
-		}
-
-		public Component GetComponentInChildren(Type type, bool includeInactive)
-		{
-			return m_GameObject.GetComponentInChildren(type, includeInactive);
 		}
 
 		public T[] GetComponentsInChildren<T>()
@@ -95,64 +48,9 @@ namespace UnityEngine
 			return m_GameObject.GetComponentsInChildren<T>(includeInactive);
 		}
 
-		public Component[] GetComponentsInChildren(Type type)
-		{
-			return m_GameObject.GetComponentsInChildren(type);
-		}
-
-		public Component[] GetComponentsInChildren(Type type, bool includeInactive)
-		{
-			return m_GameObject.GetComponentsInChildren(type, includeInactive);
-		}
-
 		public T GetComponentInParent<T>()
 		{
 			return m_GameObject.GetComponentInParent<T>();
-		}
-
-		public Component GetComponentInParent(Type type)
-		{
-			return m_GameObject.GetComponentInParent(type);
-		}
-
-		public T[] GetComponentsInParent<T>()
-		{
-			return m_GameObject.GetComponentsInParent<T>();
-		}
-
-		public T[] GetComponentsInParent<T>(bool includeInactive)
-		{
-			return m_GameObject.GetComponentsInParent<T>(includeInactive);
-		}
-
-		public void SendMessage(string methodName)
-		{
-			m_GameObject.SendMessage(methodName);
-		}
-
-		public void SendMessage(string methodName, object value)
-		{
-			m_GameObject.SendMessage(methodName, value);
-		}
-
-		public void SendMessage(string methodName, object value, SendMessageOptions options)
-		{
-			m_GameObject.SendMessage(methodName, value, options);
-		}
-
-		public void BroadcastMessage(string methodName)
-		{
-			m_GameObject.BroadcastMessage(methodName);
-		}
-
-		public void BroadcastMessage(string methodName, object parameter)
-		{
-			m_GameObject.BroadcastMessage(methodName, parameter);
-		}
-
-		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
-		{
-			m_GameObject.BroadcastMessage(methodName, parameter, options);
 		}
 
 		/// <summary>Clears the engine-side state a copy made by Instantiate must not share.</summary>

@@ -208,11 +208,6 @@ namespace UnityEngine
 			return (T)(object)GetComponentInChildren(typeof(T), false);
 		}
 
-		public T GetComponentInChildren<T>(bool includeInactive)
-		{
-			return (T)(object)GetComponentInChildren(typeof(T), includeInactive);
-		}
-
 		public Component GetComponentInChildren(Type type)
 		{
 			return GetComponentInChildren(type, false);
@@ -285,16 +280,6 @@ namespace UnityEngine
 			}
 			foreach (Transform child in m_Transform.m_Children)
 				child.m_GameObject.CollectInChildren(type, includeInactive, results);
-		}
-
-		public T[] GetComponentsInParent<T>()
-		{
-			return ToArray<T>(GetComponentsInParent(typeof(T), false));
-		}
-
-		public T[] GetComponentsInParent<T>(bool includeInactive)
-		{
-			return ToArray<T>(GetComponentsInParent(typeof(T), includeInactive));
 		}
 
 		public Component[] GetComponentsInParent(Type type)
