@@ -21,15 +21,11 @@ namespace UnityEngine
 		public static void Log(object message) { s_Logger.Log(LogType.Log, message); }
 		public static void Log(object message, Object context) { s_Logger.Log(LogType.Log, message, context); }
 		public static void LogFormat(string format, params object[] args) { s_Logger.LogFormat(LogType.Log, format, args); }
-		public static void LogFormat(Object context, string format, params object[] args) { s_Logger.LogFormat(LogType.Log, context, format, args); }
 		public static void LogWarning(object message) { s_Logger.Log(LogType.Warning, message); }
-		public static void LogWarning(object message, Object context) { s_Logger.Log(LogType.Warning, message, context); }
 		public static void LogWarningFormat(string format, params object[] args) { s_Logger.LogFormat(LogType.Warning, format, args); }
-		public static void LogWarningFormat(Object context, string format, params object[] args) { s_Logger.LogFormat(LogType.Warning, context, format, args); }
 		public static void LogError(object message) { s_Logger.Log(LogType.Error, message); }
 		public static void LogError(object message, Object context) { s_Logger.Log(LogType.Error, message, context); }
 		public static void LogErrorFormat(string format, params object[] args) { s_Logger.LogFormat(LogType.Error, format, args); }
-		public static void LogErrorFormat(Object context, string format, params object[] args) { s_Logger.LogFormat(LogType.Error, context, format, args); }
 		public static void LogException(Exception exception) { s_Logger.LogException(exception, null); }
 		public static void LogException(Exception exception, Object context) { s_Logger.LogException(exception, context); }
 

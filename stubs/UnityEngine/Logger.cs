@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's Logger: filters by LogType and hands the line to its logHandler.
+// Stand-in for the Unity engine's Logger: hands each line to its logHandler.
 using System;
 using System.Globalization;
 
@@ -9,20 +9,9 @@ namespace UnityEngine
 		public Logger(ILogHandler logHandler)
 		{
 			this.logHandler = logHandler;
-			logEnabled = true;
-			filterLogType = LogType.Log;
 		}
 
 		public ILogHandler logHandler { get; set; }
-		public bool logEnabled { get; set; }
-		public LogType filterLogType { get; set; }
-
-		public bool IsLogTypeAllowed(LogType logType)
-		{
-			if (!logEnabled)
-				return false;
-			return logType == LogType.Exception || filterLogType == LogType.Exception || logType <= filterLogType;
-		}
 
 		static string GetString(object message)
 		{
@@ -38,13 +27,7 @@ namespace UnityEngine
 
 		public void Log(LogType logType, object message, Object context)
 		{
-			if (IsLogTypeAllowed(logType))
-				logHandler.LogFormat(logType, context, "{0}", GetString(message));
-		}
-
-		public void Log(object message)
-		{
-			Log(LogType.Log, message, null);
+			logHandler.LogFormat(logType, context, "{0}", GetString(message));
 		}
 
 		public void LogFormat(LogType logType, string format, params object[] args)
@@ -54,19 +37,12 @@ namespace UnityEngine
 
 		public void LogFormat(LogType logType, Object context, string format, params object[] args)
 		{
-			if (IsLogTypeAllowed(logType))
-				logHandler.LogFormat(logType, context, format, args);
-		}
-
-		public void LogException(Exception exception)
-		{
-			LogException(exception, null);
+			logHandler.LogFormat(logType, context, format, args);
 		}
 
 		public void LogException(Exception exception, Object context)
 		{
-			if (logEnabled)
-				logHandler.LogException(exception, context);
+			logHandler.LogException(exception, context);
 		}
 	}
 }
