@@ -29,20 +29,10 @@ namespace UnityEngine
 			get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; }
 		}
 
-		public static bool isPlaying
-		{
-			get { return true; }
-		}
-
 		/// <summary>Folders the host sets (defaults under the temp folder).</summary>
 		public static string dataPath { get; set; } = s_Root + "/Assets";
 		public static string persistentDataPath { get; set; } = s_Root + "/persistent";
 		public static string temporaryCachePath { get; set; } = s_Root + "/cache";
-
-		public static string streamingAssetsPath
-		{
-			get { return dataPath + "/StreamingAssets"; }
-		}
 
 		/// <summary>The user interface language of the machine that runs it.</summary>
 		public static SystemLanguage systemLanguage

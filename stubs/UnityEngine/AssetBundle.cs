@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's AssetBundle: keeps where it was loaded from; no real bundles exist, so it holds no assets, and a prefab asked from it is a blank placeholder.
+// Stand-in for the Unity engine's AssetBundle: no real bundles exist, so it holds no assets, and a prefab asked from it is a blank placeholder.
 using System;
 using System.IO;
 
@@ -6,8 +6,6 @@ namespace UnityEngine
 {
 	public partial class AssetBundle : Object
 	{
-		byte[] m_Bytes;
-		string m_Path;
 		bool m_Unloaded;
 
 		public static AssetBundle LoadFromMemory(byte[] binary)
@@ -17,7 +15,7 @@ namespace UnityEngine
 				Debug.LogError("AssetBundle.LoadFromMemory: no data");
 				return null;
 			}
-			return new AssetBundle { m_Bytes = binary, name = "" };
+			return new AssetBundle { name = "" };
 		}
 
 		public static AssetBundle LoadFromFile(string path)
@@ -27,21 +25,13 @@ namespace UnityEngine
 				Debug.LogError("Unable to open archive file: " + path);
 				return null;
 			}
-			return new AssetBundle { m_Path = path, name = Path.GetFileName(path) };
+			return new AssetBundle { name = Path.GetFileName(path) };
 		}
 
 		public static AssetBundleCreateRequest LoadFromFileAsync(string path)
 		{
 			var request = new AssetBundleCreateRequest();
 			request.m_AssetBundle = LoadFromFile(path);
-			request.SetDone();
-			return request;
-		}
-
-		public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary)
-		{
-			var request = new AssetBundleCreateRequest();
-			request.m_AssetBundle = LoadFromMemory(binary);
 			request.SetDone();
 			return request;
 		}
@@ -74,15 +64,9 @@ namespace UnityEngine
 			return request;
 		}
 
-		public string[] GetAllAssetNames()
-		{
-			return new string[0];
-		}
-
 		public void Unload(bool unloadAllLoadedObjects)
 		{
 			m_Unloaded = true;
-			m_Bytes = null;
 			m_Destroyed = true;
 		}
 	}

@@ -9,10 +9,5 @@ namespace UnityEngine
 		{
 			get { return m_Asset; }
 		}
-
-		public Object[] allAssets
-		{
-			get { return m_Asset == null ? new Object[0] : new[] { m_Asset }; }
-		}
 	}
 }

@@ -8,7 +8,6 @@ namespace UnityEngine
 	public sealed partial class Coroutine : YieldInstruction
 	{
 		internal readonly MonoBehaviour m_Owner;
-		internal readonly IEnumerator m_Routine;
 		readonly List<IEnumerator> m_Stack = new List<IEnumerator>();
 		YieldInstruction m_Wait;
 		internal bool m_Done;
@@ -18,7 +17,6 @@ namespace UnityEngine
 		internal Coroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			m_Owner = owner;
-			m_Routine = routine;
 			m_Stack.Add(routine);
 			if (Host.s_InFrame)
 				m_StartFrame = Time.frameCount;

@@ -28,15 +28,6 @@ namespace UnityEngine
 				routine.Finish();
 		}
 
-		public void StopCoroutine(IEnumerator routine)
-		{
-			foreach (Coroutine coroutine in Host.s_Coroutines)
-			{
-				if (coroutine.m_Owner == this && coroutine.m_Routine == routine)
-					coroutine.Finish();
-			}
-		}
-
 		public void StopAllCoroutines()
 		{
 			foreach (Coroutine coroutine in Host.s_Coroutines)
@@ -44,11 +35,6 @@ namespace UnityEngine
 				if (coroutine.m_Owner == this)
 					coroutine.Finish();
 			}
-		}
-
-		public static void print(object message)
-		{
-			Debug.Log(message);
 		}
 
 		internal override void ResetForClone()

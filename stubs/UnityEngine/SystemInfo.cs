@@ -10,15 +10,5 @@ namespace UnityEngine
 		{
 			get { return (int)(GC.GetGCMemoryInfo().TotalAvailableMemoryBytes / (1024 * 1024)); }
 		}
-
-		public static string operatingSystem
-		{
-			get { return Environment.OSVersion.ToString(); }
-		}
-
-		public static string deviceModel
-		{
-			get { return Environment.MachineName; }
-		}
 	}
 }

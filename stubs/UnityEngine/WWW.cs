@@ -32,12 +32,6 @@ namespace UnityEngine
 			Start(HttpMethod.Post, form.data);
 		}
 
-		public WWW(string url, byte[] postData)
-		{
-			m_Url = url;
-			Start(postData == null ? HttpMethod.Get : HttpMethod.Post, postData);
-		}
-
 		void Start(HttpMethod method, byte[] body)
 		{
 			if (m_Url.StartsWith("file://", StringComparison.OrdinalIgnoreCase))
