@@ -379,45 +379,15 @@ namespace SLua
 			return true;
 		}
 
-		public static bool checkType(IntPtr l, int p, out long v)
-		{
-			v = (long)checkVar(l, p, typeof(long));
-			return true;
-		}
-
 		public static bool checkType(IntPtr l, int p, out uint v)
 		{
 			v = (uint)checkVar(l, p, typeof(uint));
 			return true;
 		}
 
-		public static bool checkType(IntPtr l, int p, out ulong v)
-		{
-			v = (ulong)checkVar(l, p, typeof(ulong));
-			return true;
-		}
-
-		public static bool checkType(IntPtr l, int p, out short v)
-		{
-			v = (short)checkVar(l, p, typeof(short));
-			return true;
-		}
-
-		public static bool checkType(IntPtr l, int p, out ushort v)
-		{
-			v = (ushort)checkVar(l, p, typeof(ushort));
-			return true;
-		}
-
 		public static bool checkType(IntPtr l, int p, out byte v)
 		{
 			v = (byte)checkVar(l, p, typeof(byte));
-			return true;
-		}
-
-		public static bool checkType(IntPtr l, int p, out sbyte v)
-		{
-			v = (sbyte)checkVar(l, p, typeof(sbyte));
 			return true;
 		}
 
