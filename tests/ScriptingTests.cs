@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using Sylania.Scripting;
 using UnityEngine;
 using Xunit;
@@ -68,6 +70,71 @@ public class ScriptingTests
 				"return list:getItem(0) .. ',' .. list:getItem(1) .. ',' .. list:getItem(list.Count - 1)\n" +
 				"  .. '|' .. (found and value or '') .. '|' .. System.String.Format('{0}-{1}', 'a', 'b')\n" +
 				"  .. '|' .. uri.Port .. '|' .. System.String.ToUpper(System.String.Substring('hello', 1, 3))"));
+		}
+	}
+
+	[Fact]
+	public void OverloadIsChosenByTheLuaValue()
+	{
+		using (new TestGame())
+		{
+			// a float takes the float overload; an integer table of a Vector3 reaches it when no integral overload fits;
+			// a table picks the struct whose fields are its keys; integers pick Color32 over Color
+			Assert.Equal("2.5|7|1.0,2.0,3.0|4.0,5.0,nil|10,20,30,40", Lua(
+				"local P = Sylania.ConvertUtils.Parse\n" +
+				"local v3, v2, c = P('1,2,3', {x=0,y=0,z=0}), P('4,5', {x=0,y=0}), P('10,20,30,40', {r=0,g=0,b=0,a=0})\n" +
+				"return P('2.5', 1.5) .. '|' .. P('7', 1) .. '|' .. v3.x .. ',' .. v3.y .. ',' .. v3.z\n" +
+				"  .. '|' .. v2.x .. ',' .. v2.y .. ',' .. tostring(v2.z) .. '|' .. c.r .. ',' .. c.g .. ',' .. c.b .. ',' .. c.a"));
+		}
+	}
+
+	[Fact]
+	public void ObjectsOfTypesWithNoWrapperAreReachedByReflection()
+	{
+		using (new TestGame(Entry("Assets/Data/Config/language.csv", "id,text\n1001,Hello\n1002,Bye\n")))
+		{
+			Assert.Equal("2,1002|2,2,20,true,false|30,3|nil|no property Nope in List`1", Lua(
+				"local ids = CSVFileHelper.GetAllIDs()\n" +
+				"local d = Sylania.ConvertUtils.StringToDict('1|10,2|20')\n" +
+				"local line = #ids .. ',' .. ids[1] .. '|' .. d.Count .. ',' .. #d .. ',' .. d[2] .. ',' .. tostring(d:ContainsKey(2)) .. ',' .. tostring(d:ContainsKey(3))\n" +
+				"d[3] = 30\n" +
+				"local ok, e = pcall(function() ids.Nope = 1 end)\n" +
+				"return line .. '|' .. d[3] .. ',' .. d.Count .. '|' .. tostring(ids.Nope) .. '|' .. tostring(e):gsub('^.-:%d+: ', '')"));
+		}
+	}
+
+	[Fact]
+	public void YieldSuspendsTheScriptUntilTheEngineCoroutineIsDone()
+	{
+		var listener = new TcpListener(IPAddress.Loopback, 0);
+		listener.Start();
+		try
+		{
+			using (new TestGame())
+			{
+				// the task is done at once (the archive is in no storage: it is listed), the request when the listener answers
+				Lua("local data = Sylania.JsonUtils.FromString('{\"archives\":[{\"name\":\"a.zip\",\"size\":3,\"startup\":true}]}', Sylania.Assets.VersionData)\n" +
+					"coroutine.wrap(function()\n" +
+					"  local task\n" +
+					"  Yield(Sylania.Assets.Helper.GetDownloadTask(data, function(t) task = t end))\n" +
+					"  local request = Sylania.Async.HttpRequest('http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/')\n" +
+					"  Yield(request)\n" +
+					"  result = task.count .. ',' .. task:GetPackage(0).name .. '|' .. request.text\n" +
+					"end)()");
+				using (TcpClient client = listener.AcceptTcpClient())
+				{
+					Frames(2);
+					Assert.Null(Lua("return result"));
+					byte[] response = System.Text.Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Length: 2\r\n\r\nhi");
+					client.GetStream().Write(response, 0, response.Length);
+				}
+				WaitFor(() => Host.Frame() && Lua("return result") != null);
+				Assert.Equal("1,a.zip|hi", Lua("return result"));
+			}
+		}
+		finally
+		{
+			listener.Stop();
 		}
 	}
 

@@ -523,6 +523,13 @@ namespace SLua
 			throw new Exception("arg " + p + " expects a function or {\"+=\"|\"-=\", function}");
 		}
 
+		/// <summary>
+		/// How numbers match in the call under way: a Lua integer matches integral types and enums, a Lua float
+		/// matches float and double. A number refused only for that (numberRefused) lets LuaState run the call
+		/// again with any number matching any numeric type (lenientNumbers) when no overload matched (matched).
+		/// </summary>
+		internal static bool lenientNumbers, numberRefused, matched;
+
 		/// <summary>Whether the arguments from `from` to `total` are exactly of the given types, in order.</summary>
 		public static bool matchType(IntPtr l, int total, int from, params Type[] t)
 		{
@@ -533,6 +540,7 @@ namespace SLua
 				if (!matchType(l, from + i, t[i]))
 					return false;
 			}
+			matched = true;
 			return true;
 		}
 
@@ -545,7 +553,15 @@ namespace SLua
 				case LuaType.Nil:
 					return !t.IsValueType;
 				case LuaType.Number:
-					return isNumber(t) || t.IsEnum || t == typeof(char) || t == typeof(object);
+					if (isNumber(t) || t.IsEnum || t == typeof(char))
+					{
+						bool integral = !isFloat(t);
+						if (lua.IsInteger(p) == integral || lenientNumbers)
+							return true;
+						numberRefused = true;
+						return false;
+					}
+					return t == typeof(object);
 				case LuaType.String:
 					return t == typeof(string) || t == typeof(object);
 				case LuaType.Boolean:
@@ -553,7 +569,9 @@ namespace SLua
 				case LuaType.Function:
 					return typeof(Delegate).IsAssignableFrom(t) || t == typeof(LuaFunction) || t == typeof(object);
 				case LuaType.Table:
-					return t == typeof(Type) ? tableTypeName(l, p) != null : t.IsValueType || t.IsArray || t == typeof(LuaTable) || t == typeof(object);
+					if (t.IsValueType && !t.IsPrimitive && !t.IsEnum)
+						return tableMatchesStruct(l, p, t);
+					return t == typeof(Type) ? tableTypeName(l, p) != null : t.IsArray || t == typeof(LuaTable) || t == typeof(object);
 				case LuaType.UserData:
 					int id = userdataIndex(l, p);
 					return t.IsInstanceOfType(id < 0 ? null : LuaState.get(l).cache.get(id));
@@ -571,6 +589,30 @@ namespace SLua
 					return !t.IsEnum;
 			}
 			return false;
+		}
+
+		static bool isFloat(Type t)
+		{
+			return t == typeof(float) || t == typeof(double) || t == typeof(decimal);
+		}
+
+		/// <summary>Whether the table at p has exactly t's public fields as keys, each holding a value of the field's type.</summary>
+		static bool tableMatchesStruct(IntPtr l, int p, Type t)
+		{
+			Lua lua = Lua.FromIntPtr(l);
+			p = lua.AbsIndex(p);
+			FieldInfo[] fields = fieldsOf(t);
+			int keys = 0;
+			bool matches = true;
+			lua.PushNil();
+			while (lua.Next(p))
+			{
+				FieldInfo field = lua.Type(-2) == LuaType.String ? Array.Find(fields, f => f.Name == lua.ToString(-2, false)) : null;
+				matches = matches && field != null && matchType(l, lua.GetTop(), field.FieldType);
+				keys++;
+				lua.Pop(1);
+			}
+			return matches && keys == fields.Length;
 		}
 
 		/// <summary>The value at p as a t; throws when it is not one.</summary>

@@ -1,5 +1,6 @@
-// Stand-in for SLua's LuaState: one Lua VM (KeraLua), the bridge that lets Lua call C# functions, and script loading.
+// Stand-in for SLua's LuaState: one Lua VM (KeraLua), the bridge that lets Lua call C# functions, members of objects with no wrapper by reflection, Yield, and script loading.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using KeraLua;
@@ -44,11 +45,18 @@ namespace SLua
 		static readonly LuaCSFunction toStringFunction = ObjectToString;
 		static readonly LuaCSFunction loadModuleFunction = LoadModule;
 		static readonly LuaCSFunction arrayIndexFunction = ArrayIndex;
+		static readonly LuaCSFunction reflectIndexFunction = ReflectIndex;
+		static readonly LuaCSFunction reflectNewIndexFunction = ReflectNewIndex;
+		static readonly LuaCSFunction reflectCallFunction = ReflectCall;
+		static readonly LuaCSFunction startYieldFunction = StartYield;
+
+		/// <summary>The engine object whose coroutines run what Yield waits on.</summary>
+		static MonoBehaviour yieldRunner;
 
 		// Runs once per VM. C# functions come in as arguments; the ones wrapped by `wrap` follow the wrappers'
 		// protocol (true then results, or false and a message), and the error is raised here, in Lua.
 		const string bootstrap = @"
-local log, logError, collect, tostr, loadModule, arrayIndex = ...
+local log, logError, collect, tostr, loadModule, arrayIndex, reflectIndex, reflectNewIndex, reflectCall, startYield = ...
 local classes = {}
 local metatables = {}
 local objects = setmetatable({}, { __mode = 'v' })
@@ -62,6 +70,7 @@ local function wrap(f)
 	return function(...) return check(f(...)) end
 end
 log, logError, tostr, loadModule, arrayIndex = wrap(log), wrap(logError), wrap(tostr), wrap(loadModule), wrap(arrayIndex)
+reflectIndex, reflectNewIndex, reflectCall, startYield = wrap(reflectIndex), wrap(reflectNewIndex), wrap(reflectCall), wrap(startYield)
 
 local function parentOf(c)
 	return c.parentName and classes[c.parentName]
@@ -134,7 +143,14 @@ local function register(spec, name, ctor, parentName)
 	}
 end
 
-local defaultMetatable = { __name = 'System.Object', __slua = true, __gc = collect, __tostring = tostr }
+-- An object of a type with no wrapper: its public fields, properties and methods, and the items of a list or dictionary, by reflection.
+local defaultMetatable = { __name = 'System.Object', __slua = true, __gc = collect, __tostring = tostr,
+	__index = function(u, k)
+		local isMethod, v = reflectIndex(u, k)
+		if isMethod then return function(self, ...) return reflectCall(self, k, ...) end end
+		return v
+	end,
+	__newindex = reflectNewIndex, __len = function(u) return u.Count end }
 metatables['System.Array'] = { __name = 'System.Array', __slua = true, __gc = collect, __tostring = tostr,
 	__index = arrayIndex, __len = function(u) return u.Length end }
 
@@ -148,6 +164,13 @@ print = function(...)
 	local t = {}
 	for i = 1, select('#', ...) do t[i] = tostring((select(i, ...))) end
 	log(table.concat(t, '\t'))
+end
+
+-- Suspends the running coroutine until obj (an IEnumerator or a yield instruction) is done as an engine coroutine.
+Yield = function(obj)
+	local co, main = coroutine.running()
+	if main then error('Yield is called outside a coroutine', 2) end
+	if startYield(obj, co) then coroutine.yield() end
 end
 
 table.insert(package.searchers, 2, function(name)
@@ -167,9 +190,10 @@ return register, errorHandler, objects, metatables, defaultMetatable
 			states.Add(L, this);
 			if (lua.LoadString(bootstrap, "=slua") != LuaStatus.OK)
 				throw new Exception(lua.ToString(-1, false));
-			foreach (LuaCSFunction f in new[] { logFunction, logErrorFunction, collectFunction, toStringFunction, loadModuleFunction, arrayIndexFunction })
+			foreach (LuaCSFunction f in new[] { logFunction, logErrorFunction, collectFunction, toStringFunction, loadModuleFunction, arrayIndexFunction,
+				reflectIndexFunction, reflectNewIndexFunction, reflectCallFunction, startYieldFunction })
 				pushFunction(L, f);
-			if (lua.PCall(6, 5, 0) != LuaStatus.OK)
+			if (lua.PCall(10, 5, 0) != LuaStatus.OK)
 				throw new Exception(lua.ToString(-1, false));
 			defaultMetatableRef = lua.Ref(LuaRegistry.Index);
 			metatablesRef = lua.Ref(LuaRegistry.Index);
@@ -228,16 +252,37 @@ return register, errorHandler, objects, metatables, defaultMetatable
 			lua.PushCClosure(dispatcher, 1);
 		}
 
+		/// <summary>
+		/// Runs the function; when no overload matched only because a number was an integer or a float, runs it again
+		/// letting any number match any numeric type (an integer reaches a float overload when no integral one is offered).
+		/// </summary>
 		static int Dispatch(IntPtr l)
 		{
+			Lua lua = Lua.FromIntPtr(l);
+			bool lenient = LuaObject.lenientNumbers, refused = LuaObject.numberRefused, matched = LuaObject.matched;
 			try
 			{
-				return functions[(int)Lua.FromIntPtr(l).ToInteger(Lua.UpValueIndex(1))](l);
+				LuaCSFunction f = functions[(int)lua.ToInteger(Lua.UpValueIndex(1))];
+				LuaObject.lenientNumbers = LuaObject.numberRefused = LuaObject.matched = false;
+				int results = f(l);
+				if (LuaObject.numberRefused && !LuaObject.matched && results > 0 && !lua.ToBoolean(-results))
+				{
+					lua.Pop(results);
+					LuaObject.lenientNumbers = true;
+					results = f(l);
+				}
+				return results;
 			}
 			catch (Exception e)
 			{
 				// The wrappers catch their own exceptions; this only guards the way in, no exception may unwind into native code.
 				return LuaObject.error(l, e);
+			}
+			finally
+			{
+				LuaObject.lenientNumbers = lenient;
+				LuaObject.numberRefused = refused;
+				LuaObject.matched = matched;
 			}
 		}
 
@@ -281,6 +326,148 @@ return register, errorHandler, objects, metatables, defaultMetatable
 			else
 				lua.PushNil();
 			return 2;
+		}
+
+		const BindingFlags Members = BindingFlags.Public | BindingFlags.Instance;
+
+		/// <summary>true when key 2 names a method of the object in slot 1; else false and the field, property or item it names (nil when none).</summary>
+		static int ReflectIndex(IntPtr l)
+		{
+			object o = LuaObject.checkSelf(l);
+			Lua lua = Lua.FromIntPtr(l);
+			LuaObject.pushValue(l, true);
+			if (lua.Type(2) == LuaType.String)
+			{
+				string name = lua.ToString(2, false);
+				FieldInfo field = o.GetType().GetField(name, Members);
+				PropertyInfo property = Array.Find(o.GetType().GetProperties(Members), p => p.Name == name && p.GetIndexParameters().Length == 0);
+				if (field != null || property != null)
+				{
+					LuaObject.pushValue(l, false);
+					LuaObject.pushValue(l, field != null ? field.GetValue(o) : property.GetValue(o));
+					return 3;
+				}
+				if (Array.Exists(o.GetType().GetMethods(Members), m => m.Name == name))
+				{
+					LuaObject.pushValue(l, true);
+					return 2;
+				}
+			}
+			LuaObject.pushValue(l, false);
+			IDictionary dictionary = o as IDictionary;
+			if (dictionary != null)
+			{
+				object key = LuaObject.checkVar(l, 2, itemTypes(o)[0]);
+				LuaObject.pushValue(l, dictionary.Contains(key) ? dictionary[key] : null);
+			}
+			else if (o is IList && lua.Type(2) == LuaType.Number)
+				LuaObject.pushValue(l, ((IList)o)[(int)LuaObject.checkVar(l, 2, typeof(int))]);
+			else
+				lua.PushNil();
+			return 3;
+		}
+
+		/// <summary>Sets the field, property or item that key 2 names in the object in slot 1 to the value in slot 3.</summary>
+		static int ReflectNewIndex(IntPtr l)
+		{
+			object o = LuaObject.checkSelf(l);
+			Lua lua = Lua.FromIntPtr(l);
+			string name = lua.Type(2) == LuaType.String ? lua.ToString(2, false) : null;
+			FieldInfo field = name == null ? null : o.GetType().GetField(name, Members);
+			PropertyInfo property = name == null ? null : Array.Find(o.GetType().GetProperties(Members), p => p.Name == name && p.GetIndexParameters().Length == 0 && p.CanWrite);
+			if (field != null)
+				field.SetValue(o, LuaObject.checkVar(l, 3, field.FieldType));
+			else if (property != null)
+				property.SetValue(o, LuaObject.checkVar(l, 3, property.PropertyType));
+			else if (o is IDictionary)
+				((IDictionary)o)[LuaObject.checkVar(l, 2, itemTypes(o)[0])] = LuaObject.checkVar(l, 3, itemTypes(o)[1]);
+			else if (o is IList && lua.Type(2) == LuaType.Number)
+				((IList)o)[(int)LuaObject.checkVar(l, 2, typeof(int))] = LuaObject.checkVar(l, 3, itemTypes(o)[0]);
+			else
+				return LuaObject.error(l, "no property " + lua.ToString(2, false) + " in " + o.GetType().Name);
+			LuaObject.pushValue(l, true);
+			return 1;
+		}
+
+		/// <summary>Calls the public method named in slot 2 on the object in slot 1 with the arguments after it, choosing the overload as the wrappers do.</summary>
+		static int ReflectCall(IntPtr l)
+		{
+			object o = LuaObject.checkSelf(l);
+			Lua lua = Lua.FromIntPtr(l);
+			string name = lua.ToString(2, false);
+			int top = lua.GetTop();
+			foreach (MethodInfo method in o.GetType().GetMethods(Members))
+			{
+				Type[] types = Array.ConvertAll(method.GetParameters(), p => p.ParameterType);
+				if (method.Name != name || method.IsGenericMethodDefinition || !LuaObject.matchType(l, top, 3, types))
+					continue;
+				object[] args = new object[types.Length];
+				for (int i = 0; i < types.Length; i++)
+					args[i] = LuaObject.checkVar(l, 3 + i, types[i]);
+				object result;
+				try
+				{
+					result = method.Invoke(o, args);
+				}
+				catch (TargetInvocationException e)
+				{
+					return LuaObject.error(l, e.InnerException);
+				}
+				LuaObject.pushValue(l, true);
+				if (method.ReturnType == typeof(void))
+					return 1;
+				LuaObject.pushValue(l, result);
+				return 2;
+			}
+			return LuaObject.error(l, "No matched override function " + name + " to call");
+		}
+
+		/// <summary>The type arguments of the generic collection o is (key and value of a dictionary, item of a list).</summary>
+		static Type[] itemTypes(object o)
+		{
+			Type type = Array.Find(o.GetType().GetInterfaces(), i => i.IsGenericType && (i.GetGenericTypeDefinition() == typeof(IDictionary<,>) || i.GetGenericTypeDefinition() == typeof(IList<>)));
+			return type == null ? new[] { typeof(object), typeof(object) } : type.GetGenericArguments();
+		}
+
+		/// <summary>
+		/// Runs the object in slot 1 as an engine coroutine that resumes the Lua thread in slot 2 when the object is done;
+		/// gives false when it was done at once, so the thread must not yield.
+		/// </summary>
+		static int StartYield(IntPtr l)
+		{
+			object o = LuaObject.checkVar(l, 1, typeof(object));
+			Lua lua = Lua.FromIntPtr(l);
+			lua.PushCopy(2);
+			int threadRef = lua.Ref(LuaRegistry.Index);
+			if (yieldRunner == null)
+				yieldRunner = new GameObject("LuaSvrGameObject").AddComponent<LuaSvrGameObject>();
+			Coroutine coroutine = yieldRunner.StartCoroutine(ResumeAfter(o, get(l), threadRef));
+			LuaObject.pushValue(l, true);
+			LuaObject.pushValue(l, !coroutine.m_Done);
+			return 2;
+		}
+
+		static IEnumerator ResumeAfter(object o, LuaState state, int threadRef)
+		{
+			yield return o;
+			state.lua.RawGetInteger(LuaRegistry.Index, threadRef);
+			Lua thread = state.lua.ToThread(-1);
+			state.lua.Pop(1);
+			state.lua.Unref(LuaRegistry.Index, threadRef);
+			// Done at once, inside Yield: the thread is still running and goes on by itself.
+			if (thread.Status != LuaStatus.Yield)
+				yield break;
+			int results;
+			LuaStatus status = thread.Resume(null, 0, out results);
+			if (status == LuaStatus.OK || status == LuaStatus.Yield)
+			{
+				thread.Pop(results);
+				yield break;
+			}
+			state.lua.Traceback(thread, thread.ToString(-1, false), 0);
+			Debug.LogError(state.lua.ToString(-1, false));
+			state.lua.Pop(1);
+			thread.Pop(1);
 		}
 
 		/// <summary>The `require` searcher: true, chunk, name when found; true, nil, message when not; false, message on a syntax error.</summary>

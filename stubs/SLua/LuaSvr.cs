@@ -1,4 +1,4 @@
-// Stand-in for SLua's LuaSvr: creates the VM and runs every [LuaBinder] class's registration callbacks.
+// Stand-in for SLua's LuaSvr: creates the VM and runs every [LuaBinder] class's registration callbacks; LuaSvrGameObject runs the coroutines of Yield.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -61,5 +61,10 @@ namespace SLua
 			if (complete != null)
 				complete();
 		}
+	}
+
+	/// <summary>The engine object of the VM, whose coroutines run what Lua's Yield waits on.</summary>
+	internal class LuaSvrGameObject : UnityEngine.MonoBehaviour
+	{
 	}
 }
