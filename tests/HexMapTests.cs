@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Reflection;
 using HexMap;
 using Sylania;
@@ -9,7 +8,7 @@ using Xunit;
 using static TestGame;
 
 /// <summary>
-/// The world map as its scene sets it up: an app over core.zip that also has the map's prefabs, a
+/// The world map as its scene sets it up: a started app whose core.zip lists a bundle of the map's prefabs, a
 /// camera rig (rig, swivel, stick, main camera) and one GameObject with HexGrid, HexGridGaming
 /// (disabled until a map is generated) and HexMapLua, driven from Lua through Lua_HexMapLua.
 /// </summary>
@@ -19,7 +18,7 @@ public class HexMapTests : IDisposable
 	const string TreePrefabPath = "Assets/Prefab/WorldMap/Tree.prefab";
 
 	readonly GameObject prefabs = new GameObject("prefabs");
-	readonly GameObject appObject = new GameObject("app");
+	readonly TestGame game;
 	readonly GameObject rig = new GameObject("HexMapCamera");
 	readonly GameObject mapObject = new GameObject("WorldMap");
 	readonly HexMapCamera hexCamera;
@@ -31,12 +30,11 @@ public class HexMapTests : IDisposable
 	{
 		// Prefabs sit under an inactive root, so they wake only as instances.
 		prefabs.SetActive(false);
-		MapApp.prefabs[RegionPrefabPath] = MakeRegionPrefab();
-		// The decorations' art comes from core.zip, where a prefab is only a name.
-		string index = "{\"bundles\":[{\"name\":\"map.ab\",\"assets\":[{\"name\":\"Tree\",\"path\":\"" + TreePrefabPath + "\"}]}]}";
-		System.IO.File.WriteAllBytes(App.GetStoragePath() + "core.zip", TestGame.Zip(null, TestGame.Entry("index.json", index),
-			TestGame.Entry("map.ab", "bundle"), TestGame.Entry("Assets/Scripts/updater.lua", "")));
-		appObject.AddComponent<MapApp>();
+		// The region's prefab is given as the host gives the game project's; the decorations' art is not here.
+		Host.prefabs[RegionPrefabPath] = MakeRegionPrefab();
+		string index = "{\"bundles\":[{\"name\":\"map.ab\",\"assets\":[{\"name\":\"" + RegionPrefabPath + "\",\"path\":\"" + RegionPrefabPath
+			+ "\"},{\"name\":\"Tree\",\"path\":\"" + TreePrefabPath + "\"}]}]}";
+		game = new TestGame(Entry("index.json", index), Bundle("map.ab", Entry(RegionPrefabPath, ""), Entry("Tree", "")));
 
 		rig.SetActive(false);
 		GameObject swivel = MakeChild(rig, "Swivel");
@@ -68,10 +66,10 @@ public class HexMapTests : IDisposable
 
 	public void Dispose()
 	{
-		foreach (GameObject go in new[] { mapObject, rig, appObject, prefabs })
+		foreach (GameObject go in new[] { mapObject, rig, prefabs })
 			UnityEngine.Object.DestroyImmediate(go);
-		Host.Frame();
-		MapApp.prefabs.Clear();
+		game.Dispose();
+		Host.prefabs.Remove(RegionPrefabPath);
 		HexMetrics.noiseMap = null;
 		HexMetrics.bUseThread = false;
 		HexGridGaming.viewRangeInChunk = 1;
@@ -339,63 +337,6 @@ public class HexMapTests : IDisposable
 		GameObject child = new GameObject(name);
 		child.transform.SetParent(parent.transform, false);
 		return child;
-	}
-
-	/// <summary>The app as the game has it, whose file system also holds the map's own prefabs.</summary>
-	class MapApp : App
-	{
-		public static readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
-
-		protected override Serializer CreateSerializer()
-		{
-			return null;
-		}
-
-		protected override Sylania.Diagnostics.Logger CreateLogger()
-		{
-			return gameObject.AddComponent<Sylania.Game.GameLogger>();
-		}
-
-		protected override void OnInitialized()
-		{
-		}
-
-		protected override IFileSystem CreateFileSystem()
-		{
-			return new MapFiles();
-		}
-	}
-
-	/// <summary>core.zip, and the map's own prefabs as the scene's project holds them.</summary>
-	class MapFiles : ZipFileSystem, IAssetProvider
-	{
-		public MapFiles() : base("core.zip")
-		{
-		}
-
-		IAsset IAssetProvider.GetAsset(string assetPath, Type assetType, bool immediate)
-		{
-			GameObject prefab;
-			return MapApp.prefabs.TryGetValue(assetPath, out prefab) ? new PrefabAsset(assetPath, prefab) : GetAsset(assetPath, assetType, immediate);
-		}
-	}
-
-	class PrefabAsset : IAsset
-	{
-		readonly GameObject prefab;
-
-		public PrefabAsset(string path, GameObject prefab)
-		{
-			this.path = path;
-			this.prefab = prefab;
-		}
-
-		public event Action Loaded { add { } remove { } }
-		public string path { get; private set; }
-		public bool isDone { get { return true; } }
-		public UnityEngine.Object Get() { return prefab; }
-		public void AddRef() { }
-		public void RemoveRef() { }
 	}
 }
 

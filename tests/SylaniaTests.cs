@@ -479,7 +479,7 @@ public class SylaniaZipFileSystemTests : IDisposable
 	[Fact]
 	public void TheIndexJsonOfTheMainArchiveListsTheAssets()
 	{
-		fs.AddSubFileSystem("core.zip", TestGame.Zip(null, TestGame.Entry("index.json", Index), TestGame.Entry("ui.ab", "bundle")));
+		fs.AddSubFileSystem("core.zip", TestGame.Zip(null, TestGame.Entry("index.json", Index), TestGame.Bundle("ui.ab", TestGame.Entry("icon", ""))));
 		Assert.Null(fs.GetAsset("Assets/UI/none.png", null, true));
 
 		var icon = (Sylania.Assets.Asset)fs.GetAsset("Assets/UI/icon.png", null, true);
@@ -523,7 +523,7 @@ public class SylaniaPackageManagerTests
 	{
 		using (var game = new TestGame())
 		{
-			byte[] bytes = Encoding.UTF8.GetBytes("bundle");
+			byte[] bytes = TestGame.Zip(null);
 			File.WriteAllBytes(App.GetStoragePath() + "pm-dep.ab", bytes);
 			File.WriteAllBytes(App.GetStoragePath() + "pm-main.ab", bytes);
 			var pm = new Sylania.Assets.PackageManager(game.app, false);
@@ -558,7 +558,7 @@ public class SylaniaPackageManagerTests
 	{
 		using (var game = new TestGame())
 		{
-			byte[] bytes = Encoding.UTF8.GetBytes("bundle");
+			byte[] bytes = TestGame.Zip(null);
 			var pm = new Sylania.Assets.PackageManager(game.app, false);
 			File.WriteAllBytes(App.GetStoragePath() + "pm-bad.ab", Encoding.UTF8.GetBytes("bundlf"));
 			Sylania.Assets.Package bad = pm.GetPackage(Bundle("pm-bad.ab", bytes));
@@ -578,14 +578,16 @@ public class SylaniaPackageManagerTests
 	[Fact]
 	public void OtherPathsGoToTheFileSystemsProvider()
 	{
-		string index = "{\"bundles\":[{\"name\":\"zip.ab\",\"assets\":[{\"name\":\"cfg\",\"path\":\"Assets/Data/cfg.txt\"}]}]}";
-		using (new TestGame(TestGame.Entry("index.json", index), TestGame.Entry("zip.ab", "bundle")))
+		string index = "{\"bundles\":[{\"name\":\"zip.ab\",\"assets\":[{\"name\":\"cfg\",\"path\":\"Assets/Data/cfg.txt\"},{\"name\":\"gone\",\"path\":\"Assets/Data/gone.txt\"}]}]}";
+		using (new TestGame(TestGame.Entry("index.json", index), TestGame.Bundle("zip.ab", TestGame.Entry("cfg", "a=1"))))
 		{
-			Sylania.Assets.IAsset asset = App.GetPackageManager().GetAsset("Assets/Data/cfg.txt", typeof(TextAsset), true);
-			Assert.Equal("zip.ab", ((Sylania.Assets.Asset)asset).package.name);
+			Assert.Equal("a=1", TestGame.Lua("return Sylania.Assets.Helper.ReadAllText('Assets/Data/cfg.txt')"));
+			// Listed in index.json, but not held by the bundle.
+			Assert.Null(TestGame.Lua("return Sylania.Assets.Helper.ReadAllText('Assets/Data/gone.txt')"));
 			Assert.Null(App.GetPackageManager().GetAsset("Assets/Data/none.txt", typeof(TextAsset)));
 		}
 	}
+
 }
 
 public class SylaniaLocalizationTests
@@ -778,7 +780,7 @@ public class SylaniaUnityTests
 	public void ASpriteHandleHoldsTheSpriteShownAndReleasesTheOneReplaced()
 	{
 		string index = "{\"bundles\":[{\"name\":\"ui.ab\",\"assets\":[{\"name\":\"a\",\"path\":\"Assets/UI/a.png\"},{\"name\":\"b\",\"path\":\"Assets/UI/b.png\"}]}]}";
-		using (new TestGame(TestGame.Entry("index.json", index), TestGame.Entry("ui.ab", "bundle")))
+		using (new TestGame(TestGame.Entry("index.json", index), TestGame.Bundle("ui.ab", TestGame.Entry("a", ""), TestGame.Entry("b", ""))))
 		{
 			Sylania.Assets.PackageManager assets = App.GetPackageManager();
 			var image = new GameObject("image").AddComponent<UnityEngine.UI.Image>();

@@ -43,6 +43,12 @@ internal sealed class TestGame : IDisposable
 		return new KeyValuePair<string, byte[]>(name, Encoding.UTF8.GetBytes(text));
 	}
 
+	/// <summary>A bundle file as the engine stand-in reads it: a zip of its assets by name.</summary>
+	public static KeyValuePair<string, byte[]> Bundle(string name, params KeyValuePair<string, byte[]>[] assets)
+	{
+		return new KeyValuePair<string, byte[]>(name, Zip(null, assets));
+	}
+
 	public static byte[] Zip(string password, params KeyValuePair<string, byte[]>[] entries)
 	{
 		var output = new MemoryStream();

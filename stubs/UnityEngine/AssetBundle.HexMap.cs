@@ -1,9 +1,15 @@
-// Stand-in for the Unity engine's AssetBundle (prefabs): the art of a prefab is not here, so a blank GameObject named after it stands in.
+// Stand-in for the Unity engine's AssetBundle (prefabs): a prefab is scene content, so the one the host gave for the asset (Host.prefabs) stands in, else a blank GameObject named after it.
 namespace UnityEngine
 {
 	public partial class AssetBundle
 	{
 		static GameObject s_Prefabs;
+
+		static GameObject Prefab(string name)
+		{
+			GameObject prefab;
+			return Host.prefabs.TryGetValue(name, out prefab) ? prefab : BlankPrefab(name);
+		}
 
 		/// <summary>Kept under an inactive root, so the placeholder wakes only in its instances.</summary>
 		static GameObject BlankPrefab(string name)

@@ -1,21 +1,19 @@
-// Stand-in for the Unity engine's AssetBundle: no real bundles exist, so it holds no assets, and a prefab asked from it is a blank placeholder.
+// Stand-in for the Unity engine's AssetBundle. A bundle file here is the stand-in's own format: a zip whose entries are its assets by name.
+// A text asset (asked as TextAsset or Object) is the bytes of its entry; a prefab is the one the host gave (Host.prefabs) or a blank placeholder.
 using System;
 using System.IO;
+using System.IO.Compression;
 
 namespace UnityEngine
 {
 	public partial class AssetBundle : Object
 	{
+		ZipArchive m_Zip;
 		bool m_Unloaded;
 
 		public static AssetBundle LoadFromMemory(byte[] binary)
 		{
-			if (binary == null || binary.Length == 0)
-			{
-				Debug.LogError("AssetBundle.LoadFromMemory: no data");
-				return null;
-			}
-			return new AssetBundle { name = "" };
+			return Open(binary, "Memory");
 		}
 
 		public static AssetBundle LoadFromFile(string path)
@@ -25,7 +23,21 @@ namespace UnityEngine
 				Debug.LogError("Unable to open archive file: " + path);
 				return null;
 			}
-			return new AssetBundle { name = Path.GetFileName(path) };
+			return Open(File.ReadAllBytes(path), Path.GetFileName(path));
+		}
+
+		/// <summary>Bytes that are no zip are no bundle: logged, and null, as the engine does.</summary>
+		static AssetBundle Open(byte[] binary, string name)
+		{
+			try
+			{
+				return new AssetBundle { name = name, m_Zip = new ZipArchive(new MemoryStream(binary)) };
+			}
+			catch (InvalidDataException)
+			{
+				Debug.LogError("Unable to read header from archive file: " + name);
+				return null;
+			}
 		}
 
 		public static AssetBundleCreateRequest LoadFromFileAsync(string path)
@@ -36,19 +48,32 @@ namespace UnityEngine
 			return request;
 		}
 
-		/// <summary>No asset can be read from a bundle here: null, or a blank placeholder for a prefab.</summary>
 		public Object LoadAsset(string name)
 		{
 			return LoadAsset(name, typeof(Object));
 		}
 
+		/// <summary>Null for a name the bundle does not hold and for types it cannot make.</summary>
 		public Object LoadAsset(string name, Type type)
 		{
 			if (m_Unloaded)
+			{
 				Debug.LogError("AssetBundle was unloaded: " + this.name);
-			else if (type == typeof(GameObject))
-				return BlankPrefab(name);
-			return null;
+				return null;
+			}
+			ZipArchiveEntry entry = m_Zip.GetEntry(name);
+			if (entry == null)
+				return null;
+			if (type == typeof(GameObject))
+				return Prefab(name);
+			if (type != typeof(TextAsset) && type != typeof(Object))
+				return null;
+			using (Stream stream = entry.Open())
+			{
+				var bytes = new MemoryStream();
+				stream.CopyTo(bytes);
+				return new TextAsset(bytes.ToArray());
+			}
 		}
 
 		public AssetBundleRequest LoadAssetAsync(string name)

@@ -1,4 +1,4 @@
-// The one entry point the stand-in adds to the Unity engine: Host.Frame() plays one engine frame for the host and the tests.
+// What the stand-in adds to the Unity engine for the host and the tests: Host.Frame() plays one engine frame; Host.prefabs holds the prefabs of the game's project.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -18,6 +18,9 @@ namespace UnityEngine
 		internal static readonly List<Action> s_EngineUpdates = new List<Action>();
 		static Thread s_MainThread;
 		static readonly Dictionary<(Type, string), MethodInfo[]> s_Messages = new Dictionary<(Type, string), MethodInfo[]>();
+
+		/// <summary>The game project's prefabs, given by the host, by the name a bundle holds each under (its asset path); a bundle's prefab not given here is a blank placeholder.</summary>
+		public static readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
 
 		/// <summary>
 		/// Runs one frame: Starts, Updates, coroutine steps, LateUpdates, the canvas update, pending destroys, then time moves on.

@@ -12,6 +12,12 @@ namespace UnityEngine
 			m_Bytes = Encoding.UTF8.GetBytes(text ?? "");
 		}
 
+		/// <summary>The asset of a bundle entry's bytes (AssetBundle).</summary>
+		internal TextAsset(byte[] bytes)
+		{
+			m_Bytes = bytes;
+		}
+
 		public string text
 		{
 			get { return Encoding.UTF8.GetString(m_Bytes); }
