@@ -588,6 +588,21 @@ public class SylaniaPackageManagerTests
 		}
 	}
 
+	[Fact]
+	public void ADownloadedArchiveIsMountedForRequire()
+	{
+		using (var game = new TestGame())
+		{
+			byte[] archive = TestGame.Zip(null, TestGame.Entry("Assets/Scripts/pm_extra.lua", "return 'mounted'"));
+			File.WriteAllBytes(App.GetStoragePath() + "pm-extra.zip", archive);
+			var task = new Sylania.Assets.DownloadTask();
+			task.AddPackage(new Sylania.Assets.VersionData.ArchiveData { name = "pm-extra.zip", size = archive.Length, hash = Sylania.Assets.Helper.ComputeHash(archive) });
+			game.app.StartCoroutine(Sylania.Assets.Helper.DownloadStartup(task, null));
+			Assert.Equal(1, task.loaded);
+			Assert.False(task.isError);
+			Assert.Equal("mounted", TestGame.Lua("return require('pm_extra')"));
+		}
+	}
 }
 
 public class SylaniaLocalizationTests

@@ -12,6 +12,7 @@ namespace Sylania.Assets
     /// dependencies. Assets of the bundles it was given are served from them; every other path goes
     /// to the file system's provider (ZipFileSystem, the bundles inside core.zip). It is created
     /// before the file system, so the file system is only looked up when an asset is asked for.
+    /// An archive (ArchiveData) is no bundle: one in storage is mounted in the file system.
     /// </summary>
     [CustomLuaClass]
     public class PackageManager : IAssetProvider, IPackageManager
@@ -129,8 +130,22 @@ namespace Sylania.Assets
                 }
             }
 
-            bool inStorage = Helper.ReadStorageSafe(package.name, package.size, package.hash) != null;
-            if (immediate)
+            byte[] bytes = Helper.ReadStorageSafe(package.name, package.size, package.hash);
+            bool inStorage = bytes != null;
+            if (packageData is VersionData.ArchiveData)
+            {
+                // As GetDownloadTask does with an archive already in storage.
+                if (inStorage)
+                {
+                    App.GetFileSystem().Reload(package.name, bytes, package.hash);
+                    package.OnLoaded();
+                }
+                else
+                {
+                    package.OnLoaded(null);
+                }
+            }
+            else if (immediate)
             {
                 package.OnLoaded(inStorage ? Helper.ReadABFromStorage(package.name) : Helper.ReadABFromStreamingAssets(package.name));
             }
