@@ -50,12 +50,13 @@ public static class Program
 	}
 
 	// Scripts go under Assets/Scripts/, the third search path of App.StartScript; index.json
-	// lists no bundles.
+	// lists no bundles, unless the folder has its own index.json.
 	static void PackCore(string zipPath, string scriptRoot, string[] files)
 	{
+		string index = Path.Combine(scriptRoot, "index.json");
 		using (var zip = new ZipOutputStream(File.Create(zipPath)))
 		{
-			Add(zip, "index.json", System.Text.Encoding.UTF8.GetBytes("{\"bundles\":[]}"));
+			Add(zip, "index.json", File.Exists(index) ? File.ReadAllBytes(index) : System.Text.Encoding.UTF8.GetBytes("{\"bundles\":[]}"));
 			foreach (string file in files)
 			{
 				string name = Path.GetRelativePath(scriptRoot, file).Replace('\\', '/');
