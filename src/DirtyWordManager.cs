@@ -7,7 +7,7 @@ using System.Collections.Generic;
 /// </summary>
 public static class DirtyWordManager
 {
-	// The words to hide, filled by whoever loads the word list.
+	// The words to hide, loaded from App.ConfigRoot + "dirtywords.txt" once the app opens core.zip.
 	public static List<string> Words = new List<string>();
 
 	public static string FilterAndReplace(string text)

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 /// </summary>
 [ExecuteInEditMode]
 public class NativeText : MonoBehaviour {
+	// Id -> text, filled from the language table (CSVFileHelper) once the app opens core.zip.
 	public static Dictionary<string,string> Values;
 	public string nativeId;
 	public bool needAssign = false;

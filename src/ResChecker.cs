@@ -322,6 +322,14 @@ public class ResChecker : MonoBehaviour
     System.Collections.IEnumerator _checkLang()
     {
         yield return null;
+        List<string> lines = new List<string>();
+        foreach (Dictionary<string, string> usages in new[] { m_dictLangUIUsage, m_dictLangUsage })
+        {
+            foreach (KeyValuePair<string, string> usage in usages)
+                lines.Add(usage.Key + "\t" + usage.Value);
+        }
+        // The project folder is the one holding Assets/.
+        File.WriteAllLines(Path.Combine(Path.GetDirectoryName(Application.dataPath), "LangUIUsage.txt"), lines);
         Debug.Log("检查完成！请查看项目下的 LangUIUsage.txt 文件！");
     }
 

@@ -9,6 +9,8 @@ public class TavernEventReceiver : MonoBehaviour
     public void showMsg(int msg)
     {
         Debug.Log(string.Format("Event Trigger Msg={0}", msg));
+        if (evtCallback != null)
+            evtCallback(msg);
     }
 
     public void SetTriggerCallback(Action<int> cb)

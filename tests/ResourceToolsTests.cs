@@ -109,6 +109,8 @@ public class ResourceToolsTests : IDisposable
 			Checker(game);
 			List<string> logs = TestGame.Logs(() => ResChecker.ms_Instance.CheckLang());
 			Assert.Contains("[Unity/Debug] lang count:2", logs);
+			TestGame.Frames(1);
+			Assert.Equal(new[] { "1001\t", "1002\t", "1001\tlogin", "1003\tbag" }, File.ReadAllLines(_project + "/LangUIUsage.txt"));
 		}
 		using (new TestGame())
 		{

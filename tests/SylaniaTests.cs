@@ -240,6 +240,7 @@ public class SylaniaConversionTests
 		Color c = ConvertUtils.Parse("0.5,x,0", Color.black);
 		Assert.Equal(new[] { 0.5f, 1f, 0f, 1f }, new[] { c.r, c.g, c.b, c.a });
 		Assert.Equal(Color.black, ConvertUtils.Parse("1,2", Color.black));
+		Assert.Equal(255, ConvertUtils.Parse("1,2,3", new Color32()).a);
 
 		// Bad components fall back to the default's component, short text to the default.
 		Vector3 v = ConvertUtils.Parse("1,bad,3", new Vector3(7, 8, 9));

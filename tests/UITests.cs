@@ -53,12 +53,10 @@ public class UITests : IDisposable
 	// ---- NativeText ----
 
 	[Fact]
-	public void NativeTextFillsTheValuesOfAKeyAndFiltersTheResult()
+	public void NativeTextTakesItsTextsAndWordsFromCoreZip()
 	{
-		NativeText.Values = new Dictionary<string, string> { { "reward", "#VALUE1# gave you #VALUE2# damn coins" } };
-		DirtyWordManager.Words.Add("DAMN");
-
-		Assert.Equal("Anna gave you 5 **** coins", NativeText.GetLangStr("reward", "Anna", "5"));
+		using (new TestGame(Entry("Assets/Data/Config/language.csv", "id,text\nreward,damn coins\n"), Entry("Assets/Data/Config/dirtywords.txt", "DAMN\n")))
+			Assert.Equal("**** coins", Lua("return NativeText.GetLangStr('reward')"));
 	}
 
 	[Theory]
@@ -583,7 +581,7 @@ public class UITests : IDisposable
 	}
 
 	[Fact]
-	public void TavernEventsPlayTheirSoundThroughTheLatestCallback()
+	public void TavernEventsReachTheLatestSoundCallbackAndTheTriggerCallback()
 	{
 		TavernEventReceiver receiver = Make("tavern").AddComponent<TavernEventReceiver>();
 		var played = new List<int>();
@@ -591,9 +589,30 @@ public class UITests : IDisposable
 		receiver.PlaySound(1);
 		receiver.SetSoundCallback(key => played.Add(-key));
 		receiver.SetSoundCallback(played.Add);
+		receiver.SetTriggerCallback(msg => played.Add(msg * 10));
 		receiver.PlaySound(2);
+		receiver.showMsg(3);
 
-		Assert.Equal(new[] { 2 }, played);
+		Assert.Equal(new[] { 2, 30 }, played);
+	}
+
+	[Fact]
+	public void TransportSliderSetsItsMaxAndHandsChangesToLua()
+	{
+		using (new TestGame())
+		{
+			SetGlobal("go", Make("slider").AddComponent<Slider>().gameObject);
+			Assert.Equal(4.0, Lua("local h = go:AddComponent('TranportSliderHelper') h:SetMaxValue(5) h:SetSliderChangeCallback(function(v) got = v end) go:SetSliderValue(4) return got"));
+		}
+	}
+
+	[Fact]
+	public void SetActiveExStopsTheParticlesOfTheObjectItHides()
+	{
+		ParticleSystem particles = Make("effect").AddComponent<ParticleSystem>();
+		particles.Play();
+		Sylania.TransformExtensions.SetActiveEx(particles.gameObject, false, true);
+		Assert.False(particles.isPlaying);
 	}
 
 	[Fact]
@@ -601,7 +620,6 @@ public class UITests : IDisposable
 	{
 		using (new TestGame())
 		{
-			NativeText.Values = new Dictionary<string, string> { { "ok", "Fine" } };
 			InfiniteScrollSnap snap = MakeSnap(out RectTransform content, out RectTransform[] items);
 			LimitGiftHelp gift = Make("gift").AddComponent<LimitGiftHelp>();
 			Host.Frame();
@@ -613,7 +631,7 @@ public class UITests : IDisposable
 				+ "snap:ChangePage(2, false)\n"
 				+ "return TweenAction.ALPHA .. NativeText.GetLangStr('ok') .. snap:CurrentPage() .. tostring(UnityEngine.UI.Empty4Raycast ~= nil)");
 
-			Assert.Equal("21Fine2true", result);
+			Assert.Equal("21ok2true", result);
 			Assert.Equal(new Vector3(1, 2, 3), gift.transform.position);
 			GameObject emitter = GameObject.Find("SoundEngine");
 			Assert.NotNull(emitter);

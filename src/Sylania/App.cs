@@ -214,6 +214,7 @@ namespace Sylania
 				if (fileBytes != null)
 				{
 					GetFileSystem().AddSubFileSystem(package, fileBytes);
+					LoadTexts();
 					Debug.Log("### SLuaHelper.DoFile(filename)");
 					SLuaHelper.DoFile(filename);
 					yield break;
@@ -226,8 +227,20 @@ namespace Sylania
 				var count = fileBytesInStreamingAssets == null ? 0 : fileBytesInStreamingAssets.Length;
 				Debug.LogFormat("ReadStreamingAssets: {0} = {1}", package, count);
 				GetFileSystem().AddSubFileSystem(package, fileBytesInStreamingAssets);
+				LoadTexts();
 				SLuaHelper.DoFile(filename);
 			});
+		}
+
+		/// <summary>
+		/// Fills the language table and the word filter (one word a line) from the config files of the
+		/// open packages; a missing file gives an empty one.
+		/// </summary>
+		private static void LoadTexts()
+		{
+			NativeText.Values = CSVFileHelper.GetAllTexts();
+			string words = Helper.ReadAllTextFS(ConfigRoot + "dirtywords.txt");
+			DirtyWordManager.Words = new List<string>(words == null ? new string[0] : StringUtils.StripBOM(words).Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
 		}
 
 		public bool IsUseAssetDatabase()

@@ -157,9 +157,9 @@ namespace Sylania
                 }
                 return defVal;
             }
-            // Bad channels become 0 and a missing alpha becomes byte 1, which is almost fully
-            // transparent on the 0 to 255 scale.
-            return new Color32(Parse(strs[0], (byte)0), Parse(strs[1], (byte)0), Parse(strs[2], (byte)0), strs.Length > 3 ? Parse(strs[3], (byte)1) : (byte)1);
+            // Bad colour channels become 0; a missing or bad alpha becomes 255, opaque as in the
+            // Color overload.
+            return new Color32(Parse(strs[0], (byte)0), Parse(strs[1], (byte)0), Parse(strs[2], (byte)0), strs.Length > 3 ? Parse(strs[3], (byte)255) : (byte)255);
         }
 
         /// Parses the Vector3 from the provided string.

@@ -383,11 +383,11 @@ namespace Sylania
 				return false;
 			gameObject.SetActive(bActive);
 
-			// Activation comes first, then the particles are started or stopped; the return value
-			// tells only whether any ParticleSystem was found.
+			// Activation comes first, then the particles, inactive ones too, are started or stopped;
+			// the return value tells only whether any ParticleSystem was found.
 			if (bParticleSystems)
 			{
-				ParticleSystem[] allParticleSystems = gameObject.GetComponentsInChildren<ParticleSystem>();
+				ParticleSystem[] allParticleSystems = gameObject.GetComponentsInChildren<ParticleSystem>(true);
 				int numParticles = allParticleSystems.Length;
 				if (bActive)
 				{
