@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's Physics: the stand-in scene has no colliders, so a ray hits nothing.
+// Stand-in for the Unity engine's Physics: colliders exist but no physics runs, so a ray hits nothing.
 namespace UnityEngine
 {
 	public static partial class Physics

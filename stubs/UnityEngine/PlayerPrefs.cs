@@ -1,12 +1,8 @@
-// Stand-in for the Unity engine's PlayerPrefs: keys kept in memory for the run.
-using System.Collections.Generic;
-
+// Stand-in for the Unity engine's PlayerPrefs: nothing is stored, so no key is found.
 namespace UnityEngine
 {
 	public partial class PlayerPrefs
 	{
-		static readonly Dictionary<string, object> s_Values = new Dictionary<string, object>();
-
-		public static bool HasKey(string key) { return s_Values.ContainsKey(key); }
+		public static bool HasKey(string key) { return false; }
 	}
 }

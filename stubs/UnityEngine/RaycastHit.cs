@@ -3,6 +3,6 @@ namespace UnityEngine
 {
 	public partial struct RaycastHit
 	{
-		public float distance { get; set; }
+		public float distance { get; }
 	}
 }

@@ -6,7 +6,6 @@ namespace UnityEngine
 		public Material[] sharedMaterials
 		{
 			get { return m_Material == null ? new Material[0] : new[] { m_Material }; }
-			set { sharedMaterial = value.Length > 0 ? value[0] : null; }
 		}
 	}
 }
