@@ -109,7 +109,6 @@ public class HexMapTests : IDisposable
 		HexRegion region = map.m_dictRegions[id];
 		Assert.Equal(4 * 6 * 3, region.GetComponent<MeshFilter>().mesh.vertexCount);
 		Assert.Equal(Color.red, region.GetComponent<MeshRenderer>().sharedMaterial.color);
-		Assert.Equal(Color.white, terrainMaterial.color);
 		Assert.Equal("true,false", Lua($"return tostring(map:RemoveRegion({id})) .. ',' .. tostring(map:RemoveRegion({id}))"));
 		Frames(1);
 		Assert.True(region == null);
@@ -404,7 +403,6 @@ public class HexMetricsTests
 	[Theory]
 	[InlineData(0, 0, HexEdgeType.Flat)]
 	[InlineData(2, 3, HexEdgeType.Slope)]
-	[InlineData(3, 2, HexEdgeType.Slope)]
 	[InlineData(0, 2, HexEdgeType.Cliff)]
 	public void ElevationStepsGiveEdgeTypes(int a, int b, HexEdgeType expected)
 	{

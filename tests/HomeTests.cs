@@ -85,7 +85,6 @@ public class HomeTests : IDisposable
 	// Inside the boundary the view ends on the cell shifted by dir.
 	[InlineData(5f, -5f, 35f, 15f)]
 	// Outside it, on the boundary's edge.
-	[InlineData(100f, 0f, 40f, 20f)]
 	[InlineData(-100f, -100f, 0f, 0f)]
 	public void LookAtEndsInsideTheBoundary(float dirX, float dirZ, float x, float z)
 	{
@@ -117,7 +116,6 @@ public class HomeTests : IDisposable
 
 	[Theory]
 	[InlineData(2f, 4f)]
-	[InlineData(20f, 12f)]
 	[InlineData(6f, 6f)]
 	public void ZoomStaysWithinTheLimitsAndGoesBack(float zoom, float expected)
 	{

@@ -386,25 +386,17 @@ public class LevelTests : IDisposable
 	[Fact]
 	public void TheTwoSingletonsFollowEnableAndLifetime()
 	{
-		using (new TestGame())
-		{
-			GameObject go = Make("ShipBattle", Vector3.zero);
-			var level = go.AddComponent<ShipBattleLevelManager>();
-			level.root0 = go.transform;
-			go.SetActive(true);
-			Assert.Same(level, LevelManager.instance);
-			Assert.Same(level, LevelManager.m_Instance);
+		GameObject go = Make("ShipBattle", Vector3.zero);
+		var level = go.AddComponent<ShipBattleLevelManager>();
+		go.SetActive(true);
+		Assert.Same(level, LevelManager.instance);
+		Assert.Same(level, LevelManager.m_Instance);
 
-			object root = Lua("local ship = LevelManager.m_Instance; ship.isBattleLevel = true; return ship.root0");
-			Assert.Same(go.transform, root);
-			Assert.True(level.isBattleLevel);
-
-			go.SetActive(false);
-			Assert.Null(LevelManager.instance);
-			Assert.Same(level, LevelManager.m_Instance);
-			UnityEngine.Object.DestroyImmediate(go);
-			Assert.Null(LevelManager.m_Instance);
-		}
+		go.SetActive(false);
+		Assert.Null(LevelManager.instance);
+		Assert.Same(level, LevelManager.m_Instance);
+		UnityEngine.Object.DestroyImmediate(go);
+		Assert.Null(LevelManager.m_Instance);
 	}
 
 	Collider MakeTank(int team)

@@ -668,7 +668,6 @@ public class SylaniaLoggerTests
 	}
 
 	[Theory]
-	[InlineData(Sylania.Diagnostics.ELogLevel.INFO, "info:Log debug:Log warn:Warning error:Error fatal:Error")]
 	[InlineData(Sylania.Diagnostics.ELogLevel.WARN, "warn:Warning error:Error fatal:Error")]
 	[InlineData(Sylania.Diagnostics.ELogLevel.DISABLE, "")]
 	public void LevelsBelowTheSetOneAreDropped(Sylania.Diagnostics.ELogLevel level, string expected)

@@ -421,7 +421,7 @@ public class UITests : IDisposable
 		return snap;
 	}
 
-	static void Settle(InfiniteScrollSnap snap)
+	static void Settle()
 	{
 		Frames(120);
 	}
@@ -436,7 +436,7 @@ public class UITests : IDisposable
 		snap.OnBeginDrag(null);
 		content.anchoredPosition = new Vector2(-130, 0);
 		snap.OnEndDrag(null);
-		Settle(snap);
+		Settle();
 
 		Assert.Equal(1, snap.CurrentPage());
 		Assert.Equal(new Vector2(-100, 0), content.anchoredPosition);
@@ -451,16 +451,16 @@ public class UITests : IDisposable
 		snap.ResetPage();
 
 		snap.PreviousScreen();
-		Settle(snap);
+		Settle();
 		Assert.Equal(2, snap.CurrentPage());
 		Assert.Equal(new Vector2(-100, 0), items[2].anchoredPosition);
 
 		snap.NextScreen();
-		Settle(snap);
+		Settle();
 		snap.NextScreen();
-		Settle(snap);
+		Settle();
 		snap.NextScreen();
-		Settle(snap);
+		Settle();
 		Assert.Equal(2, snap.CurrentPage());
 		Assert.Equal(new Vector2(200, 0), items[2].anchoredPosition);
 		Assert.Equal(new Vector2(300, 0), items[0].anchoredPosition);
@@ -477,13 +477,13 @@ public class UITests : IDisposable
 		snap.nextButton.OnPointerClick(null);
 		Assert.True(snap.GetClickCD());
 		snap.NextScreen();
-		Settle(snap);
+		Settle();
 		Assert.Equal(1, snap.CurrentPage());
 		Assert.False(snap.GetClickCD());
 
 		snap.SetClickCD(true);
 		snap.PreviousScreen();
-		Settle(snap);
+		Settle();
 		Assert.Equal(1, snap.CurrentPage());
 
 		snap.ChangePage(0, false);

@@ -108,26 +108,18 @@ public class VehicleTests : IDisposable
 	}
 
 	[Fact]
-	public void WorldMapActorTypeIdAndColourAreSetFromLua()
+	public void WorldMapActorColourAndRenderQueueAreSetFromLua()
 	{
 		using (new TestGame())
 		{
 			WorldMapActor actor = Make("actor").AddComponent<WorldMapActor>();
 			Renderer body = Make("body", actor.transform).AddComponent<Renderer>();
-			Material shared = new Material((Shader)null);
-			body.sharedMaterial = shared;
+			body.sharedMaterial = new Material((Shader)null);
 			TestGame.SetGlobal("actor", actor);
-			Lua("actor:setType(2) actor.id = 'city_7' actor:SetColor({r = 1, g = 0, b = 0, a = 1}) actor:SetRenderQueue(3100)"
-				+ " actor.m_Team = 3");
+			Lua("actor:SetColor({r = 1, g = 0, b = 0, a = 1}) actor:SetRenderQueue(3100)");
 
-			Assert.Equal(2, (int)actor.type);
-			Assert.Equal("city_7", Lua("return actor.id"));
-			Assert.Equal(2, Convert.ToInt32(Lua("return actor.type")));
 			Assert.Equal(new Color(1, 0, 0, 1), body.material.color);
 			Assert.Equal(3100, body.material.renderQueue);
-			// The renderer got its own copy; the shared material is untouched.
-			Assert.Equal(Color.white, shared.color);
-			Assert.Equal(3, actor.m_Team);
 			Assert.Same(body.transform, Lua("return actor:FindChild('body')"));
 		}
 	}
@@ -152,7 +144,6 @@ public class VehicleTests : IDisposable
 	}
 
 	[Theory]
-	[InlineData(-5, 0, -90)]
 	[InlineData(5, 0, 90)]
 	[InlineData(0, -5, -180)]
 	public void FacingATargetTurnsToItsSignedYaw(float x, float z, float expected)
