@@ -53,12 +53,10 @@ public class UITests : IDisposable
 	// ---- NativeText ----
 
 	[Fact]
-	public void NativeTextFillsTheValuesOfAKeyAndFiltersTheResult()
+	public void NativeTextTakesItsTextsAndWordsFromCoreZip()
 	{
-		NativeText.Values = new Dictionary<string, string> { { "reward", "#VALUE1# gave you #VALUE2# damn coins" } };
-		DirtyWordManager.Words.Add("DAMN");
-
-		Assert.Equal("Anna gave you 5 **** coins", NativeText.GetLangStr("reward", "Anna", "5"));
+		using (new TestGame(Entry("Assets/Data/Config/language.csv", "id,text\nreward,damn coins\n"), Entry("Assets/Data/Config/dirtywords.txt", "DAMN\n")))
+			Assert.Equal("**** coins", Lua("return NativeText.GetLangStr('reward')"));
 	}
 
 	[Theory]
@@ -423,7 +421,7 @@ public class UITests : IDisposable
 		return snap;
 	}
 
-	static void Settle(InfiniteScrollSnap snap)
+	static void Settle()
 	{
 		Frames(120);
 	}
@@ -438,7 +436,7 @@ public class UITests : IDisposable
 		snap.OnBeginDrag(null);
 		content.anchoredPosition = new Vector2(-130, 0);
 		snap.OnEndDrag(null);
-		Settle(snap);
+		Settle();
 
 		Assert.Equal(1, snap.CurrentPage());
 		Assert.Equal(new Vector2(-100, 0), content.anchoredPosition);
@@ -453,16 +451,16 @@ public class UITests : IDisposable
 		snap.ResetPage();
 
 		snap.PreviousScreen();
-		Settle(snap);
+		Settle();
 		Assert.Equal(2, snap.CurrentPage());
 		Assert.Equal(new Vector2(-100, 0), items[2].anchoredPosition);
 
 		snap.NextScreen();
-		Settle(snap);
+		Settle();
 		snap.NextScreen();
-		Settle(snap);
+		Settle();
 		snap.NextScreen();
-		Settle(snap);
+		Settle();
 		Assert.Equal(2, snap.CurrentPage());
 		Assert.Equal(new Vector2(200, 0), items[2].anchoredPosition);
 		Assert.Equal(new Vector2(300, 0), items[0].anchoredPosition);
@@ -479,13 +477,13 @@ public class UITests : IDisposable
 		snap.nextButton.OnPointerClick(null);
 		Assert.True(snap.GetClickCD());
 		snap.NextScreen();
-		Settle(snap);
+		Settle();
 		Assert.Equal(1, snap.CurrentPage());
 		Assert.False(snap.GetClickCD());
 
 		snap.SetClickCD(true);
 		snap.PreviousScreen();
-		Settle(snap);
+		Settle();
 		Assert.Equal(1, snap.CurrentPage());
 
 		snap.ChangePage(0, false);
@@ -583,7 +581,7 @@ public class UITests : IDisposable
 	}
 
 	[Fact]
-	public void TavernEventsPlayTheirSoundThroughTheLatestCallback()
+	public void TavernEventsReachTheLatestSoundCallbackAndTheTriggerCallback()
 	{
 		TavernEventReceiver receiver = Make("tavern").AddComponent<TavernEventReceiver>();
 		var played = new List<int>();
@@ -591,9 +589,30 @@ public class UITests : IDisposable
 		receiver.PlaySound(1);
 		receiver.SetSoundCallback(key => played.Add(-key));
 		receiver.SetSoundCallback(played.Add);
+		receiver.SetTriggerCallback(msg => played.Add(msg * 10));
 		receiver.PlaySound(2);
+		receiver.showMsg(3);
 
-		Assert.Equal(new[] { 2 }, played);
+		Assert.Equal(new[] { 2, 30 }, played);
+	}
+
+	[Fact]
+	public void TransportSliderSetsItsMaxAndHandsChangesToLua()
+	{
+		using (new TestGame())
+		{
+			SetGlobal("go", Make("slider").AddComponent<Slider>().gameObject);
+			Assert.Equal(4.0, Lua("local h = go:AddComponent('TranportSliderHelper') h:SetMaxValue(5) h:SetSliderChangeCallback(function(v) got = v end) go:SetSliderValue(4) return got"));
+		}
+	}
+
+	[Fact]
+	public void SetActiveExStopsTheParticlesOfTheObjectItHides()
+	{
+		ParticleSystem particles = Make("effect").AddComponent<ParticleSystem>();
+		particles.Play();
+		Sylania.TransformExtensions.SetActiveEx(particles.gameObject, false, true);
+		Assert.False(particles.isPlaying);
 	}
 
 	[Fact]
@@ -601,7 +620,6 @@ public class UITests : IDisposable
 	{
 		using (new TestGame())
 		{
-			NativeText.Values = new Dictionary<string, string> { { "ok", "Fine" } };
 			InfiniteScrollSnap snap = MakeSnap(out RectTransform content, out RectTransform[] items);
 			LimitGiftHelp gift = Make("gift").AddComponent<LimitGiftHelp>();
 			Host.Frame();
@@ -613,7 +631,7 @@ public class UITests : IDisposable
 				+ "snap:ChangePage(2, false)\n"
 				+ "return TweenAction.ALPHA .. NativeText.GetLangStr('ok') .. snap:CurrentPage() .. tostring(UnityEngine.UI.Empty4Raycast ~= nil)");
 
-			Assert.Equal("21Fine2true", result);
+			Assert.Equal("21ok2true", result);
 			Assert.Equal(new Vector3(1, 2, 3), gift.transform.position);
 			GameObject emitter = GameObject.Find("SoundEngine");
 			Assert.NotNull(emitter);
