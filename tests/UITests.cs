@@ -55,8 +55,11 @@ public class UITests : IDisposable
 	[Fact]
 	public void NativeTextTakesItsTextsAndWordsFromCoreZip()
 	{
-		using (new TestGame(Entry("Assets/Data/Config/language.csv", "id,text\nreward,damn coins\n"), Entry("Assets/Data/Config/dirtywords.txt", "DAMN\n")))
-			Assert.Equal("**** coins", Lua("return NativeText.GetLangStr('reward')"));
+		using (new TestGame(Entry("Assets/Data/Config/language.csv", "id,text\nreward,#VALUE1# gave damn coins\n"), Entry("Assets/Data/Config/dirtywords.txt", "DAMN\n")))
+		{
+			Assert.Equal("#VALUE1# gave **** coins", Lua("return NativeText.GetLangStr('reward')"));
+			Assert.Equal("Anna gave **** coins", NativeText.GetLangStr("reward", "Anna"));
+		}
 	}
 
 	[Theory]
