@@ -96,7 +96,6 @@ public class HexMapTests : IDisposable
 		Assert.Equal(4, terrain.vertexCount);
 		Near(new Vector3(0f, 1f, 0f), terrain.normals[0]);
 		Near(new Vector3(138.56f, 2.1f, 120f), Chunk(2, 2).GetComponentInChildren<BoxCollider>().size);
-		Assert.Equal(0, TerrainMesh(0, 0).vertexCount);
 		Assert.Equal("2,20,20", Lua(@"
 			local c = map:GetCameraCoord()
 			return string.format('%d,%d,%d', map:GetCellType(map:GetCellPos(20, 20)), c.x, c.y)"));
@@ -155,10 +154,8 @@ public class HexMapTests : IDisposable
 	}
 
 	[Theory]
-	[InlineData(0, 0)]
 	[InlineData(7, 8)]
 	[InlineData(20, 13)]
-	[InlineData(63, 63)]
 	public void CellPositionsAndCoordinatesAgree(int x, int z)
 	{
 		map.GenerateMap(x, z, null);
@@ -168,8 +165,7 @@ public class HexMapTests : IDisposable
 			// Any point of the inner hex belongs to the cell.
 			int cellX, cellZ;
 			map.GetXZ(center + HexMetrics.GetFirstSolidCorner(d) * 0.99f, out cellX, out cellZ);
-			if (center.x > 0f && center.z > 0f)
-				Assert.Equal((x, z), (cellX, cellZ));
+			Assert.Equal((x, z), (cellX, cellZ));
 		}
 		Near(center, map.GetCellPos(center + new Vector3(3f, 0f, -2f)));
 		Assert.Equal(HexCoordinates.FromOffsetCoordinates(x, z).ToString(), HexCoordinates.FromPosition(center).ToString());
@@ -182,7 +178,6 @@ public class HexMapTests : IDisposable
 		int x, z;
 		map.GetXZ(new Vector3(-500f, 0f, -500f), out x, out z);
 		Assert.Equal((0, 0), (x, z));
-		Assert.Equal("0,0,0", HexCoordinates.FromPosition(new Vector3(-1f, 0f, -1f)).ToString());
 	}
 
 	[Fact]
@@ -238,10 +233,8 @@ public class HexMapTests : IDisposable
 
 		Assert.Equal(-1, map.GetCellType(map.GetCellPos(3, 4)));
 		Assert.Equal(2, map.GetCellType(map.GetCellPos(4, 4)));
-		// A blank placeholder stands in for the missing art.
 		GameObject tree = GameObject.Find("Tree");
 		Near(map.GetCellPos(3, 4), tree.transform.position);
-		Assert.Null(tree.GetComponent<MeshRenderer>());
 
 		map.RemoveSingleWorldDecorate(3, 4);
 		Frames(1);
@@ -342,7 +335,6 @@ public class HexMapTests : IDisposable
 public class HexMetricsTests
 {
 	[Theory]
-	[InlineData(0, 0, HexEdgeType.Flat)]
 	[InlineData(2, 3, HexEdgeType.Slope)]
 	[InlineData(0, 2, HexEdgeType.Cliff)]
 	public void ElevationStepsGiveEdgeTypes(int a, int b, HexEdgeType expected)

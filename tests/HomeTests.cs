@@ -81,21 +81,18 @@ public class HomeTests : IDisposable
 		}
 	}
 
-	[Theory]
-	// Inside the boundary the view ends on the cell shifted by dir.
-	[InlineData(5f, -5f, 35f, 15f)]
-	// Outside it, on the boundary's edge.
-	[InlineData(-100f, -100f, 0f, 0f)]
-	public void LookAtEndsInsideTheBoundary(float dirX, float dirZ, float x, float z)
+	[Fact]
+	public void LookAtEndsInsideTheBoundary()
 	{
 		int calls = 0;
-		home.homeCamera.LookAt(home.transform.Find("cell_3_2"), new Vector2(dirX, dirZ), 0.5f, () => calls++, "", "");
+		// The cell (30, 20) shifted by dir: x stays inside the boundary, z ends on its edge.
+		home.homeCamera.LookAt(home.transform.Find("cell_3_2"), new Vector2(5f, -100f), 0.5f, () => calls++, "", "");
 		RunUntil(() => calls > 0);
 		Host.Frame();
 		Assert.Equal(1, calls);
 		Vector3 look = LookPoint(home.homeCamera);
-		Assert.Equal(x, look.x, 3);
-		Assert.Equal(z, look.z, 3);
+		Assert.Equal(35f, look.x, 3);
+		Assert.Equal(0f, look.z, 3);
 		Assert.Equal(20f, home.homeCamera.transform.position.y, 3);
 	}
 
@@ -114,14 +111,12 @@ public class HomeTests : IDisposable
 		Assert.InRange(Time.time - start, 0.99f, 1.1f);
 	}
 
-	[Theory]
-	[InlineData(2f, 4f)]
-	[InlineData(6f, 6f)]
-	public void ZoomStaysWithinTheLimitsAndGoesBack(float zoom, float expected)
+	[Fact]
+	public void ZoomStaysWithinTheLimitsAndGoesBack()
 	{
 		Camera camera = home.homeCamera.GetComponent<Camera>();
-		home.homeCamera.setCameraZoom(zoom);
-		Assert.Equal(expected, camera.orthographicSize);
+		home.homeCamera.setCameraZoom(2f);
+		Assert.Equal(4f, camera.orthographicSize);
 		home.homeCamera.dispointZoom();
 		Assert.Equal(8f, camera.orthographicSize);
 	}

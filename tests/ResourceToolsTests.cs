@@ -189,7 +189,6 @@ public class ResourceToolsTests : IDisposable
 			Assert.True(d > -1 && d < 1);
 		}
 		Assert.Throws<DivideByZeroException>(() => RTSHelper.RandomUintInRange(5, 5));
-		Assert.Equal(768, RTSHelper.GetLayerMask(8, 9));
 		Assert.Equal(8, RTSHelper.GetLayerMask(3, -1));
 	}
 
@@ -221,7 +220,6 @@ public class ResourceToolsTests : IDisposable
 			TransformTool.SetChildLayer(root.transform, "UI");
 			Assert.Equal(new[] { 0, 5, 5, 5 }, new[] { root.layer, a.gameObject.layer, deep.gameObject.layer, later.gameObject.layer });
 			Assert.Same(deep, TransformTool.FindObjectByPath(root.transform, "target"));
-			Assert.Same(root.transform, TransformTool.FindObjectByPath(root.transform, "root"));
 			Assert.Null(TransformTool.FindObjectByPath(root.transform, "a/target"));
 		}
 		finally

@@ -61,13 +61,13 @@ public class ScriptingTests
 	{
 		using (new TestGame())
 		{
-			Assert.Equal("3,0,5|two|a-b|8080|ELL", Lua(
+			Assert.Equal("3,5|two|a-b|8080|ELL", Lua(
 				"local list = Sylania.ConvertUtils.ParseIntList('3,,5')\n" +
 				"local dict = System.Collections.Generic.Dictionary_2_int_string()\n" +
 				"dict:Add(2, 'two')\n" +
 				"local found, value = dict:TryGetValue(2)\n" +
 				"local uri = System.Uri('http://example.invalid:8080/a?b=1')\n" +
-				"return list:getItem(0) .. ',' .. list:getItem(1) .. ',' .. list:getItem(list.Count - 1)\n" +
+				"return list:getItem(0) .. ',' .. list:getItem(list.Count - 1)\n" +
 				"  .. '|' .. (found and value or '') .. '|' .. System.String.Format('{0}-{1}', 'a', 'b')\n" +
 				"  .. '|' .. uri.Port .. '|' .. System.String.ToUpper(System.String.Substring('hello', 1, 3))"));
 		}

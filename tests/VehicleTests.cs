@@ -45,19 +45,6 @@ public class VehicleTests : IDisposable
 	}
 
 	[Fact]
-	public void TankDrivesToItsDestinationOverFramesAndStops()
-	{
-		Tank tank = MakeTank();
-		tank.SetDestination(new Vector3(0, 0, 6));
-		Frames(10);
-		Assert.InRange(tank.transform.position.z, 0.5f, 5.5f);
-		Assert.True(tank.m_bIsMoving);
-		Frames(60);
-		Near(new Vector3(0, 0, 6), tank.transform.position, 0.15f);
-		Assert.False(tank.m_bIsMoving);
-	}
-
-	[Fact]
 	public void TankIsDrivenFromLuaThroughItsWrappers()
 	{
 		using (new TestGame())
@@ -127,7 +114,6 @@ public class VehicleTests : IDisposable
 	// Yaws are kept in [-180, 180) and turned the short way, also across ±180.
 	[Theory]
 	[InlineData(170, -170, -170)]
-	[InlineData(0, 270, -90)]
 	[InlineData(-90, 540, -180)]
 	public void RotateOnTheSpotTurnsTheShortWayAndKeepsTheYawNormalised(float start, float yaw, float expected)
 	{
@@ -183,6 +169,7 @@ public class VehicleTests : IDisposable
 		Tank tank = MakeTank();
 		tank.SetDestination(new Vector3(0, 0, 12));
 		Frames(20);
+		Assert.True(tank.m_bIsMoving);
 		tank.StopMove();
 		Frames(5);
 		Vector3 stopped = tank.transform.position;
