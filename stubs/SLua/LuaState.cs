@@ -44,7 +44,6 @@ namespace SLua
 		static readonly LuaCSFunction collectFunction = Collect;
 		static readonly LuaCSFunction toStringFunction = ObjectToString;
 		static readonly LuaCSFunction loadModuleFunction = LoadModule;
-		static readonly LuaCSFunction arrayIndexFunction = ArrayIndex;
 		static readonly LuaCSFunction reflectIndexFunction = ReflectIndex;
 		static readonly LuaCSFunction reflectNewIndexFunction = ReflectNewIndex;
 		static readonly LuaCSFunction reflectCallFunction = ReflectCall;
@@ -56,7 +55,7 @@ namespace SLua
 		// Runs once per VM. C# functions come in as arguments; the ones wrapped by `wrap` follow the wrappers'
 		// protocol (true then results, or false and a message), and the error is raised here, in Lua.
 		const string bootstrap = @"
-local log, logError, collect, tostr, loadModule, arrayIndex, reflectIndex, reflectNewIndex, reflectCall, startYield = ...
+local log, logError, collect, tostr, loadModule, reflectIndex, reflectNewIndex, reflectCall, startYield = ...
 local classes = {}
 local metatables = {}
 local objects = setmetatable({}, { __mode = 'v' })
@@ -69,7 +68,7 @@ end
 local function wrap(f)
 	return function(...) return check(f(...)) end
 end
-log, logError, tostr, loadModule, arrayIndex = wrap(log), wrap(logError), wrap(tostr), wrap(loadModule), wrap(arrayIndex)
+log, logError, tostr, loadModule = wrap(log), wrap(logError), wrap(tostr), wrap(loadModule)
 reflectIndex, reflectNewIndex, reflectCall, startYield = wrap(reflectIndex), wrap(reflectNewIndex), wrap(reflectCall), wrap(startYield)
 
 local function parentOf(c)
@@ -152,7 +151,7 @@ local defaultMetatable = { __name = 'System.Object', __slua = true, __gc = colle
 	end,
 	__newindex = reflectNewIndex, __len = function(u) return u.Count end }
 metatables['System.Array'] = { __name = 'System.Array', __slua = true, __gc = collect, __tostring = tostr,
-	__index = arrayIndex, __len = function(u) return u.Length end }
+	__index = defaultMetatable.__index, __len = function(u) return u.Length end }
 
 local function errorHandler(msg)
 	msg = debug.traceback(tostring(msg), 2)
@@ -190,10 +189,10 @@ return register, errorHandler, objects, metatables, defaultMetatable
 			states.Add(L, this);
 			if (lua.LoadString(bootstrap, "=slua") != LuaStatus.OK)
 				throw new Exception(lua.ToString(-1, false));
-			foreach (LuaCSFunction f in new[] { logFunction, logErrorFunction, collectFunction, toStringFunction, loadModuleFunction, arrayIndexFunction,
+			foreach (LuaCSFunction f in new[] { logFunction, logErrorFunction, collectFunction, toStringFunction, loadModuleFunction,
 				reflectIndexFunction, reflectNewIndexFunction, reflectCallFunction, startYieldFunction })
 				pushFunction(L, f);
-			if (lua.PCall(10, 5, 0) != LuaStatus.OK)
+			if (lua.PCall(9, 5, 0) != LuaStatus.OK)
 				throw new Exception(lua.ToString(-1, false));
 			defaultMetatableRef = lua.Ref(LuaRegistry.Index);
 			metatablesRef = lua.Ref(LuaRegistry.Index);
@@ -314,20 +313,6 @@ return register, errorHandler, objects, metatables, defaultMetatable
 			return 2;
 		}
 
-		static int ArrayIndex(IntPtr l)
-		{
-			Array array = (Array)LuaObject.checkSelf(l);
-			Lua lua = Lua.FromIntPtr(l);
-			LuaObject.pushValue(l, true);
-			if (lua.Type(2) == LuaType.Number)
-				LuaObject.pushValue(l, array.GetValue((int)lua.ToNumber(2)));
-			else if (lua.ToString(2, false) == "Length")
-				LuaObject.pushValue(l, array.Length);
-			else
-				lua.PushNil();
-			return 2;
-		}
-
 		const BindingFlags Members = BindingFlags.Public | BindingFlags.Instance;
 
 		/// <summary>true when key 2 names a method of the object in slot 1; else false and the field, property or item it names (nil when none).</summary>
@@ -340,7 +325,7 @@ return register, errorHandler, objects, metatables, defaultMetatable
 			{
 				string name = lua.ToString(2, false);
 				FieldInfo field = o.GetType().GetField(name, Members);
-				PropertyInfo property = Array.Find(o.GetType().GetProperties(Members), p => p.Name == name && p.GetIndexParameters().Length == 0);
+				PropertyInfo property = propertyOf(o, name);
 				if (field != null || property != null)
 				{
 					LuaObject.pushValue(l, false);
@@ -374,15 +359,16 @@ return register, errorHandler, objects, metatables, defaultMetatable
 			Lua lua = Lua.FromIntPtr(l);
 			string name = lua.Type(2) == LuaType.String ? lua.ToString(2, false) : null;
 			FieldInfo field = name == null ? null : o.GetType().GetField(name, Members);
-			PropertyInfo property = name == null ? null : Array.Find(o.GetType().GetProperties(Members), p => p.Name == name && p.GetIndexParameters().Length == 0 && p.CanWrite);
+			PropertyInfo property = name == null ? null : propertyOf(o, name);
+			Type[] items = itemTypes(o);
 			if (field != null)
 				field.SetValue(o, LuaObject.checkVar(l, 3, field.FieldType));
-			else if (property != null)
+			else if (property != null && property.CanWrite)
 				property.SetValue(o, LuaObject.checkVar(l, 3, property.PropertyType));
 			else if (o is IDictionary)
-				((IDictionary)o)[LuaObject.checkVar(l, 2, itemTypes(o)[0])] = LuaObject.checkVar(l, 3, itemTypes(o)[1]);
+				((IDictionary)o)[LuaObject.checkVar(l, 2, items[0])] = LuaObject.checkVar(l, 3, items[1]);
 			else if (o is IList && lua.Type(2) == LuaType.Number)
-				((IList)o)[(int)LuaObject.checkVar(l, 2, typeof(int))] = LuaObject.checkVar(l, 3, itemTypes(o)[0]);
+				((IList)o)[(int)LuaObject.checkVar(l, 2, typeof(int))] = LuaObject.checkVar(l, 3, items[0]);
 			else
 				return LuaObject.error(l, "no property " + lua.ToString(2, false) + " in " + o.GetType().Name);
 			LuaObject.pushValue(l, true);
@@ -420,6 +406,12 @@ return register, errorHandler, objects, metatables, defaultMetatable
 				return 2;
 			}
 			return LuaObject.error(l, "No matched override function " + name + " to call");
+		}
+
+		/// <summary>The public instance property of o named name that takes no index, or null.</summary>
+		static PropertyInfo propertyOf(object o, string name)
+		{
+			return Array.Find(o.GetType().GetProperties(Members), p => p.Name == name && p.GetIndexParameters().Length == 0);
 		}
 
 		/// <summary>The type arguments of the generic collection o is (key and value of a dictionary, item of a list).</summary>
