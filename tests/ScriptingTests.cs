@@ -104,6 +104,19 @@ public class ScriptingTests
 	}
 
 	[Fact]
+	public void BoundComponentReachesTheMembersOfItsEngineParentType()
+	{
+		using (new TestGame())
+		{
+			Assert.Equal("probe,probe,probe (NumberEffect)", Lua(
+				"local ne = UnityEngine.GameObject('probe'):AddComponent(NumberEffect)\n" +
+				"ne.enabled = false\n" +
+				"return ne.gameObject.name .. ',' .. ne.transform.name .. ',' .. tostring(ne:GetComponent(NumberEffect))"));
+			Assert.False(GameObject.Find("probe").GetComponent<NumberEffect>().enabled);
+		}
+	}
+
+	[Fact]
 	public void YieldSuspendsTheScriptUntilTheEngineCoroutineIsDone()
 	{
 		var listener = new TcpListener(IPAddress.Loopback, 0);

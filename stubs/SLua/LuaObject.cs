@@ -706,7 +706,7 @@ namespace SLua
 			return name;
 		}
 
-		static Type findType(string name)
+		internal static Type findType(string name)
 		{
 			Type type;
 			if (namedTypes.TryGetValue(name, out type))

@@ -75,6 +75,13 @@ local function parentOf(c)
 	return c.parentName and classes[c.parentName]
 end
 
+-- The field, property or item k of u, or a function calling its method k; by reflection on typeName's members, or on u's own type.
+local function reflected(u, k, typeName)
+	local isMethod, v = reflectIndex(u, k, typeName)
+	if isMethod then return function(self, ...) return reflectCall(self, k, typeName, ...) end end
+	return v
+end
+
 local function register(spec, name, ctor, parentName)
 	local S = spec.static
 	local c = { name = name, static = S, parentName = parentName,
@@ -126,7 +133,10 @@ local function register(spec, name, ctor, parentName)
 				if m then return m end
 				local g = cls.getters[k]
 				if g then return g(u) end
-				cls = parentOf(cls)
+				local p = parentOf(cls)
+				-- A parent with no wrapper of its own: its members by reflection.
+				if not p and cls.parentName then return reflected(u, k, cls.parentName) end
+				cls = p
 			until not cls
 		end,
 		__newindex = function(u, k, v)
@@ -135,7 +145,9 @@ local function register(spec, name, ctor, parentName)
 				local s = cls.setters[k]
 				if s then s(u, v) return end
 				if cls.getters[k] then error('property ' .. k .. ' of ' .. name .. ' is read-only', 2) end
-				cls = parentOf(cls)
+				local p = parentOf(cls)
+				if not p and cls.parentName then return reflectNewIndex(u, k, v, cls.parentName) end
+				cls = p
 			until not cls
 			error('no property ' .. tostring(k) .. ' in ' .. name, 2)
 		end,
@@ -144,11 +156,7 @@ end
 
 -- An object of a type with no wrapper: its public fields, properties and methods, and the items of a list or dictionary, by reflection.
 local defaultMetatable = { __name = 'System.Object', __slua = true, __gc = collect, __tostring = tostr,
-	__index = function(u, k)
-		local isMethod, v = reflectIndex(u, k)
-		if isMethod then return function(self, ...) return reflectCall(self, k, ...) end end
-		return v
-	end,
+	__index = reflected,
 	__newindex = reflectNewIndex, __len = function(u) return u.Count end }
 metatables['System.Array'] = { __name = 'System.Array', __slua = true, __gc = collect, __tostring = tostr,
 	__index = defaultMetatable.__index, __len = function(u) return u.Length end }
@@ -315,24 +323,28 @@ return register, errorHandler, objects, metatables, defaultMetatable
 
 		const BindingFlags Members = BindingFlags.Public | BindingFlags.Instance;
 
-		/// <summary>true when key 2 names a method of the object in slot 1; else false and the field, property or item it names (nil when none).</summary>
+		/// <summary>
+		/// true when key 2 names a method of the object in slot 1; else false and the field, property or item it names (nil when none).
+		/// The members are those of the type named in slot 3, or of the object's own type.
+		/// </summary>
 		static int ReflectIndex(IntPtr l)
 		{
 			object o = LuaObject.checkSelf(l);
 			Lua lua = Lua.FromIntPtr(l);
+			Type type = reflectedType(l, 3, o);
 			LuaObject.pushValue(l, true);
 			if (lua.Type(2) == LuaType.String)
 			{
 				string name = lua.ToString(2, false);
-				FieldInfo field = o.GetType().GetField(name, Members);
-				PropertyInfo property = propertyOf(o, name);
+				FieldInfo field = type.GetField(name, Members);
+				PropertyInfo property = propertyOf(type, name);
 				if (field != null || property != null)
 				{
 					LuaObject.pushValue(l, false);
 					LuaObject.pushValue(l, field != null ? field.GetValue(o) : property.GetValue(o));
 					return 3;
 				}
-				if (Array.Exists(o.GetType().GetMethods(Members), m => m.Name == name))
+				if (Array.Exists(type.GetMethods(Members), m => m.Name == name))
 				{
 					LuaObject.pushValue(l, true);
 					return 2;
@@ -352,14 +364,15 @@ return register, errorHandler, objects, metatables, defaultMetatable
 			return 3;
 		}
 
-		/// <summary>Sets the field, property or item that key 2 names in the object in slot 1 to the value in slot 3.</summary>
+		/// <summary>Sets the field, property or item that key 2 names in the object in slot 1 to the value in slot 3; members as ReflectIndex's, type name in slot 4.</summary>
 		static int ReflectNewIndex(IntPtr l)
 		{
 			object o = LuaObject.checkSelf(l);
 			Lua lua = Lua.FromIntPtr(l);
+			Type type = reflectedType(l, 4, o);
 			string name = lua.Type(2) == LuaType.String ? lua.ToString(2, false) : null;
-			FieldInfo field = name == null ? null : o.GetType().GetField(name, Members);
-			PropertyInfo property = name == null ? null : propertyOf(o, name);
+			FieldInfo field = name == null ? null : type.GetField(name, Members);
+			PropertyInfo property = name == null ? null : propertyOf(type, name);
 			Type[] items = itemTypes(o);
 			if (field != null)
 				field.SetValue(o, LuaObject.checkVar(l, 3, field.FieldType));
@@ -370,26 +383,29 @@ return register, errorHandler, objects, metatables, defaultMetatable
 			else if (o is IList && lua.Type(2) == LuaType.Number)
 				((IList)o)[(int)LuaObject.checkVar(l, 2, typeof(int))] = LuaObject.checkVar(l, 3, items[0]);
 			else
-				return LuaObject.error(l, "no property " + lua.ToString(2, false) + " in " + o.GetType().Name);
+				return LuaObject.error(l, "no property " + lua.ToString(2, false) + " in " + type.Name);
 			LuaObject.pushValue(l, true);
 			return 1;
 		}
 
-		/// <summary>Calls the public method named in slot 2 on the object in slot 1 with the arguments after it, choosing the overload as the wrappers do.</summary>
+		/// <summary>
+		/// Calls the public method named in slot 2 on the object in slot 1 with the arguments after slot 3, choosing the overload as the wrappers do;
+		/// the methods are those of the type named in slot 3, or of the object's own type.
+		/// </summary>
 		static int ReflectCall(IntPtr l)
 		{
 			object o = LuaObject.checkSelf(l);
 			Lua lua = Lua.FromIntPtr(l);
 			string name = lua.ToString(2, false);
 			int top = lua.GetTop();
-			foreach (MethodInfo method in o.GetType().GetMethods(Members))
+			foreach (MethodInfo method in reflectedType(l, 3, o).GetMethods(Members))
 			{
 				Type[] types = Array.ConvertAll(method.GetParameters(), p => p.ParameterType);
-				if (method.Name != name || method.IsGenericMethodDefinition || !LuaObject.matchType(l, top, 3, types))
+				if (method.Name != name || method.IsGenericMethodDefinition || !LuaObject.matchType(l, top, 4, types))
 					continue;
 				object[] args = new object[types.Length];
 				for (int i = 0; i < types.Length; i++)
-					args[i] = LuaObject.checkVar(l, 3 + i, types[i]);
+					args[i] = LuaObject.checkVar(l, 4 + i, types[i]);
 				object result;
 				try
 				{
@@ -408,10 +424,17 @@ return register, errorHandler, objects, metatables, defaultMetatable
 			return LuaObject.error(l, "No matched override function " + name + " to call");
 		}
 
-		/// <summary>The public instance property of o named name that takes no index, or null.</summary>
-		static PropertyInfo propertyOf(object o, string name)
+		/// <summary>The public instance property of type named name that takes no index, or null.</summary>
+		static PropertyInfo propertyOf(Type type, string name)
 		{
-			return Array.Find(o.GetType().GetProperties(Members), p => p.Name == name && p.GetIndexParameters().Length == 0);
+			return Array.Find(type.GetProperties(Members), p => p.Name == name && p.GetIndexParameters().Length == 0);
+		}
+
+		/// <summary>The type named in slot p, or o's own type when the slot holds none.</summary>
+		static Type reflectedType(IntPtr l, int p, object o)
+		{
+			Lua lua = Lua.FromIntPtr(l);
+			return lua.Type(p) == LuaType.String ? LuaObject.findType(lua.ToString(p, false)) : o.GetType();
 		}
 
 		/// <summary>The type arguments of the generic collection o is (key and value of a dictionary, item of a list).</summary>
