@@ -88,7 +88,11 @@ namespace SLua
 				LuaState.pushFunction(l, con);
 			string parentName = null;
 			if (parent != null && !typeNames.TryGetValue(parent, out parentName))
+			{
 				parentName = parent.FullName.Replace('+', '.');
+				// A parent with no wrapper is reached by reflection under this name; findType then needs no search of the assemblies.
+				namedTypes[parentName] = parent;
+			}
 			if (parentName == null)
 				lua.PushNil();
 			else
