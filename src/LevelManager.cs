@@ -357,18 +357,16 @@ public class LevelManager : MonoBehaviour
         if(battleCamera)
         {
             battleCamera.PlayAnimation(strAnim);
-        }
-
-
-        for (int j = 0;  j< battleCamera.animator.runtimeAnimatorController.animationClips.Length ; j++)
-        {
-            if (battleCamera.animator.runtimeAnimatorController.animationClips[j].name == strAnim)
+            for (int j = 0;  j< battleCamera.animator.runtimeAnimatorController.animationClips.Length ; j++)
             {
-                // Clip length plus 0.05 s; LateUpdate then disables the animator so it stops
-                // driving the camera. If no clip has this name, animator_life keeps its previous
-                // value.
-                animator_life = battleCamera.animator.runtimeAnimatorController.animationClips[j].length + 0.05f;
-                break;
+                if (battleCamera.animator.runtimeAnimatorController.animationClips[j].name == strAnim)
+                {
+                    // Clip length plus 0.05 s; LateUpdate then disables the animator so it stops
+                    // driving the camera. If no clip has this name, animator_life keeps its previous
+                    // value.
+                    animator_life = battleCamera.animator.runtimeAnimatorController.animationClips[j].length + 0.05f;
+                    break;
+                }
             }
         }
 
@@ -482,6 +480,7 @@ public class LevelManager : MonoBehaviour
         float now = 0;
         var startPos = cameraRootTrans.position;
         var endPos = pos;
+        var startSize = GetCameraSize();
 
         while (true) {
             // Unscaled time, so the move also runs during pause. With 0.5 s total and 0.3 s
@@ -492,6 +491,7 @@ public class LevelManager : MonoBehaviour
 
             // Lerp clamps rate at 1, so the last frame lands exactly on the target.
             cameraRootTrans.position = Vector3.Lerp(startPos, endPos, rate);
+            SetCameraSize(Mathf.Lerp(startSize, camera_size, rate));
 
             if (now >= totalTime)
                 break;

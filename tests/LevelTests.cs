@@ -334,6 +334,10 @@ public class LevelTests : IDisposable
 		Assert.True(battleCamera.animator.enabled);
 		Frames(2);
 		Assert.False(battleCamera.animator.enabled);
+
+		// A level without a battle camera ignores the command.
+		level.battleCamera = null;
+		level.PlayCameraAnimation("Intro");
 	}
 
 	[Fact]
@@ -343,17 +347,20 @@ public class LevelTests : IDisposable
 		Transform root = level.cameraRootTrans;
 		level.MoveCameraPos(new Vector3(3, 10, 0), 30, 0.5f);
 		Assert.False(level.battleCamera.enabled);
-		// The first step runs at once; 0.3 s of 0.5 s is 0.6 of the way.
+		// The first step runs at once; 0.3 s of 0.5 s is 0.6 of the way, for the field of view too.
 		Frames(8);
 		Near(new Vector3(1.8f, 10, -4), root.position, 1e-4f);
+		Assert.Equal(42, level.GetCameraSize(), 3);
 		// A second move before the way back is ignored.
 		level.MoveCameraPos(new Vector3(-20, 0, 0), 30, 0.5f);
 		Frames(10);
 		Assert.Equal(new Vector3(3, 10, 0), root.position);
+		Assert.Equal(30, level.GetCameraSize());
 
 		level.MoveCameraOriginalPos(0.2f);
 		Frames(10);
 		Assert.Equal(new Vector3(0, 10, -10), root.position);
+		Assert.Equal(60, level.GetCameraSize());
 		level.SetBattleCameraEnable(true);
 		Assert.True(level.battleCamera.enabled);
 	}
