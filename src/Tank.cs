@@ -52,6 +52,7 @@ public class Tank : ActorBase
     private bool m_bToRegisterJoystick;
     private bool m_bJoystickRegistered;
     private bool m_bIsJoystickTouching;
+    private JoyStick m_JoyStick;
     private Vector3 m_DampVel = Vector3.zero;
     #endregion
 
@@ -91,8 +92,8 @@ public class Tank : ActorBase
 
     private void OnDisable()
     {
-        // Clears the flag so RegisterJoystickMove can subscribe again after re-enable, but the
-        // earlier handlers are not removed here.
+        // Clears the flag so RegisterJoystickMove can subscribe again after re-enable; it takes
+        // the earlier handlers off before adding them.
         m_bJoystickRegistered = false;
         // dis-actived the vehicle obstacle when tank unspawn
         if (m_Steering  != null)
@@ -113,6 +114,13 @@ public class Tank : ActorBase
 
         m_Steering = null;
         m_Dog = null;
+
+        if (m_JoyStick != null)
+        {
+            m_JoyStick.OnJoyStickTouchBegin -= OnJoystickTouchBegin;
+            m_JoyStick.OnJoyStickTouchMove -= OnJoystickTouchMove;
+            m_JoyStick.OnJoyStickTouchEnd -= OnJoystickTouchEnd;
+        }
     }
 
     public override void Init(int iTeam, int iID, int iGroup, bool bLimitDogDist)
@@ -147,11 +155,16 @@ public class Tank : ActorBase
         if(obj != null)
         {
             JoyStick js = obj.GetComponent<JoyStick>();
+            // Handlers added before a disable are taken off first, so each is called once.
+            js.OnJoyStickTouchBegin -= OnJoystickTouchBegin;
+            js.OnJoyStickTouchMove -= OnJoystickTouchMove;
+            js.OnJoyStickTouchEnd -= OnJoystickTouchEnd;
             js.OnJoyStickTouchBegin += OnJoystickTouchBegin;
             js.OnJoyStickTouchMove += OnJoystickTouchMove;
             js.OnJoyStickTouchEnd += OnJoystickTouchEnd;
             m_bJoystickRegistered = true;
             m_bToRegisterJoystick = false;
+            m_JoyStick = js;
         }
         else
         {
@@ -486,7 +499,7 @@ public class Tank : ActorBase
                     StopRootMotion();
                 }
             }
-            else if (m_bStop)
+            else if (m_bStop && !m_bHitBack)
             {
                 Vector3 pos = m_Transform.position;
                 m_Steering.SteeringStop(Time.deltaTime, ref pos, ref m_fYaw);

@@ -183,16 +183,19 @@ public class VehicleTests : IDisposable
 		Near(new Vector3(0, 0, 12), tank.transform.position, 0.15f);
 	}
 
-	// A knock-back moves the tank speed x time along the direction without turning it, then the
-	// tank's own move parameters are back; a dead tank is not knocked back.
+	// A knock-back moves the tank speed x time along the direction without turning it, also a
+	// stopped tank, then the tank's own move parameters are back; a dead tank is not knocked back.
 	[Theory]
-	[InlineData(false, 2)]
-	[InlineData(true, 0)]
-	public void KnockBack(bool dead, float distance)
+	[InlineData(false, false, 2)]
+	[InlineData(false, true, 2)]
+	[InlineData(true, false, 0)]
+	public void KnockBack(bool dead, bool stopped, float distance)
 	{
 		Tank tank = MakeTank();
 		if (dead)
 			tank.Dead();
+		if (stopped)
+			tank.StopMove();
 		tank.BeginHitBack(4, 0.5f, new Vector3(1, 0, 0));
 		Frames(30);
 		Near(new Vector3(distance, 0, 0), tank.transform.position, 0.05f);
