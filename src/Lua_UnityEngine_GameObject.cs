@@ -22,8 +22,8 @@ public class Lua_UnityEngine_GameObject : LuaObject
             // 2.
             int argc = LuaDLL.lua_gettop(l);
             GameObject created;
-            // Any argc other than 1, 2 or 3 falls through to the error at the end, so an extra
-            // argument never gets silently dropped.
+            // Each argc from 1 up has a branch, and every argument after the name is taken as a
+            // component type, so none is silently dropped.
             if (argc == 2)
             {
                 string name;
@@ -40,10 +40,9 @@ public class Lua_UnityEngine_GameObject : LuaObject
                 pushValue(l, created);
                 return 2;
             }
-            // The component types are read from slot 3 onward as params, so argc is 3 whenever
-            // exactly one type is passed. With two or more types argc goes above 3 and no branch
-            // matches them.
-            if (argc == 3)
+            // The component types are read from slot 3 onward as params, so argc is 2 plus the
+            // number of types passed.
+            if (argc >= 3)
             {
                 string name;
                 checkType(l, 2, out name);
