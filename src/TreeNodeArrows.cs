@@ -57,8 +57,8 @@ public class TreeNodeArrows : MaskableGraphic
         vh.Clear();
         m_vertexes.Clear();
 
-        // Any exception, such as a node whose uv array is shorter than its vertexes, is logged and
-        // leaves an empty mesh, since vh was cleared first.
+        // Any exception, such as a node whose uv array is shorter than its vertexes, is logged with
+        // its details and leaves an empty mesh, since vh was cleared first.
         try
         {
             m_indices.Clear();
@@ -92,7 +92,7 @@ public class TreeNodeArrows : MaskableGraphic
         }
         catch(Exception e)
         {
-            Debug.Log("error:TreeNodeArrows.OnPopulateMesh");
+            Debug.Log("error:TreeNodeArrows.OnPopulateMesh " + e);
         }
     }
 
@@ -179,13 +179,14 @@ public class TreeNodeArrows : MaskableGraphic
     }
 
     /// <summary>
-    /// Only the working buffers are cleared; the nodes list stays, so the next rebuild brings the
-    /// arrows back.
+    /// The nodes and the working buffers are cleared, and the mesh is rebuilt empty.
     /// </summary>
     public void ClearArrow()
     {
         m_indices.Clear();
         m_vertexes.Clear();
+        nodes.Clear();
+        SetVerticesDirty();
     }
 
     public void Cull(Rect clipRect, bool validRect)
