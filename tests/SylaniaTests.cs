@@ -257,10 +257,26 @@ public class SylaniaConversionTests
 	public void ColorUtilsPackings()
 	{
 		Assert.Equal(new Color32(16, 32, 48, 255), ColorUtils.RGBA(0x102030FFu));
+		Assert.Equal(new Color32(16, 32, 48, 128), ColorUtils.RGBA(ColorUtils.RGBA(new Color32(16, 32, 48, 0), 128)));
 		// RGB forces an opaque alpha whatever the high byte holds.
 		Assert.Equal(0xFF102030u, ColorUtils.RGB(new Color32(16, 32, 48, 0)));
 		Assert.Equal(new Color32(16, 32, 48, 255), ColorUtils.RGB(0x00102030));
 		Assert.Equal(0xFF000000u | 0xFF, ColorUtils.ARGB(0x1FF, 0, 0, 0x1FF));
+	}
+
+	public class XmlItem
+	{
+		public int count;
+	}
+
+	[Fact]
+	public void XmlTextStartsWithItsDeclarationAndReusesTheSerializer()
+	{
+		string text = XmlUtils.ToString(new XmlItem { count = 3 }, false);
+		Assert.Equal(3, int.Parse(System.Xml.Linq.XDocument.Parse(text).Root.Element("count").Value));
+		int assemblies = AppDomain.CurrentDomain.GetAssemblies().Length;
+		XmlUtils.ToString(new XmlItem { count = 4 }, false);
+		Assert.Equal(assemblies, AppDomain.CurrentDomain.GetAssemblies().Length);
 	}
 
 	[Theory]
@@ -466,6 +482,16 @@ public class SylaniaZipFileSystemTests : IDisposable
 	}
 
 	[Fact]
+	public void ReloadAfterCloseOpensTheArchiveAgain()
+	{
+		byte[] bytes = TestGame.Zip(null, TestGame.Entry("v.txt", "1"));
+		fs.Reload("data.zip", bytes, Sylania.Assets.Helper.ComputeHash(bytes));
+		fs.Close();
+		fs.Reload("data.zip", bytes, Sylania.Assets.Helper.ComputeHash(bytes));
+		Assert.Equal("1", Encoding.UTF8.GetString(fs.LoadFile("v.txt")));
+	}
+
+	[Fact]
 	public void TheIndexJsonOfTheMainArchiveListsTheAssets()
 	{
 		fs.AddSubFileSystem("core.zip", TestGame.Zip(null, TestGame.Entry("index.json", Index), TestGame.Bundle("ui.ab", TestGame.Entry("icon", ""))));
@@ -565,15 +591,79 @@ public class SylaniaPackageManagerTests
 	}
 
 	[Fact]
+	public void AMacPlayerCopiesItsStreamingAssetsAndAMissingOneIsNotCopied()
+	{
+		RuntimePlatform platform = Application.platform;
+		string dataPath = Application.dataPath;
+		string app = Path.Combine(Path.GetTempPath(), "sylania-mac-" + Guid.NewGuid().ToString("N")).Replace('\\', '/');
+		Application.platform = RuntimePlatform.OSXPlayer;
+		Application.dataPath = app + "/Game.app/Contents";
+		try
+		{
+			Directory.CreateDirectory(app + "/Game.app/Contents/Resources/Data/StreamingAssets/AssetBundles");
+			File.WriteAllBytes(app + "/Game.app/Contents/Resources/Data/StreamingAssets/AssetBundles/mac-copy.ab", new byte[] { 1, 2 });
+			var results = new List<bool>();
+			foreach (string name in new[] { "mac-copy.ab", "mac-missing.ab" })
+			{
+				System.Collections.IEnumerator copy = Sylania.Assets.Helper.CopyStreamingAssets(name, results.Add);
+				while (copy.MoveNext())
+				{
+				}
+			}
+			Assert.Equal(new[] { true, false }, results);
+			Assert.Equal(new byte[] { 1, 2 }, File.ReadAllBytes(App.GetStoragePath() + "mac-copy.ab"));
+			Assert.False(File.Exists(App.GetStoragePath() + "mac-missing.ab"));
+		}
+		finally
+		{
+			Application.platform = platform;
+			Application.dataPath = dataPath;
+			Directory.Delete(app, true);
+			File.Delete(App.GetStoragePath() + "mac-copy.ab");
+			File.Delete(App.GetStoragePath() + "mac-missing.ab");
+		}
+	}
+
+	const string ZipIndex = "{\"bundles\":[{\"name\":\"zip.ab\",\"assets\":[{\"name\":\"cfg\",\"path\":\"Assets/Data/cfg.txt\"},{\"name\":\"gone\",\"path\":\"Assets/Data/gone.txt\"}]}]}";
+
+	[Fact]
 	public void OtherPathsGoToTheFileSystemsProvider()
 	{
-		string index = "{\"bundles\":[{\"name\":\"zip.ab\",\"assets\":[{\"name\":\"cfg\",\"path\":\"Assets/Data/cfg.txt\"},{\"name\":\"gone\",\"path\":\"Assets/Data/gone.txt\"}]}]}";
-		using (new TestGame(TestGame.Entry("index.json", index), TestGame.Bundle("zip.ab", TestGame.Entry("cfg", "a=1"))))
+		using (new TestGame(TestGame.Entry("index.json", ZipIndex), TestGame.Bundle("zip.ab", TestGame.Entry("cfg", "a=1"))))
 		{
 			Assert.Equal("a=1", TestGame.Lua("return Sylania.Assets.Helper.ReadAllText('Assets/Data/cfg.txt')"));
 			// Listed in index.json, but not held by the bundle.
 			Assert.Null(TestGame.Lua("return Sylania.Assets.Helper.ReadAllText('Assets/Data/gone.txt')"));
 			Assert.Null(App.GetPackageManager().GetAsset("Assets/Data/none.txt", typeof(TextAsset)));
+		}
+	}
+
+	[Fact]
+	public void InstantiatingAnAssetThatLoadedNothingCallsBackWithNullAndReleasesIt()
+	{
+		using (new TestGame(TestGame.Entry("index.json", ZipIndex), TestGame.Bundle("zip.ab", TestGame.Entry("cfg", "a=1"))))
+		{
+			Sylania.Assets.PackageManager assets = App.GetPackageManager();
+			Sylania.Assets.IAsset held = assets.GetAsset("Assets/Data/gone.txt", typeof(GameObject));
+			var got = new List<GameObject>();
+			Sylania.Assets.Helper.Instantiate("Assets/Data/gone.txt", go => got.Add(go));
+			Assert.Equal(new GameObject[] { null }, got);
+			held.RemoveRef();
+			Assert.NotSame(held, assets.GetAsset("Assets/Data/gone.txt", typeof(GameObject)));
+		}
+	}
+
+	[Fact]
+	public void AnAssetLoaderReleasesTheAssetItHeldWhenItLoadsAnother()
+	{
+		using (new TestGame(TestGame.Entry("index.json", ZipIndex), TestGame.Bundle("zip.ab", TestGame.Entry("cfg", "a=1"))))
+		{
+			var loader = new GameObject("loader").AddComponent<Sylania.Assets.AssetLoader>();
+			loader.LoadSync("Assets/Data/cfg.txt");
+			Sylania.Assets.IAsset first = loader.asset;
+			loader.LoadSync("Assets/Data/gone.txt");
+			Assert.NotSame(first, App.GetPackageManager().GetAsset("Assets/Data/cfg.txt", null));
+			UnityEngine.Object.DestroyImmediate(loader.gameObject);
 		}
 	}
 
@@ -802,6 +892,38 @@ public class SylaniaUnityTests
 			UnityEngine.Object.DestroyImmediate(image.gameObject);
 			Assert.NotSame(second, assets.GetAsset("Assets/UI/b.png", typeof(Sprite)));
 			Assert.Equal(1, called);
+		}
+	}
+
+	[Fact]
+	public void ARectChildIsARectTransformUnderItsParent()
+	{
+		var parent = new GameObject("parent");
+		Transform child = parent.transform.CreateRectChild("child");
+		Assert.IsType<RectTransform>(child);
+		Assert.Same(parent.transform, child.parent);
+		UnityEngine.Object.DestroyImmediate(parent);
+	}
+
+	[Fact]
+	public void CallsPostedFromAWorkerRunOnTheNextFrameInPostingOrder()
+	{
+		using (new TestGame())
+		{
+			var order = new List<int>();
+			var worker = new System.Threading.Thread(() =>
+			{
+				for (int i = 1; i <= 3; i++)
+				{
+					int n = i;
+					App.GetExecutor().Invoke(() => order.Add(n));
+				}
+			});
+			worker.Start();
+			worker.Join();
+			Assert.Empty(order);
+			Host.Frame();
+			Assert.Equal(new[] { 1, 2, 3 }, order);
 		}
 	}
 

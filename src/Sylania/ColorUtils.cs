@@ -63,8 +63,8 @@ namespace Sylania
 
         public static uint RGBA(Color32 c, byte a)
         {
-            // The result uses the same A-R-G-B layout as ARGB, with a in the top byte.
-            return (uint)(a << 24 & 0xFF000000) | (uint)c.r << 16 & 0x00FF0000 | (uint)c.g << 8 & 0x0000FF00 | (uint)c.b & 0x000000FF;
+            // Packs as 0xRRGGBBAA with a in the lowest byte, the layout RGBA(uint) reads.
+            return (uint)c.r << 24 & 0xFF000000 | (uint)c.g << 16 & 0x00FF0000 | (uint)c.b << 8 & 0x0000FF00 | (uint)a & 0x000000FF;
         }
 
         /// <summary>

@@ -47,11 +47,11 @@ namespace Sylania
                             if (c == 0)
                                 break;
 
-                            // Taking from the end runs the most recently posted call first. Calls
-                            // run while the lock is held, so a worker posting meanwhile waits
-                            // until the drain ends.
-                            var action = _asyncCalls[c - 1];
-                            _asyncCalls.RemoveAt(c - 1);
+                            // Taking from the front runs the calls in the order they were posted.
+                            // Calls run while the lock is held, so a worker posting meanwhile
+                            // waits until the drain ends.
+                            var action = _asyncCalls[0];
+                            _asyncCalls.RemoveAt(0);
                             action();
                         }
                     }
@@ -155,8 +155,19 @@ namespace Sylania
 
                 var job = node.Value;
                 _jobs.RemoveFirst();
-                while (job.MoveNext())
+                while (true)
                 {
+                    // A job that throws is logged and dropped, so the runner goes on to the next one.
+                    try
+                    {
+                        if (!job.MoveNext())
+                            break;
+                    }
+                    catch (Exception e)
+                    {
+                        Debug.LogException(e);
+                        break;
+                    }
                     // The job's yielded value is discarded, so every step takes exactly one frame
                     // and a WaitForSeconds inside a job does not wait.
                     yield return null;

@@ -188,9 +188,8 @@ namespace Sylania
 		public static Transform CreateRectChild(this Component self, string name)
 		{
 			Transform node = new GameObject(name).transform;
-			// Adding RectTransform replaces the plain Transform; the local node variable still
-			// points at it as a Component.
-			node.AddComponent<RectTransform>();
+			// Adding RectTransform replaces the plain Transform, so node takes the new one.
+			node = node.AddComponent<RectTransform>();
 			node.AttachTo(self.transform);
 			return node;
 		}

@@ -7,13 +7,19 @@ namespace Sylania
     /// </summary>
     public static class XmlUtils
     {
+        // One serializer per type: each one built with a root attribute loads an assembly of its own.
+        static class Cache<T>
+        {
+            // Whatever T is, the root element is named "root".
+            public static readonly System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(T), new System.Xml.Serialization.XmlRootAttribute("root"));
+        }
+
         /// <summary>
         /// serialize object to xml string
         /// </summary>
         public static string ToString<T>(T inst, bool readability)
         {
-            // Whatever T is, the root element is named "root".
-            var sr = new System.Xml.Serialization.XmlSerializer(typeof(T), new System.Xml.Serialization.XmlRootAttribute("root"));
+            var sr = Cache<T>.serializer;
             var ns = new System.Xml.Serialization.XmlSerializerNamespaces();
             // An empty prefix mapped to an empty namespace keeps the xsi and xsd declarations off
             // the root.
@@ -23,7 +29,8 @@ namespace Sylania
                 var settings = new System.Xml.XmlWriterSettings();
                 settings.Indent = readability;
                 settings.NewLineChars = "\r\n";
-                settings.Encoding = System.Text.Encoding.UTF8;
+                // Without a byte order mark, so the string starts with the xml declaration.
+                settings.Encoding = new System.Text.UTF8Encoding(false);
                 using (var xmlWriter = System.Xml.XmlWriter.Create(ms, settings))
                 {
                     sr.Serialize(xmlWriter, inst, ns);

@@ -20,6 +20,8 @@ namespace Sylania.Assets
         /// </summary>
         public void LoadAsync(string assetPath, Action<AssetLoader> handler)
         {
+            // An asset loaded before is released and no longer calls back.
+            OnDestroy();
             _onLoaded = handler;
             _asset = App.GetPackageManager().GetAsset(assetPath, null, false);
             if (_asset != null)
@@ -33,10 +35,13 @@ namespace Sylania.Assets
 
         /// <summary>
         /// No handler is stored, so completion only updates state. A handler left over from an
-        /// earlier LoadAsync still fires.
+        /// earlier LoadAsync still fires; the asset that load took is released.
         /// </summary>
         public void LoadSync(string assetPath)
         {
+            Action<AssetLoader> handler = _onLoaded;
+            OnDestroy();
+            _onLoaded = handler;
             _asset = App.GetPackageManager().GetAsset(assetPath, null, true);
             if (_asset != null)
             {

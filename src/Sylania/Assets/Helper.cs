@@ -81,10 +81,14 @@ namespace Sylania.Assets
                 System.Action _callback = () =>
                 {
                     UnityEngine.Object obj = asset.Get();
-                    GameObject go = UnityEngine.Object.Instantiate(obj) as GameObject;
+                    GameObject go = obj != null ? UnityEngine.Object.Instantiate(obj) as GameObject : null;
 
-                    AssetHandle handle = go.AddComponent<AssetHandle>();
-                    handle.SetAsset(asset);
+                    // An asset that failed to load gives the callback null, as WaitForInstantiate does.
+                    if (go != null)
+                    {
+                        AssetHandle handle = go.AddComponent<AssetHandle>();
+                        handle.SetAsset(asset);
+                    }
 
                     asset.RemoveRef();
 
@@ -362,7 +366,7 @@ namespace Sylania.Assets
             case RuntimePlatform.WindowsPlayer:
                 return string.Format("file://{0}/StreamingAssets/", Application.dataPath);
             case RuntimePlatform.OSXPlayer:
-                return string.Format("file://{0}/Data/StreamingAssets/", Application.dataPath);
+                return string.Format("file://{0}/Resources/Data/StreamingAssets/", Application.dataPath);
             case RuntimePlatform.IPhonePlayer:
                 return string.Format("file:///{0}/Raw/", Application.dataPath).Replace(" ", "%20");
             case RuntimePlatform.Android:
@@ -384,7 +388,7 @@ namespace Sylania.Assets
             case RuntimePlatform.WindowsPlayer:
                 return string.Format("file://{0}/StreamingAssets/{1}", Application.dataPath, "AssetBundles/");
             case RuntimePlatform.OSXPlayer:
-                return string.Format("file://{0}/Data/StreamingAssets/{1}", Application.dataPath, "AssetBundles/");
+                return string.Format("file://{0}/Resources/Data/StreamingAssets/{1}", Application.dataPath, "AssetBundles/");
             case RuntimePlatform.IPhonePlayer:
                 return string.Format("file:///{0}/Raw/{1}", Application.dataPath, "AssetBundles/").Replace(" ", "%20");
             case RuntimePlatform.Android:
@@ -406,9 +410,9 @@ namespace Sylania.Assets
             case RuntimePlatform.WindowsPlayer:
                 return string.Format("{0}/StreamingAssets/{1}", Application.dataPath, "AssetBundles/");
             case RuntimePlatform.OSXPlayer:
-                return string.Format("{0}/Data/StreamingAssets/{1}", Application.dataPath, "AssetBundles/");
+                return string.Format("{0}/Resources/Data/StreamingAssets/{1}", Application.dataPath, "AssetBundles/");
             case RuntimePlatform.IPhonePlayer:
-                return string.Format("{0}/Raw/{1}", Application.dataPath, "AssetBundles/").Replace(" ", "%20");
+                return string.Format("{0}/Raw/{1}", Application.dataPath, "AssetBundles/");
             case RuntimePlatform.Android:
                 return string.Format("{0}{1}{2}", Application.dataPath, "!assets/", "AssetBundles/");
             default:
@@ -428,9 +432,9 @@ namespace Sylania.Assets
             case RuntimePlatform.WindowsPlayer:
                 return string.Format("{0}/StreamingAssets/", Application.dataPath);
             case RuntimePlatform.OSXPlayer:
-                return string.Format("{0}/Data/StreamingAssets/", Application.dataPath);
+                return string.Format("{0}/Resources/Data/StreamingAssets/", Application.dataPath);
             case RuntimePlatform.IPhonePlayer:
-                return string.Format("{0}/Raw/", Application.dataPath).Replace(" ", "%20");
+                return string.Format("{0}/Raw/", Application.dataPath);
             case RuntimePlatform.Android:
                 return string.Format("{0}{1}", Application.dataPath, "!assets/");
             default:
@@ -722,7 +726,7 @@ namespace Sylania.Assets
             {
                 yield return www;
 
-                bool result = FileUtils.WriteAllBytes(dstFilePath, www.bytes);
+                bool result = www.error == null && FileUtils.WriteAllBytes(dstFilePath, www.bytes);
                 if (result)
                 {
                     UnityEngine.Debug.LogFormat("copy {0} to {1}", fileName, dstFilePath);
@@ -763,6 +767,8 @@ namespace Sylania.Assets
                 yield return null;
                 if (p.isDone)
                 {
+                    // A scene read before and not unloaded gives up its earlier reference.
+                    UnloadSceneAB(sceneAssetName);
                     ms_ScenePackage[sceneAssetName] = p;
                     
                     if (callback != null)

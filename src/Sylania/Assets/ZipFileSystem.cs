@@ -20,7 +20,7 @@ namespace Sylania.Assets
         private string _fileName;
 
         /// <summary>
-        /// Hash of the bytes each archive was last opened from, so Reload can skip an unchanged
+        /// Hash of the bytes each open archive was opened from, so Reload can skip an unchanged
         /// archive.
         /// </summary>
         private Dictionary<string, string> _hash = new Dictionary<string, string>();
@@ -62,6 +62,7 @@ namespace Sylania.Assets
                 {
                     zipFile.Close();
                     _subFS[fileName] = null;
+                    _hash.Remove(fileName);
                 }
                 App.GetLogger().Info("Assets", "ZipFileSystem", "AddSubFileSystem {0}", fileName);
             }
@@ -88,6 +89,7 @@ namespace Sylania.Assets
                     // The key is kept with a null value rather than removed, so a later
                     // AddSubFileSystem for the same name still finds the slot.
                     _subFS[fileName] = null;
+                    _hash.Remove(fileName);
                 }
             }
         }
@@ -154,10 +156,9 @@ namespace Sylania.Assets
                 {
                     using (Stream s = zipFile.GetInputStream(entry))
                     {
-                        // The buffer is sized from the entry's uncompressed size, and a single
-                        // Read fills it.
+                        // The buffer is sized from the entry's uncompressed size and read in full.
                         buffer = new byte[entry.Size];
-                        s.Read(buffer, 0, buffer.Length);
+                        ICSharpCode.SharpZipLib.Core.StreamUtils.ReadFully(s, buffer);
                         return true;
                     }
                 }
@@ -180,6 +181,7 @@ namespace Sylania.Assets
                 }
             }
             _subFS.Clear();
+            _hash.Clear();
         }
 
         public void Reload(string fileName, byte[] fileBytes, string fileHash)
@@ -210,8 +212,8 @@ namespace Sylania.Assets
         {
             if(OpenZipFile(fileName, new MemoryStream(fileBytes), isIndexer))
             {
-                // The hash is stored only after a successful open, so a failed reload leaves the
-                // old hash and a retry with the same bytes is not skipped.
+                // The hash is stored only after a successful open, so a failed reload leaves no
+                // hash and a retry with the same bytes is not skipped.
                 _hash[fileName] = Helper.ComputeHash(fileBytes);
                 return true;
             }

@@ -823,13 +823,14 @@ namespace Sylania.Game
                 // rolename comes from the static account field, which is empty until something
                 // sets it.
                 form.AddField("rolename", account);
-                WWW postData = new WWW(url, form);
-
-                // put web request and wait it finished.
-                yield return postData;
-
-                if (postData.error != null)
+                using (WWW postData = new WWW(url, form))
                 {
+                    // put web request and wait it finished.
+                    yield return postData;
+
+                    if (postData.error != null)
+                    {
+                    }
                 }
             }
         }

@@ -211,15 +211,16 @@ namespace Sylania.Game
                 sb.Append("] ");
                 if (!string.IsNullOrEmpty(fmt))
                 {
+                    int start = sb.Length;
                     try
                     {
-                        // A format that does not match its values is swallowed, so only the
-                        // [mod/cat] prefix is logged.
                         sb.AppendFormat(fmt, values);
                     }
-                    catch (System.Exception)
+                    catch (System.Exception e)
                     {
-                        
+                        // A format that does not match its values is logged as it is, with the error.
+                        sb.Length = start;
+                        sb.Append(fmt).Append(" (").Append(e.Message).Append(')');
                     }
                 }
 

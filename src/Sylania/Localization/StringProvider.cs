@@ -26,7 +26,7 @@ namespace Sylania.Localization {
 		/// </summary>
 		internal StringProvider (string root_path, string[] langs, IParser parser) {
 			_rootpath = root_path;
-			_langs = langs;
+			_langs = langs ?? new string[0];
 			_lang = (_langs != null && _langs.Length > 0) ? _langs[0] : null;
 			_parser = parser;
 		}

@@ -25,7 +25,7 @@ namespace Sylania.Net
         public bool isEmpty { get { return data == null; } }
         public void InputBytes(MemoryStream ms,int size){
             var available = size - 2;
-            // With size under 2 nothing is read. With size under 6 only cmd is set.
+            // With size under 2 nothing is read. With size under 6 only cmd is set; with 6 the payload is empty.
             if(available >= 0){
                 ms.Read(ushort_conv,0,2);
                 // The ushort cast keeps cmd in the range 0..65535.
@@ -38,6 +38,8 @@ namespace Sylania.Net
                         var bytes = new Byte[available];
                             ms.Read(bytes,0,available);
                         data = bytes;
+                    }else{
+                        data = new Byte[0];
                     }
                 }
             }
