@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using HexMap;
 using Sylania;
@@ -279,6 +280,94 @@ public class HexMapTests : IDisposable
 			return InnerChunksHaveMeshes();
 		});
 		Assert.Equal(4, TerrainMesh(2, 2).vertexCount);
+	}
+
+	[Fact]
+	public void ChunkCellsFilledByConcurrentWorkersAreMadeOnceAndFoundByPosition()
+	{
+		HexMetrics.bUseThread = true;
+		for (int round = 0; round < 5; round++)
+		{
+			map.GenerateMap(0, 0, null);
+			// Two requests for every chunk: two workers fill the same chunks while this thread looks cells up.
+			grid.RequestCreateChunks(AllChunks(), chunk => { });
+			grid.RequestCreateChunks(AllChunks(), chunk => { });
+			TestGame.WaitFor(() =>
+			{
+				for (int z = 0; z < 64; z++)
+					grid.GetCell(map.GetCellPos(z, z));
+				return AllChunksHaveCells();
+			});
+			for (int x = 0; x < 8; x++)
+			{
+				for (int z = 0; z < 8; z++)
+				{
+					foreach (HexCell cell in Chunk(x, z).cells)
+					{
+						Assert.Same(cell, grid.GetCell(cell.Position));
+						foreach (HexDirection d in Enum.GetValues(typeof(HexDirection)))
+						{
+							HexCell neighbor = cell.GetNeighbor(d);
+							Assert.True(neighbor == null || neighbor.GetNeighbor(d.Opposite()) == cell);
+						}
+					}
+				}
+			}
+		}
+	}
+
+	[Fact]
+	public void ChunksClearedDuringAThreadedBuildGoOnceItLands()
+	{
+		HexMetrics.bUseThread = true;
+		// The pool of vertex lists is held, so every mesh worker waits at its first list.
+		object vertexLists = typeof(TPool<List<Vector3>>).GetField("stack", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+		HexMesh terrain;
+		HexWater water;
+		lock (vertexLists)
+		{
+			map.GenerateMap(20, 20, null);
+			TestGame.WaitFor(() =>
+			{
+				Host.Frame();
+				return Chunk(2, 2) != null && Chunk(2, 2).IsMeshCreated();
+			});
+			terrain = Chunk(2, 2).terrain;
+			water = terrain.water;
+			// Disabling the streaming clears the grid: every chunk is destroyed, but not a build still running.
+			mapObject.GetComponent<HexGridGaming>().enabled = false;
+			Frames(1);
+			Assert.True(terrain != null && water != null);
+		}
+		TestGame.WaitFor(() =>
+		{
+			Host.Frame();
+			return terrain == null && water == null;
+		});
+	}
+
+	List<ChunkCreateInfo> AllChunks()
+	{
+		var infos = new List<ChunkCreateInfo>();
+		for (int x = 0; x < 8; x++)
+		{
+			for (int z = 0; z < 8; z++)
+				infos.Add(new ChunkCreateInfo(x, z, false));
+		}
+		return infos;
+	}
+
+	bool AllChunksHaveCells()
+	{
+		for (int x = 0; x < 8; x++)
+		{
+			for (int z = 0; z < 8; z++)
+			{
+				if (!Chunk(x, z).bCellCreated)
+					return false;
+			}
+		}
+		return true;
 	}
 
 	bool InnerChunksHaveMeshes()

@@ -687,24 +687,29 @@ namespace HexMap
 
         void CreateChunkCells(HexGridChunk chunk)
         {
-            // Guards against filling the same chunk twice when several requests include it.
-            if (chunk.bCellCreated)
+            // The workers of several requests and the main thread's lookups share the dictionary,
+            // so a chunk is filled under its lock.
+            lock (cells)
             {
-                return;
-            }
-
-            for (int z = 0; z < 8; z++)
-            {
-                for (int x = 0; x < 8; x++)
+                // Guards against filling the same chunk twice when several requests include it.
+                if (chunk.bCellCreated)
                 {
-                    int iCellX = chunk.coordX + x;
-                    int iCellZ = chunk.coordZ + z;
-                    int idx = iCellZ*cellCountX + iCellX;
-                    CreateCell(iCellX, iCellZ, idx);
+                    return;
                 }
-            }
 
-            chunk.bCellCreated = true;
+                for (int z = 0; z < 8; z++)
+                {
+                    for (int x = 0; x < 8; x++)
+                    {
+                        int iCellX = chunk.coordX + x;
+                        int iCellZ = chunk.coordZ + z;
+                        int idx = iCellZ*cellCountX + iCellX;
+                        CreateCell(iCellX, iCellZ, idx);
+                    }
+                }
+
+                chunk.bCellCreated = true;
+            }
         }
 
         void Update()
@@ -762,11 +767,16 @@ namespace HexMap
             HexCoordinates coordinates = HexCoordinates.FromPosition(position);
 
             // Cells whose chunk has not been filled are not in the dictionary, so positions over
-            // them return null.
+            // them return null, as do those beside the map's left or right edge, whose index would
+            // wrap into the next or previous row.
             int idx = coordinates.X + coordinates.Z*cellCountX + coordinates.Z/2;
-            if (cells.ContainsKey(idx))
+            int iOffsetX = coordinates.X + coordinates.Z/2;
+            lock (cells)
             {
-                return cells[idx];
+                if (iOffsetX >= 0 && iOffsetX < cellCountX && cells.ContainsKey(idx))
+                {
+                    return cells[idx];
+                }
             }
             return null;
         }

@@ -60,8 +60,9 @@ namespace HexMap
 		void LateUpdate()
 		{
 			// A destroy requested during a build is deferred to here, after the worker can no
-			// longer be writing into this object. The water is torn down first.
-			if(bToDestroy)
+			// longer be writing into this object, which is once its build has landed. The water is
+			// torn down first.
+			if(bToDestroy && bToCreateMesh)
 			{
 				water.Destroy();
 				DestroyImmediate(gameObject);
@@ -97,10 +98,15 @@ namespace HexMap
 
 		public void Destroy()
 		{
-			// While a worker is running, the object is only flagged. LateUpdate then destroys it
+			// While a worker is running, the object is only flagged, and it and the water leave the
+			// chunk, so destroying the chunk does not take them. LateUpdate then destroys them
 			// after the build lands.
 			if(bIsTriangulating)
+			{
 				bToDestroy = true;
+				transform.SetParent(null);
+				water.transform.SetParent(null);
+			}
 			else
 			{
 				DestroyImmediate(this.gameObject);
