@@ -73,6 +73,7 @@ public class HexMapTests : IDisposable
 		Host.prefabs.Remove(RegionPrefabPath);
 		HexMetrics.noiseMap = null;
 		HexMetrics.bUseThread = false;
+		HexGrid.isEditMode = false;
 		HexGridGaming.viewRangeInChunk = 1;
 		HexMapLua.m_arrDecorateLib = null;
 		HexMapLua.m_dictWorldMapDecorates.Clear();
@@ -244,6 +245,29 @@ public class HexMapTests : IDisposable
 		// The bundle's placeholder prefab stands under an inactive root of its own, which would outlive the test.
 		var prefab = (GameObject)((IAssetProvider)App.GetFileSystem()).GetAsset(TreePrefabPath, typeof(GameObject), true).Get();
 		UnityEngine.Object.DestroyImmediate(prefab.transform.parent.gameObject);
+	}
+
+	[Fact]
+	public void MapsComeBackAfterStreamingPausesAndWithNewChunkCounts()
+	{
+		grid.GenerateMapInEditing();
+		Frames(3);
+		HexGridChunk first = Chunk(0, 0);
+		HexGridGaming gaming = mapObject.GetComponent<HexGridGaming>();
+		gaming.enabled = false;
+		Assert.True(first == null);
+		gaming.enabled = true;
+		Frames(3);
+		Assert.True(Chunk(0, 0).IsMeshCreated());
+
+		// Counts raised in the inspector: the old chunks go, the wider map streams in.
+		first = Chunk(0, 0);
+		grid.chunkCountX = 9;
+		grid.GenerateMapInEditing();
+		Assert.True(first == null);
+		Frames(3);
+		Assert.Equal(72, grid.CellCountX);
+		Assert.True(Chunk(0, 0).IsMeshCreated());
 	}
 
 	[Fact]

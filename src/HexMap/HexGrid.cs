@@ -281,8 +281,8 @@ namespace HexMap
         public void Clear()
         {
             // Chunk objects are destroyed with DestroyImmediate, so this also works in the editor.
-            // The loop uses the current chunk counts, so they must match the size of the chunks
-            // array.
+            // The loop goes by the size of the chunks array, which the chunk counts may have left
+            // since it was made.
             if (cells != null)
             {
                 cells = null;
@@ -290,9 +290,9 @@ namespace HexMap
 
             if (chunks != null)
             {
-                for (int z = 0; z < chunkCountZ; z++)
+                for (int z = 0; z < chunks.GetLength(1); z++)
                 {
-                    for (int x = 0; x < chunkCountX; x++)
+                    for (int x = 0; x < chunks.GetLength(0); x++)
                     {
                         HexGridChunk chunk = chunks[x, z];
                         if (chunk)
@@ -588,6 +588,14 @@ namespace HexMap
         /// </summary>
         public void RequestCreateChunks(List<ChunkCreateInfo> chunkInfos, Action<HexGridChunk> callback)
         {
+            // A grid cleared while its map stays, as HexGridGaming leaves it when disabled, gets
+            // empty chunk slots and cells back, so its chunks are created again on resume.
+            if (chunks == null && noises != null)
+            {
+                chunks = new HexGridChunk[chunkCountX, chunkCountZ];
+                cells = new Dictionary<int, HexCell>();
+            }
+
             if (chunks == null)
             {
                 return;

@@ -179,7 +179,7 @@ namespace HexMap
             int m = HexMetrics.Rand() % 85;
             // About 40 of 85 rolls go left, 40 right and 5 split; after more than two steps in a
             // row on one side the other side is forced, keeping the course from curling.
-            if (m < 40 || iRCount > 2)
+            if ((m < 40 && iLCount <= 2) || iRCount > 2)
             {
                 MakeRiver(leftCell, previous, leftRiverDir, true, fAmount, ++iLCount, 0);
             }
@@ -307,12 +307,12 @@ namespace HexMap
                         int iHashIdxDecorate = offsetCoordX + offsetCoordZ * 10000;
                         if (!m_dictDecorateGo.ContainsKey(iHashIdxDecorate))
                         {
-                            // Loading is asynchronous, so a decoration may be removed before its
-                            // object arrives; the callback checks the removal list and destroys
-                            // such late arrivals.
+                            // Loading is asynchronous, so a decoration may be removed, or the chunk
+                            // cleared, before its object arrives; the callback checks the removal
+                            // list and the dictionary and destroys such late arrivals.
                             StartCoroutine(Sylania.Assets.Helper.WaitForInstantiate(path, (go) =>
                             {
-                                if (!m_listDecorateRemoveList.Contains(iHashIdxDecorate))
+                                if (null != m_dictDecorateGo && !m_listDecorateRemoveList.Contains(iHashIdxDecorate))
                                 {
                                     go.transform.position = pos;
                                     m_dictDecorateGo[iHashIdxDecorate] = go;

@@ -60,6 +60,8 @@ namespace HexMap
             chunkHeight = 120f;
             focusedChunkX = int.MinValue;
             focusedChunkZ = int.MinValue;
+            // The grid destroys every chunk when it calls this.
+            m_CreatedChunks.Clear();
         }
 
         void Update()

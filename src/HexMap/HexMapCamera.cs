@@ -265,6 +265,12 @@ namespace HexMap
                 // The map moves against the finger so content follows the drag.
                 AdjustPosition(-delta2.x, -delta2.y);
             }
+            else
+            {
+                // Below the threshold nothing is kept for inertia, so releasing a tap leaves the
+                // map where it is.
+                m_DeltaPos = Vector2.zero;
+            }
 
             m_LastTouchPos = touchPos;
         }
