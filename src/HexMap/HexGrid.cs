@@ -281,8 +281,8 @@ namespace HexMap
         public void Clear()
         {
             // Chunk objects are destroyed with DestroyImmediate, so this also works in the editor.
-            // The loop uses the current chunk counts, so they must match the size of the chunks
-            // array.
+            // The loop goes by the size of the chunks array, which the chunk counts may have left
+            // since it was made.
             if (cells != null)
             {
                 cells = null;
@@ -290,9 +290,9 @@ namespace HexMap
 
             if (chunks != null)
             {
-                for (int z = 0; z < chunkCountZ; z++)
+                for (int z = 0; z < chunks.GetLength(1); z++)
                 {
-                    for (int x = 0; x < chunkCountX; x++)
+                    for (int x = 0; x < chunks.GetLength(0); x++)
                     {
                         HexGridChunk chunk = chunks[x, z];
                         if (chunk)
@@ -588,6 +588,14 @@ namespace HexMap
         /// </summary>
         public void RequestCreateChunks(List<ChunkCreateInfo> chunkInfos, Action<HexGridChunk> callback)
         {
+            // A grid cleared while its map stays, as HexGridGaming leaves it when disabled, gets
+            // empty chunk slots and cells back, so its chunks are created again on resume.
+            if (chunks == null && noises != null)
+            {
+                chunks = new HexGridChunk[chunkCountX, chunkCountZ];
+                cells = new Dictionary<int, HexCell>();
+            }
+
             if (chunks == null)
             {
                 return;
@@ -687,24 +695,29 @@ namespace HexMap
 
         void CreateChunkCells(HexGridChunk chunk)
         {
-            // Guards against filling the same chunk twice when several requests include it.
-            if (chunk.bCellCreated)
+            // The workers of several requests and the main thread's lookups share the dictionary,
+            // so a chunk is filled under its lock.
+            lock (cells)
             {
-                return;
-            }
-
-            for (int z = 0; z < 8; z++)
-            {
-                for (int x = 0; x < 8; x++)
+                // Guards against filling the same chunk twice when several requests include it.
+                if (chunk.bCellCreated)
                 {
-                    int iCellX = chunk.coordX + x;
-                    int iCellZ = chunk.coordZ + z;
-                    int idx = iCellZ*cellCountX + iCellX;
-                    CreateCell(iCellX, iCellZ, idx);
+                    return;
                 }
-            }
 
-            chunk.bCellCreated = true;
+                for (int z = 0; z < 8; z++)
+                {
+                    for (int x = 0; x < 8; x++)
+                    {
+                        int iCellX = chunk.coordX + x;
+                        int iCellZ = chunk.coordZ + z;
+                        int idx = iCellZ*cellCountX + iCellX;
+                        CreateCell(iCellX, iCellZ, idx);
+                    }
+                }
+
+                chunk.bCellCreated = true;
+            }
         }
 
         void Update()
@@ -762,11 +775,16 @@ namespace HexMap
             HexCoordinates coordinates = HexCoordinates.FromPosition(position);
 
             // Cells whose chunk has not been filled are not in the dictionary, so positions over
-            // them return null.
+            // them return null, as do those beside the map's left or right edge, whose index would
+            // wrap into the next or previous row.
             int idx = coordinates.X + coordinates.Z*cellCountX + coordinates.Z/2;
-            if (cells.ContainsKey(idx))
+            int iOffsetX = coordinates.X + coordinates.Z/2;
+            lock (cells)
             {
-                return cells[idx];
+                if (iOffsetX >= 0 && iOffsetX < cellCountX && cells.ContainsKey(idx))
+                {
+                    return cells[idx];
+                }
             }
             return null;
         }
