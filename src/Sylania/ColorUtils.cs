@@ -88,7 +88,7 @@ namespace Sylania
         public static uint RGB(Color32 c)
         {
             // Alpha is forced to 255, so the value is always 0xFFRRGGBB.
-            return (uint)0xFF000000 | (uint)c.r << 16 & 0x00FF0000 | (uint)c.g << 8 & 0x0000FF00 | (uint)c.b & 0x000000FF;
+            return 0xFF000000 | (uint)c.r << 16 & 0x00FF0000 | (uint)c.g << 8 & 0x0000FF00 | (uint)c.b & 0x000000FF;
         }
 
         public static Color32 RGB(int rgb)
@@ -104,7 +104,7 @@ namespace Sylania
 
         public static Color32 RGB(byte r, byte g, byte b)
         {
-            return ARGB((uint)0xFF000000 | (uint)r << 16 & 0x00FF0000 | (uint)g << 8 & 0x0000FF00 | (uint)b & 0x000000FF);
+            return ARGB(0xFF000000 | (uint)r << 16 & 0x00FF0000 | (uint)g << 8 & 0x0000FF00 | (uint)b & 0x000000FF);
         }
     }
 }

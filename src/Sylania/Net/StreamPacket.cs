@@ -33,7 +33,7 @@ namespace Sylania.Net
                 available -= 4;
                 if(available >= 0){
                     ms.Read(int_conv,0,4);
-                    unused = (int)IPAddress.NetworkToHostOrder(BitConverter.ToInt32(int_conv,0));
+                    unused = IPAddress.NetworkToHostOrder(BitConverter.ToInt32(int_conv,0));
                     if(available > 0){
                         var bytes = new Byte[available];
                             ms.Read(bytes,0,available);
@@ -50,7 +50,7 @@ namespace Sylania.Net
                 cmd = (ushort)IPAddress.NetworkToHostOrder(BitConverter.ToInt16(data,offset));
                 available -= 4;
                 if(available >= 0){
-                    unused = (int)IPAddress.NetworkToHostOrder(BitConverter.ToInt32(data,offset+2));
+                    unused = IPAddress.NetworkToHostOrder(BitConverter.ToInt32(data,offset+2));
                     if(available > 0){
                         var bytes = new Byte[available];
                             Array.Copy(data,offset+2+4,bytes,0,available);

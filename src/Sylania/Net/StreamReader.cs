@@ -159,7 +159,7 @@ namespace Sylania.Net
                 throw new IndexOutOfRangeException(string.Format("size {0} pos {1}",_data.Length,_pos));
             var i_v = IPAddress.NetworkToHostOrder(BitConverter.ToInt32(_data, _pos));
             _pos += 4;
-            return (int)i_v;
+            return i_v;
         }
         public UInt32 ReadUInt32()
         {
@@ -168,7 +168,7 @@ namespace Sylania.Net
             // Example: bytes FF FF FF FF read as -1 and are reinterpreted as 4294967295.
             var i_v = (uint)IPAddress.NetworkToHostOrder(BitConverter.ToInt32(_data, _pos));
             _pos += 4;
-            return (uint)i_v;
+            return i_v;
         }
         public Int64 ReadInt64()
         {

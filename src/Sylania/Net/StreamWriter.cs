@@ -69,7 +69,7 @@ namespace Sylania.Net
                 int len = data.Length;
                 if (len > Int32.MaxValue)
                     throw new OverflowException("byte[] too long: " + len);
-                WriteInt32((int)len);
+                WriteInt32(len);
                 _ms.Write(data, 0, len);
                 _pos += len;
             }
