@@ -64,8 +64,7 @@ namespace Sylania
         /// </summary>
         public static object FromString(string json, System.Type type)
         {
-            object v = JsonUtility.FromJson(json, type);
-            return v;
+            return JsonUtility.FromJson(json, type);
         }
 
         /// <summary>
