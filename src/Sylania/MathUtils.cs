@@ -25,7 +25,7 @@ namespace Sylania
         {
             var v = Vector2.right;
             // Degrees to radians (pi/180). Example: 90 gives (0, 1), up to float error.
-            var r = degree * 0.017453292f;
+            var r = degree * Mathf.Deg2Rad;
             var c = Mathf.Cos(r);
             var s = Mathf.Sin(r);
             return new Vector2(v.x * c - v.y * s, v.x * s + v.y * c);
