@@ -420,12 +420,12 @@ namespace Sylania
             if (!string.IsNullOrEmpty(value))
             {
                 var ret = new Dictionary<int, int>();
-                var paris = value.Split(',');
-                for (int i = 0, len = paris.Length; i < len; ++i)
+                var pairs = value.Split(',');
+                for (int i = 0, len = pairs.Length; i < len; ++i)
                 {
                     // Each pair has the form "key|value", for example "3|10,5|20". Malformed pairs
                     // are skipped, and the first occurrence of a duplicate key wins.
-                    var sp = paris[i].Split('|');
+                    var sp = pairs[i].Split('|');
                     if (sp.Length != 2)
                         continue;
                     var k = Parse(sp[0], 0);

@@ -52,8 +52,8 @@ namespace Sylania.Assets
 
         public string AsText()
         {
-            var ok = _obj as TextAsset;
-            return ok != null ? ok.text : null;
+            var textAsset = _obj as TextAsset;
+            return textAsset != null ? textAsset.text : null;
         }
 
         public void OnLoading(float progress)

@@ -30,7 +30,7 @@ namespace Sylania.Assets
         private IPackageManager _mgr;
         private AssetBundle _assetBundle;
         private Dictionary<string, Asset> _assets = new Dictionary<string, Asset>();
-        private List<Package> _denpendencies;
+        private List<Package> _dependencies;
         
         public VersionData.PackageData data { get { return _data; } }
         public string name { get { return _name; } }
@@ -45,13 +45,13 @@ namespace Sylania.Assets
          */
         private bool _IsDependenciesDone()
         {
-            if (_denpendencies == null)
+            if (_dependencies == null)
             {
                 return true;
             }
-            for (int i = 0, size = _denpendencies.Count; i < size; ++i)
+            for (int i = 0, size = _dependencies.Count; i < size; ++i)
             {
-                if (!_denpendencies[i]._isDone)
+                if (!_dependencies[i]._isDone)
                 {
                     return false;
                 }
@@ -79,17 +79,17 @@ namespace Sylania.Assets
                 return;
             }
 
-            if (_denpendencies == null)
+            if (_dependencies == null)
             {
-                _denpendencies = new List<Package>();
+                _dependencies = new List<Package>();
             }
-            else if (_denpendencies.Contains(package))
+            else if (_dependencies.Contains(package))
             {
                 return;
             }
 
             package.AddRef();
-            _denpendencies.Add(package);
+            _dependencies.Add(package);
         }
 
         public Asset GetAsset(string assetName, string assetPath, Type assetType, bool immediate)
@@ -179,15 +179,15 @@ namespace Sylania.Assets
             {
                 App.GetLogger().Info("Assets", "Package", "unload package {0}",  this);
 
-                if (_denpendencies != null)
+                if (_dependencies != null)
                 {
-                    for (int i = 0, size = _denpendencies.Count; i < size; ++i)
+                    for (int i = 0, size = _dependencies.Count; i < size; ++i)
                     {
-                        _denpendencies[i].RemoveRef();
+                        _dependencies[i].RemoveRef();
                     }
 
-                    _denpendencies.Clear();
-                    _denpendencies = null;
+                    _dependencies.Clear();
+                    _dependencies = null;
                 }
 
                 if (_assetBundle != null)
