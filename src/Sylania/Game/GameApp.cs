@@ -690,8 +690,6 @@ namespace Sylania.Game
             Debug.Log("OnApplicationQuit");
         }
 
-        private static Application.LogCallback jhf;
-
         void Application_logMessageReceived(String condition, String stackTrace, LogType type)
         {
             
