@@ -331,8 +331,8 @@ public class HexMapLua : MonoBehaviour {
 			stWorldMapDecorate info = new stWorldMapDecorate(iOffsetCoordX, iOffsetCoordZ, iPartId);
 			// Chunks are taken as 8 cells wide. For example, cell (19, 5) falls in chunk (2, 0),
 			// which is index 0 * chunkCountX + 2 = 2.
-			int iChunkX = iOffsetCoordX / 8;
-			int iChunkZ = iOffsetCoordZ / 8;
+			int iChunkX = iOffsetCoordX / HexMap.HexMetrics.chunkSizeX;
+			int iChunkZ = iOffsetCoordZ / HexMap.HexMetrics.chunkSizeZ;
 			int iChunkIndex = iChunkZ * hexGrid.chunkCountX + iChunkX;
 			
 			List<stWorldMapDecorate> chunkDecorates = null;
@@ -357,8 +357,8 @@ public class HexMapLua : MonoBehaviour {
 
 	public void RemoveSingleWorldDecorate(int x, int z)
 	{
-		int iChunkX = x / 8;
-		int iChunkZ = z / 8;
+		int iChunkX = x / HexMap.HexMetrics.chunkSizeX;
+		int iChunkZ = z / HexMap.HexMetrics.chunkSizeZ;
 		int iChunkIndex = iChunkZ * hexGrid.chunkCountX + iChunkX;
 		List<stWorldMapDecorate> chunkDecorates = null;
 		if(m_dictWorldMapDecorates.TryGetValue(iChunkIndex, out chunkDecorates))
