@@ -470,12 +470,12 @@ public class Tank : ActorBase
     public override void SetRotation(Quaternion r)
     {
         m_Transform.rotation = r;
-        float angb;
+        float angleDegree;
         Vector3 axis;
-        r.ToAngleAxis(out angb, out axis);
+        r.ToAngleAxis(out angleDegree, out axis);
         if (axis.y < 0)
-            angb = -angb;
-        m_fYaw = angb;
+            angleDegree = -angleDegree;
+        m_fYaw = angleDegree;
     }
 
     public void Update()
@@ -513,8 +513,8 @@ public class Tank : ActorBase
             else if (m_bRush || m_bHitBack)
             {
                 Vector3 pos = m_Transform.position;
-                Quaternion fRot = m_Transform.rotation;
-                m_Steering.Rush(Time.deltaTime, ref pos, ref fRot);
+                Quaternion rot = m_Transform.rotation;
+                m_Steering.Rush(Time.deltaTime, ref pos, ref rot);
                 pos.y = 0;
                 m_Transform.position = pos;
                 if (m_bRush)
@@ -576,10 +576,8 @@ public class Tank : ActorBase
         if (m_Steering == null)
             return;
 
-        Vector3 curDragVet = m_Steering.m_Dog.position - m_Transform.position;
-
         {
-            Vector3 raw = ((Component)m_Steering.m_Dog).transform.position;
+            Vector3 raw = m_Steering.m_Dog.transform.position;
             raw.y = 0;
             // Moves the tank toward the dog in the XZ plane and takes about 0.5 s to close most of
             // the gap.
@@ -597,7 +595,7 @@ public class Tank : ActorBase
             Vector3 pos = m_RootBone.localPosition;
             // The x/z offset of the bone is taken as this frame's motion and then zeroed, so the
             // mesh stays on the tank while Update moves the tank itself.
-            m_RootMotionDelta = ((Component)m_RootBone).transform.localPosition - m_LastRootPos;
+            m_RootMotionDelta = m_RootBone.transform.localPosition - m_LastRootPos;
             m_LastRootPos = pos;
             pos.x = 0;
             pos.z = 0;
