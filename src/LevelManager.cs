@@ -287,7 +287,7 @@ public class LevelManager : MonoBehaviour
         if (m_arrRenderer == null) return;
         foreach(var it in m_arrRenderer)
         {
-            if(!!it)
+            if(it)
             {
                 if(it.sharedMaterials != null)
                 {
@@ -440,10 +440,10 @@ public class LevelManager : MonoBehaviour
 
         // Only the first move saves the original pose. Further moves are ignored until
         // MoveCameraOriginalPos clears the flag.
-        if (_camera_is_removed)
+        if (_camera_is_moved)
             return;
 
-        _camera_is_removed = true;
+        _camera_is_moved = true;
 
         _originalCameraPos = cameraRootTrans.position;
 
@@ -464,14 +464,14 @@ public class LevelManager : MonoBehaviour
             return;
 
         // Without an earlier MoveCameraPos, the saved position is still Vector3.zero.
-        _camera_is_removed = false;
+        _camera_is_moved = false;
 
         StartCoroutine(EMoveCameraPos(_originalCameraPos, _originalCameraSize, duration));
     }
 
     Vector3 _originalCameraPos = Vector3.zero;
     float _originalCameraSize = 0;
-    bool _camera_is_removed = false;
+    bool _camera_is_moved = false;
 
     IEnumerator EMoveCameraPos(Vector3 pos, float camera_size,float totalTime) {
         // Turned off so it does not fight the tween. Nothing here enables it again, so callers use
