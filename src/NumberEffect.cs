@@ -50,7 +50,7 @@ public partial class NumberEffect : MonoBehaviour {
         effect.SetActive(true);
         // The GameObject name must be an integer currency id, and the text must parse as an int
         // once trimmed.
-        effect.GetComponent<NumberEffect>().makeFromTo(int.Parse((effect.GetComponent<Text>().text.Trim(effect.GetComponent<NumberEffect>().prefix.ToCharArray())).Trim(effect.GetComponent<NumberEffect>().suffix.ToCharArray())), GameEntry.Configuration.GetCurrencyCount(int.Parse(effect.name))); ;
+        effect.GetComponent<NumberEffect>().makeFromTo(int.Parse((effect.GetComponent<Text>().text.Trim(effect.GetComponent<NumberEffect>().prefix.ToCharArray())).Trim(effect.GetComponent<NumberEffect>().suffix.ToCharArray())), GameEntry.Configuration.GetCurrencyCount(int.Parse(effect.name)));
         effect.GetComponent<NumberEffect>().Reset();
     }
     private void Update() {

@@ -18,12 +18,12 @@ public class RTSHelper
         data.pressPosition = pos;
         data.position = pos;
 
-        List<RaycastResult> resutl = new List<RaycastResult>();
+        List<RaycastResult> results = new List<RaycastResult>();
         // A hit from any raycaster registered with the current EventSystem counts; an EventSystem
         // must exist in the scene.
-        EventSystem.current.RaycastAll(data, resutl);
+        EventSystem.current.RaycastAll(data, results);
 
-        return resutl.Count > 0;
+        return results.Count > 0;
 
     }
 
@@ -96,13 +96,13 @@ public class RTSHelper
         data.pressPosition = pos;
         data.position = pos;
 
-        List<RaycastResult> resutl = new List<RaycastResult>();
-        EventSystem.current.RaycastAll(data, resutl);
+        List<RaycastResult> results = new List<RaycastResult>();
+        EventSystem.current.RaycastAll(data, results);
 
-        for (int i = 0; i < resutl.Count; ++i)
+        for (int i = 0; i < results.Count; ++i)
         {
             // Any hit with this exact name matches, not only the topmost one.
-            if(name == resutl[i].gameObject.name)
+            if(name == results[i].gameObject.name)
             {
                 return true;
             }

@@ -87,15 +87,15 @@ public class RepeatTextureChecker
         int cNum = 31;
         int skipLen = (int)info.fileLength / cNum;
 
-        long strSum = 0;
+        long byteSum = 0;
         for (int i = 0; i < cNum; ++i)
         {
             int iCurrentPos = skipLen * (i + 1);
             fs.Seek(iCurrentPos, SeekOrigin.Begin);
             long cur = fs.ReadByte();
-            strSum += cur;
+            byteSum += cur;
         }
-        info.hashValue = (info.fileLength << 16) + strSum;
+        info.hashValue = (info.fileLength << 16) + byteSum;
         fs.Close();
         return info;
     }
