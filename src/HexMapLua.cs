@@ -328,7 +328,6 @@ public class HexMapLua : MonoBehaviour {
 			int iOffsetCoordZ = arrZ[i];
 			int iPartId = arrPartID[i];
 
-			stWorldMapDecorate info = new stWorldMapDecorate(iOffsetCoordX, iOffsetCoordZ, iPartId);
 			// Chunks are taken as 8 cells wide. For example, cell (19, 5) falls in chunk (2, 0),
 			// which is index 0 * chunkCountX + 2 = 2.
 			int iChunkX = iOffsetCoordX / HexMap.HexMetrics.chunkSizeX;
