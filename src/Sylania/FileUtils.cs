@@ -149,8 +149,7 @@ namespace Sylania
         /// </summary>
         public static bool UpdateFile(string dst_dir, string dst_filename, string src_filepath)
         {
-            var filepath = dst_filename;
-            var dst_filepath = dst_dir + filepath;
+            var dst_filepath = dst_dir + dst_filename;
 
             DirectoryUtils.CreateDirectory(dst_dir);
 
@@ -167,13 +166,13 @@ namespace Sylania
                 // A destination as new as the source or newer is kept and counted as success.
                 if (src_file_info.LastWriteTime <= dst_file_info.LastWriteTime)
                 {
-                    UnityEngine.Debug.LogWarning("[SKIP] 目标文件比源文件更新，忽略本次更新: " + filepath);
+                    UnityEngine.Debug.LogWarning("[SKIP] 目标文件比源文件更新，忽略本次更新: " + dst_filename);
                     return true;
                 }
             }
 
             File.Copy(src_filepath, dst_filepath, true);
-            UnityEngine.Debug.Log("[UPDATE] " + filepath);
+            UnityEngine.Debug.Log("[UPDATE] " + dst_filename);
             return true;
         }
 

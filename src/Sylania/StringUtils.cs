@@ -62,8 +62,8 @@ namespace Sylania
             byte[] arr = Encoding.Default.GetBytes(cnChar);
             if (arr.Length > 1)
             {
-                int area = (short)arr[0];
-                int pos = (short)arr[1];
+                int area = arr[0];
+                int pos = arr[1];
                 // The first two bytes form a 16-bit code, looked up in the ascending ranges below.
                 int code = (area << 8) + pos;
                 int[] areacode = { 45217, 45253, 45761, 46318, 46826, 47010, 47297, 47614,

@@ -51,7 +51,6 @@ namespace Sylania.Game
                 else
                 {
                     // 直接使用IP地址作为账号
-                    SystemInfo  s=  new SystemInfo();
                     string hn = System.Net.Dns.GetHostName();
                     System.Net.IPHostEntry ipEntry = System.Net.Dns.GetHostEntry(hn);
                     string addrString = ipEntry.AddressList[ipEntry.AddressList.Length - 1].ToString();

@@ -88,7 +88,7 @@ namespace Sylania.Net
             while (true)
             {
                 var it = _queue.First;
-                var nxt = (LinkedListNode<HttpRequest>)null;
+                LinkedListNode<HttpRequest> nxt = null;
                 while (it != null)
                 {
                     var request = it.Value;
