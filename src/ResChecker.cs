@@ -196,7 +196,7 @@ public class ResChecker : MonoBehaviour
     public static string RemoveSubstring(string source, string remove)
     {
         int i = source.IndexOf(remove);
-        string ret = i < 0 ? source : source.Remove(source.IndexOf(remove), remove.Length);
+        string ret = i < 0 ? source : source.Remove(i, remove.Length);
         if (ret.Length != source.Length)
         {
             return RemoveSubstring(ret, remove);
