@@ -114,8 +114,8 @@ namespace HexMap
             // example, a curve value of 0.6 with a multiplier of 10 gives 6.
             HexMetrics.MountainElevation = (int)((meshHeightCurve.Evaluate(m_Regions[3].height) * meshHeightMultiplier));
 
-            cellCountX = chunkCountX*8;
-            cellCountZ = chunkCountZ*8;
+            cellCountX = chunkCountX*HexMetrics.chunkSizeX;
+            cellCountZ = chunkCountZ*HexMetrics.chunkSizeZ;
             numCells = cellCountX*cellCountZ;
         }
 
@@ -186,8 +186,8 @@ namespace HexMap
             HexGrid.isEditMode = true;
             Clear();
 
-            cellCountX = chunkCountX*8;
-            cellCountZ = chunkCountZ*8;
+            cellCountX = chunkCountX*HexMetrics.chunkSizeX;
+            cellCountZ = chunkCountZ*HexMetrics.chunkSizeZ;
             numCells = cellCountX*cellCountZ;
         
             // Only the height channel comes from generated noise. The water channel stays 0 unless
@@ -228,8 +228,8 @@ namespace HexMap
                 numCells = cellCountX * cellCountZ;
                 // Chunk counts are derived from the cell counts here, the reverse of Awake and
                 // GenerateMapInEditing.
-                this.chunkCountX = this.cellCountX/8;
-                this.chunkCountZ = this.cellCountZ/8;
+                this.chunkCountX = this.cellCountX/HexMetrics.chunkSizeX;
+                this.chunkCountZ = this.cellCountZ/HexMetrics.chunkSizeZ;
             
                 this.noises = new stNoiseValue[this.cellCountX, this.cellCountZ];
 
@@ -261,8 +261,8 @@ namespace HexMap
                 this.noises = HexMetrics.noiseMap;
 
                 numCells = cellCountX * cellCountZ;
-                this.chunkCountX = this.cellCountX / 8;
-                this.chunkCountZ = this.cellCountZ / 8;
+                this.chunkCountX = this.cellCountX / HexMetrics.chunkSizeX;
+                this.chunkCountZ = this.cellCountZ / HexMetrics.chunkSizeZ;
                 chunks = new HexGridChunk[chunkCountX, chunkCountZ];
                 cells = new Dictionary<int, HexCell>();
                 GetComponent<HexGridGaming>().enabled = true;
@@ -351,8 +351,7 @@ namespace HexMap
             int x = idx % cellCountX;
             int z = idx / cellCountX;
 
-            Vector3 vec = GetCellPosition(x, z);
-            return vec;
+            return GetCellPosition(x, z);
         }
 
         public void GetXZ(Vector3 pos, out int x, out int z)
@@ -519,12 +518,12 @@ namespace HexMap
                 }
             }
 
-            if (x > 0 && x % 8 == 0 && z % 2 == 0)
+            if (x > 0 && x % HexMetrics.chunkSizeX == 0 && z % 2 == 0)
             {
                 cell.SetNeighbor(HexDirection.NW, GetCell(idx + cellCountX - 1));
             }
 
-            if (x != cellCountX - 1 && x % 8 == 7)
+            if (x != cellCountX - 1 && x % HexMetrics.chunkSizeX == HexMetrics.chunkSizeX - 1)
             {
                 cell.SetNeighbor(HexDirection.E, GetCell(idx + 1));
                 if (z % 2 == 1 && z != cellCountZ - 1)
@@ -533,7 +532,7 @@ namespace HexMap
                 }
             }
 
-            if (z != cellCountZ - 1 && z % 8 == 7)
+            if (z != cellCountZ - 1 && z % HexMetrics.chunkSizeZ == HexMetrics.chunkSizeZ - 1)
             {
                 cell.SetNeighbor(HexDirection.NW, GetCell(idx + cellCountX));
                 if (x != cellCountX - 1)
@@ -569,8 +568,8 @@ namespace HexMap
         void AddCellToChunk(int x, int z, HexCell cell)
         {
             // The chunk for this cell must already exist in chunks, or this dereferences null.
-            int idxX = x / 8;
-            int idxZ = z / 8;
+            int idxX = x / HexMetrics.chunkSizeX;
+            int idxZ = z / HexMetrics.chunkSizeZ;
 
             HexGridChunk chunk = chunks[idxX, idxZ];
             chunk.AddCell(cell);
@@ -688,7 +687,7 @@ namespace HexMap
             chunk.transform.SetParent(m_Transform);
             // Chunk cell origin is the chunk index times 8. For example, chunk (2, 1) starts at
             // cell (16, 8).
-            chunk.SetCoord(idxX*8, idxZ*8);
+            chunk.SetCoord(idxX*HexMetrics.chunkSizeX, idxZ*HexMetrics.chunkSizeZ);
 
             return chunk;
         }
@@ -705,9 +704,9 @@ namespace HexMap
                     return;
                 }
 
-                for (int z = 0; z < 8; z++)
+                for (int z = 0; z < HexMetrics.chunkSizeZ; z++)
                 {
-                    for (int x = 0; x < 8; x++)
+                    for (int x = 0; x < HexMetrics.chunkSizeX; x++)
                     {
                         int iCellX = chunk.coordX + x;
                         int iCellZ = chunk.coordZ + z;

@@ -153,14 +153,14 @@ namespace HexMap
 			// Base quad spanning the whole chunk. 8.6602545 * 2 * 8 is about 138.56 units along x
 			// and 10 * 1.5 * 8 is 120 units along z, so chunk (1, 2) covers x 138.56..277.13 and z
 			// 240..360. The y of -0.1 keeps it just below cells at height 0.
-			Vector3 v1 = new Vector3(chunkCoord.x * 8.6602545f * 2 * 8, -0.1f,
-				chunkCoord.z * 10f * 1.5f * 8);
-			Vector3 v2 = new Vector3((chunkCoord.x + 1) * 8.6602545f * 2 * 8, -0.1f,
-				chunkCoord.z * 10f * 1.5f * 8);
-			Vector3 v3 = new Vector3(chunkCoord.x * 8.6602545f * 2 * 8, -0.1f,
-				(chunkCoord.z + 1) * 10f * 1.5f * 8);
-			Vector3 v4 = new Vector3((chunkCoord.x + 1) * 8.6602545f * 2 * 8, -0.1f,
-				(chunkCoord.z + 1) * 10f * 1.5f * 8);
+			Vector3 v1 = new Vector3(chunkCoord.x * 8.6602545f * 2 * HexMetrics.chunkSizeX, -0.1f,
+				chunkCoord.z * 10f * 1.5f * HexMetrics.chunkSizeZ);
+			Vector3 v2 = new Vector3((chunkCoord.x + 1) * 8.6602545f * 2 * HexMetrics.chunkSizeX, -0.1f,
+				chunkCoord.z * 10f * 1.5f * HexMetrics.chunkSizeZ);
+			Vector3 v3 = new Vector3(chunkCoord.x * 8.6602545f * 2 * HexMetrics.chunkSizeX, -0.1f,
+				(chunkCoord.z + 1) * 10f * 1.5f * HexMetrics.chunkSizeZ);
+			Vector3 v4 = new Vector3((chunkCoord.x + 1) * 8.6602545f * 2 * HexMetrics.chunkSizeX, -0.1f,
+				(chunkCoord.z + 1) * 10f * 1.5f * HexMetrics.chunkSizeZ);
 			AddQuad(v1, v2, v3, v4, false, false, false, false);
 			AddQuadColor(Color.white);
 		}
