@@ -220,9 +220,9 @@ namespace HexMap
 	            peak3_1.y *= MOUNTAIN_HEIGHT_FACTOR;
 	            peak3_2.y *= MOUNTAIN_HEIGHT_FACTOR;
                 Color middleColor = (cell.Color + neighbor.Color) * 0.5f;
-                AddQuad(v1, peak3_1, v3, peak3_2, useColor1: true, useColor2: true, use3Noise: true, use4Noise: true);
+                AddQuad(v1, peak3_1, v3, peak3_2, perturb1: true, perturb2: true, perturb3: true, perturb4: true);
                 AddQuadColor(cell.Color, middleColor);
-                AddQuad(peak3_1, v2, peak3_2, v4, useColor1: true, useColor2: true, use3Noise: true, use4Noise: true);
+                AddQuad(peak3_1, v2, peak3_2, v4, perturb1: true, perturb2: true, perturb3: true, perturb4: true);
                 AddQuadColor(middleColor, neighbor.Color);
 			}
 			else
@@ -342,7 +342,7 @@ namespace HexMap
 				AddQuadColor(c1, c2);
 			}
             // The closing quad from the last inner point up to the far edge.
-            AddQuad(v3, v4, endLeft, endRight, useColor1: true, useColor2: true, use3Noise: true, use4Noise: true);
+            AddQuad(v3, v4, endLeft, endRight, perturb1: true, perturb2: true, perturb3: true, perturb4: true);
             AddQuadColor(c2, endCell.Color);
 
 			if(beginCell.IsUnderWater || endCell.IsUnderWater)
@@ -425,10 +425,10 @@ namespace HexMap
 				Color c2 = c4;
 				c3 = HexMetrics.TerraceLerp(beginCell.Color, leftCell.Color, i);
 				c4 = HexMetrics.TerraceLerp(beginCell.Color, rightCell.Color, i);
-				AddQuad(v1, v2, v3, v4, useColor1: true, useColor2: true, use3Noise: true, use4Noise: true);
+				AddQuad(v1, v2, v3, v4, perturb1: true, perturb2: true, perturb3: true, perturb4: true);
 				AddQuadColor(c, c2, c3, c4);
 			}
-            AddQuad(v3, v4, left, right, useColor1: true, useColor2: true, use3Noise: true);
+            AddQuad(v3, v4, left, right, perturb1: true, perturb2: true, perturb3: true);
             AddQuadColor(c3, c4, leftCell.Color, rightCell.Color);
         }
 		
@@ -684,7 +684,7 @@ namespace HexMap
                     next3.y = rData.height - 2f;
                     color2 = color4 = RIVER_COLOR;
                 }
-                AddQuad(prev1, prev2, next1, next3, useColor1: true, useColor2: true, use3Noise: true, use4Noise: true);
+                AddQuad(prev1, prev2, next1, next3, perturb1: true, perturb2: true, perturb3: true, perturb4: true);
                 AddQuadColor(prevColor2, prevColor4, color2, color4);
             }
             Vector3 lCenter, rCenter;
@@ -702,7 +702,7 @@ namespace HexMap
             }
             else
             {
-                AddQuad(next1, next3, left, right, useColor1: true, useColor2: true, use3Noise: true);
+                AddQuad(next1, next3, left, right, perturb1: true, perturb2: true, perturb3: true);
                 AddQuadColor(color2, color4, leftCell.Color, rightCell.Color);
             }
             if (leftCell.IsUnderWater || rightCell.IsUnderWater || beginCell.IsUnderWater)

@@ -83,13 +83,13 @@ namespace HexMap
         /// v1 and v2 are the near edge, v3 and v4 the far one. Each flag says whether that vertex,
         /// in order, gets the noise offset.
         /// </summary>
-        public void AddQuad(Vector3 v1, Vector3 v2, Vector3 v3, Vector3 v4, bool useColor1 = true, bool useColor2 = true, bool use3Noise = true, bool use4Noise = true)
+        public void AddQuad(Vector3 v1, Vector3 v2, Vector3 v3, Vector3 v4, bool perturb1 = true, bool perturb2 = true, bool perturb3 = true, bool perturb4 = true)
         {
             int vertexIndex = vertices.Count;
-            vertices.Add(useColor1 ? HexMetrics.Perturb(v1) : v1);
-            vertices.Add(useColor2 ? HexMetrics.Perturb(v2) : v2);
-            vertices.Add(use3Noise ? HexMetrics.Perturb(v3) : v3);
-            vertices.Add(use4Noise ? HexMetrics.Perturb(v4) : v4);
+            vertices.Add(perturb1 ? HexMetrics.Perturb(v1) : v1);
+            vertices.Add(perturb2 ? HexMetrics.Perturb(v2) : v2);
+            vertices.Add(perturb3 ? HexMetrics.Perturb(v3) : v3);
+            vertices.Add(perturb4 ? HexMetrics.Perturb(v4) : v4);
             triangles.Add(vertexIndex);
             triangles.Add(vertexIndex + 2);
             triangles.Add(vertexIndex + 1);
