@@ -349,7 +349,7 @@ namespace HexMap
 				return;
             {
                 float height = data.height;
-                bool isLeftBegin = (object)data.leftCell == beginCell;
+                bool isLeftBegin = data.leftCell == beginCell;
             }
         }
 
@@ -438,7 +438,7 @@ namespace HexMap
             // The boundary sits 1/|elevation difference| of the way up the cliff. A difference of
             // -3 gives b = 1/3. It is taken between perturbed positions, so it matches the noise
             // on the cliff face.
-            float b = 1f / (float)(rightCell.Elevation-beginCell.Elevation);
+            float b = 1f / (rightCell.Elevation-beginCell.Elevation);
             if (b < 0f)
             {
                 b = -b;
@@ -462,7 +462,7 @@ namespace HexMap
 		void TriangulateCornerCliffTerraces(Vector3 begin, HexCell beginCell, Vector3 left, HexCell leftCell,
 			Vector3 right, HexCell rightCell)
 		{
-            float b = 1f / (float)(leftCell.Elevation - beginCell.Elevation);
+            float b = 1f / (leftCell.Elevation - beginCell.Elevation);
             if (b < 0f)
             {
                 b = -b;
@@ -640,7 +640,7 @@ namespace HexMap
 			}
 
 			float height = data.height;
-			bool flag1 = data.tipCell == null;
+			bool bNoTip = data.tipCell == null;
 			v3.y = data.height;
 
 			RiverData riverData = leftCell.GetRiverData(rightCell);
@@ -714,7 +714,7 @@ namespace HexMap
             center2.y = rCenter.y = rData.height;
 
             RiverData tmpRiverData = beginCell.GetRiverData(leftCell);
-            bool bLeftBegin = (object)tmpRiverData.leftCell == beginCell;
+            bool bLeftBegin = tmpRiverData.leftCell == beginCell;
             if (bLeftBegin)
             {
                 tmpRiverData = beginCell.GetRiverData(rightCell);
