@@ -240,8 +240,8 @@ namespace HexMap
                 return;
             }
 
-            var delta2 = touchPos - m_LastTouchPos;
-            m_DeltaPos = delta2;
+            var touchDelta = touchPos - m_LastTouchPos;
+            m_DeltaPos = touchDelta;
 
             // Only the last three deltas are kept for the inertia estimate.
             m_queDeltaPos.Enqueue(m_DeltaPos);
@@ -263,7 +263,7 @@ namespace HexMap
             if (m_bIsDraging)
             {
                 // The map moves against the finger so content follows the drag.
-                AdjustPosition(-delta2.x, -delta2.y);
+                AdjustPosition(-touchDelta.x, -touchDelta.y);
             }
             else
             {
