@@ -79,12 +79,12 @@ namespace HexMap
         {
             cell.chunk = this;
             // 转换成本地坐标
-            var a = cell.coordX - coordX;
-            var b = cell.coordZ - coordZ;
-            // Cells are stored row-major in local offset coordinates, so a cell at local (a, b)
-            // sits at b * chunkSizeX + a; a cell outside this chunk's span gives an index out of
-            // range.
-            int i = b * HexMetrics.chunkSizeX + a;
+            var localX = cell.coordX - coordX;
+            var localZ = cell.coordZ - coordZ;
+            // Cells are stored row-major in local offset coordinates, so a cell at (localX, localZ)
+            // sits at localZ * chunkSizeX + localX; a cell outside this chunk's span gives an
+            // index out of range.
+            int i = localZ * HexMetrics.chunkSizeX + localX;
             cells[i] = cell;
             if (bIsEditor && cell.uiRect)
             {
