@@ -153,14 +153,14 @@ namespace HexMap
 			// Base quad spanning the whole chunk. 8.6602545 * 2 * 8 is about 138.56 units along x
 			// and 10 * 1.5 * 8 is 120 units along z, so chunk (1, 2) covers x 138.56..277.13 and z
 			// 240..360. The y of -0.1 keeps it just below cells at height 0.
-			Vector3 v1 = new Vector3(chunkCoord.x * 8.6602545f * 2 * 8, -0.1f,
-				chunkCoord.z * 10f * 1.5f * 8);
-			Vector3 v2 = new Vector3((chunkCoord.x + 1) * 8.6602545f * 2 * 8, -0.1f,
-				chunkCoord.z * 10f * 1.5f * 8);
-			Vector3 v3 = new Vector3(chunkCoord.x * 8.6602545f * 2 * 8, -0.1f,
-				(chunkCoord.z + 1) * 10f * 1.5f * 8);
-			Vector3 v4 = new Vector3((chunkCoord.x + 1) * 8.6602545f * 2 * 8, -0.1f,
-				(chunkCoord.z + 1) * 10f * 1.5f * 8);
+			Vector3 v1 = new Vector3(chunkCoord.x * 8.6602545f * 2 * HexMetrics.chunkSizeX, -0.1f,
+				chunkCoord.z * 10f * 1.5f * HexMetrics.chunkSizeZ);
+			Vector3 v2 = new Vector3((chunkCoord.x + 1) * 8.6602545f * 2 * HexMetrics.chunkSizeX, -0.1f,
+				chunkCoord.z * 10f * 1.5f * HexMetrics.chunkSizeZ);
+			Vector3 v3 = new Vector3(chunkCoord.x * 8.6602545f * 2 * HexMetrics.chunkSizeX, -0.1f,
+				(chunkCoord.z + 1) * 10f * 1.5f * HexMetrics.chunkSizeZ);
+			Vector3 v4 = new Vector3((chunkCoord.x + 1) * 8.6602545f * 2 * HexMetrics.chunkSizeX, -0.1f,
+				(chunkCoord.z + 1) * 10f * 1.5f * HexMetrics.chunkSizeZ);
 			AddQuad(v1, v2, v3, v4, false, false, false, false);
 			AddQuadColor(Color.white);
 		}
@@ -220,9 +220,9 @@ namespace HexMap
 	            peak3_1.y *= MOUNTAIN_HEIGHT_FACTOR;
 	            peak3_2.y *= MOUNTAIN_HEIGHT_FACTOR;
                 Color middleColor = (cell.Color + neighbor.Color) * 0.5f;
-                AddQuad(v1, peak3_1, v3, peak3_2, useColor1: true, useColor2: true, use3Noise: true, use4Noise: true);
+                AddQuad(v1, peak3_1, v3, peak3_2, perturb1: true, perturb2: true, perturb3: true, perturb4: true);
                 AddQuadColor(cell.Color, middleColor);
-                AddQuad(peak3_1, v2, peak3_2, v4, useColor1: true, useColor2: true, use3Noise: true, use4Noise: true);
+                AddQuad(peak3_1, v2, peak3_2, v4, perturb1: true, perturb2: true, perturb3: true, perturb4: true);
                 AddQuadColor(middleColor, neighbor.Color);
 			}
 			else
@@ -342,14 +342,14 @@ namespace HexMap
 				AddQuadColor(c1, c2);
 			}
             // The closing quad from the last inner point up to the far edge.
-            AddQuad(v3, v4, endLeft, endRight, useColor1: true, useColor2: true, use3Noise: true, use4Noise: true);
+            AddQuad(v3, v4, endLeft, endRight, perturb1: true, perturb2: true, perturb3: true, perturb4: true);
             AddQuadColor(c2, endCell.Color);
 
 			if(beginCell.IsUnderWater || endCell.IsUnderWater)
 				return;
             {
                 float height = data.height;
-                bool isLeftBegin = (object)data.leftCell == beginCell;
+                bool isLeftBegin = data.leftCell == beginCell;
             }
         }
 
@@ -425,10 +425,10 @@ namespace HexMap
 				Color c2 = c4;
 				c3 = HexMetrics.TerraceLerp(beginCell.Color, leftCell.Color, i);
 				c4 = HexMetrics.TerraceLerp(beginCell.Color, rightCell.Color, i);
-				AddQuad(v1, v2, v3, v4, useColor1: true, useColor2: true, use3Noise: true, use4Noise: true);
+				AddQuad(v1, v2, v3, v4, perturb1: true, perturb2: true, perturb3: true, perturb4: true);
 				AddQuadColor(c, c2, c3, c4);
 			}
-            AddQuad(v3, v4, left, right, useColor1: true, useColor2: true, use3Noise: true);
+            AddQuad(v3, v4, left, right, perturb1: true, perturb2: true, perturb3: true);
             AddQuadColor(c3, c4, leftCell.Color, rightCell.Color);
         }
 		
@@ -438,7 +438,7 @@ namespace HexMap
             // The boundary sits 1/|elevation difference| of the way up the cliff. A difference of
             // -3 gives b = 1/3. It is taken between perturbed positions, so it matches the noise
             // on the cliff face.
-            float b = 1f / (float)(rightCell.Elevation-beginCell.Elevation);
+            float b = 1f / (rightCell.Elevation-beginCell.Elevation);
             if (b < 0f)
             {
                 b = -b;
@@ -462,7 +462,7 @@ namespace HexMap
 		void TriangulateCornerCliffTerraces(Vector3 begin, HexCell beginCell, Vector3 left, HexCell leftCell,
 			Vector3 right, HexCell rightCell)
 		{
-            float b = 1f / (float)(leftCell.Elevation - beginCell.Elevation);
+            float b = 1f / (leftCell.Elevation - beginCell.Elevation);
             if (b < 0f)
             {
                 b = -b;
@@ -640,7 +640,7 @@ namespace HexMap
 			}
 
 			float height = data.height;
-			bool flag1 = data.tipCell == null;
+			bool bNoTip = data.tipCell == null;
 			v3.y = data.height;
 
 			RiverData riverData = leftCell.GetRiverData(rightCell);
@@ -684,7 +684,7 @@ namespace HexMap
                     next3.y = rData.height - 2f;
                     color2 = color4 = RIVER_COLOR;
                 }
-                AddQuad(prev1, prev2, next1, next3, useColor1: true, useColor2: true, use3Noise: true, use4Noise: true);
+                AddQuad(prev1, prev2, next1, next3, perturb1: true, perturb2: true, perturb3: true, perturb4: true);
                 AddQuadColor(prevColor2, prevColor4, color2, color4);
             }
             Vector3 lCenter, rCenter;
@@ -702,7 +702,7 @@ namespace HexMap
             }
             else
             {
-                AddQuad(next1, next3, left, right, useColor1: true, useColor2: true, use3Noise: true);
+                AddQuad(next1, next3, left, right, perturb1: true, perturb2: true, perturb3: true);
                 AddQuadColor(color2, color4, leftCell.Color, rightCell.Color);
             }
             if (leftCell.IsUnderWater || rightCell.IsUnderWater || beginCell.IsUnderWater)
@@ -714,7 +714,7 @@ namespace HexMap
             center2.y = rCenter.y = rData.height;
 
             RiverData tmpRiverData = beginCell.GetRiverData(leftCell);
-            bool bLeftBegin = (object)tmpRiverData.leftCell == beginCell;
+            bool bLeftBegin = tmpRiverData.leftCell == beginCell;
             if (bLeftBegin)
             {
                 tmpRiverData = beginCell.GetRiverData(rightCell);
