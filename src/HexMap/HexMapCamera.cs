@@ -364,7 +364,7 @@ namespace HexMap
             if (!inited)
             {
                 // X, Z range of position x
-                inited = !inited;
+                inited = true;
                 var  min = grid.GetCellPosition((int)this.min_x, (int)this.min_z);
                 var max = grid.GetCellPosition((int)this.max_x, (int)this.max_z);
                 this.min_x = min.x;
