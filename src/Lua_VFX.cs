@@ -4,12 +4,6 @@ using SLua;
 
 [UnityEngine.Scripting.PreserveAttribute]
 public class Lua_VFX : LuaObject {
-	
-	static LuaCSFunction csb=null;
-	static LuaCSFunction csc=null;
-	static LuaCSFunction csd=null;
-	static LuaCSFunction cse=null;
-	static LuaCSFunction csf=null;
 
 	public Lua_VFX() {}
 

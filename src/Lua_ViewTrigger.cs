@@ -4,8 +4,6 @@ using SLua;
 
 [UnityEngine.Scripting.PreserveAttribute]
 public class Lua_ViewTrigger : LuaObject {
-	
-	static LuaCSFunction csg=null;
 
 	public Lua_ViewTrigger() {}
 

@@ -4,14 +4,6 @@ using SLua;
 
 [UnityEngine.Scripting.PreserveAttribute]
 public class Lua_WorldMapActor : LuaObject {
-	
-	static LuaCSFunction csh=null;
-	static LuaCSFunction csi=null;
-	static LuaCSFunction csj=null;
-	static LuaCSFunction csk=null;
-	static LuaCSFunction csl=null;
-	static LuaCSFunction csm=null;
-	static LuaCSFunction csn=null;
 
 	public Lua_WorldMapActor() {}
 
@@ -36,11 +28,9 @@ public class Lua_WorldMapActor : LuaObject {
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[UnityEngine.Scripting.PreserveAttribute]
 	static public int SetColor(IntPtr l) {
-		// Locals are declared outside the try, but only used inside it.
-		WorldMapActor self;
-		UnityEngine.Color a1;
 		try {
-			self=(WorldMapActor)checkSelf(l);
+			WorldMapActor self=(WorldMapActor)checkSelf(l);
+			UnityEngine.Color a1;
 			// Argument 2 must be convertible to a UnityEngine.Color.
 			checkType(l,2,out a1);
 			self.SetColor(a1);
