@@ -101,11 +101,11 @@ public class Lua_Home_HomeCamera : LuaObject
 			LuaObject.checkType(l, 2, out xmin);
 			float xmax;
 			LuaObject.checkType(l, 3, out xmax);
-			float xmin2;
-			LuaObject.checkType(l, 4, out xmin2);
-			float xmax2;
-			LuaObject.checkType(l, 5, out xmax2);
-			homeCamera.SetCameraBoundary(xmin, xmax, xmin2, xmax2);
+			float zmin;
+			LuaObject.checkType(l, 4, out zmin);
+			float zmax;
+			LuaObject.checkType(l, 5, out zmax);
+			homeCamera.SetCameraBoundary(xmin, xmax, zmin, zmax);
 			LuaObject.pushValue(l, true);
 			result = 1;
 		}
