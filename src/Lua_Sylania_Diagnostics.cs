@@ -83,9 +83,9 @@ public class Lua_Sylania_Diagnostics_FPSCounter : LuaObject
     {
         try
         {
-            Sylania.Diagnostics.FPSCounter a = (Sylania.Diagnostics.FPSCounter)checkSelf(l);
+            Sylania.Diagnostics.FPSCounter self = (Sylania.Diagnostics.FPSCounter)checkSelf(l);
             pushValue(l, true);
-            pushValue(l, a.fps);
+            pushValue(l, self.fps);
             return 2;
         }
         catch (Exception e)
@@ -102,12 +102,12 @@ public class Lua_Sylania_Diagnostics_FPSCounter : LuaObject
     {
         try
         {
-            Sylania.Diagnostics.FPSCounter a = (Sylania.Diagnostics.FPSCounter)checkSelf(l);
+            Sylania.Diagnostics.FPSCounter self = (Sylania.Diagnostics.FPSCounter)checkSelf(l);
             int v;
             // A Lua number that is not an integer is rejected by checkType here and lands in the
             // catch block rather than being truncated.
             checkType(l, 2, out v);
-            a.fps = v;
+            self.fps = v;
             pushValue(l, true);
             return 1;
         }
@@ -122,9 +122,9 @@ public class Lua_Sylania_Diagnostics_FPSCounter : LuaObject
     {
         try
         {
-            Sylania.Diagnostics.FPSCounter a = (Sylania.Diagnostics.FPSCounter)checkSelf(l);
+            Sylania.Diagnostics.FPSCounter self = (Sylania.Diagnostics.FPSCounter)checkSelf(l);
             pushValue(l, true);
-            pushValue(l, a.interval);
+            pushValue(l, self.interval);
             return 2;
         }
         catch (Exception e)
@@ -138,10 +138,10 @@ public class Lua_Sylania_Diagnostics_FPSCounter : LuaObject
     {
         try
         {
-            Sylania.Diagnostics.FPSCounter a = (Sylania.Diagnostics.FPSCounter)checkSelf(l);
+            Sylania.Diagnostics.FPSCounter self = (Sylania.Diagnostics.FPSCounter)checkSelf(l);
             float v;
             checkType(l, 2, out v);
-            a.interval = v;
+            self.interval = v;
             pushValue(l, true);
             return 1;
         }
@@ -178,9 +178,9 @@ public class Lua_Sylania_Diagnostics_Logger : LuaObject
         try
         {
             Sylania.Diagnostics.Logger self = (Sylania.Diagnostics.Logger)checkSelf(l);
-            String a;
-            checkType(l, 2, out a);
-            int ret = self.AddModule(a);
+            String a1;
+            checkType(l, 2, out a1);
+            int ret = self.AddModule(a1);
             pushValue(l, true);
             pushValue(l, ret);
             return 2;
@@ -197,9 +197,9 @@ public class Lua_Sylania_Diagnostics_Logger : LuaObject
         try
         {
             Sylania.Diagnostics.Logger self = (Sylania.Diagnostics.Logger)checkSelf(l);
-            String a;
-            checkType(l, 2, out a);
-            int ret = self.AddCategory(a);
+            String a1;
+            checkType(l, 2, out a1);
+            int ret = self.AddCategory(a1);
             pushValue(l, true);
             pushValue(l, ret);
             return 2;

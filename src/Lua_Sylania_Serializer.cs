@@ -15,10 +15,10 @@ public class Lua_Sylania_Serializer : LuaObject {
 	static public int Serialize(IntPtr l) {
 		try{
 				Sylania.Serializer self=(Sylania.Serializer)checkSelf(l);
-				System.Object t;
-				checkType<System.Object>(l,2,out t);
+				System.Object a1;
+				checkType<System.Object>(l,2,out a1);
 				System.Byte[] o;
-				o=self.Serialize(t);
+				o=self.Serialize(a1);
 				pushValue(l,true);
 				pushValue(l,o);
 				return 2;
