@@ -268,11 +268,11 @@ public class Lua_Sylania_App : LuaObject {
     [PreserveAttribute]
     static public int get_ConfigRoot(IntPtr l) {
         try {
-            // ConfigRoot is a fixed string in the binding, not read from App. It ends with a
-            // slash, so a config name and ConfigExt can be joined right after it. For example
+            // ConfigRoot ends with a slash, so a config name and ConfigExt can be joined right
+            // after it. For example
             // "Assets/Data/Config/" + "items" + ".json" gives "Assets/Data/Config/items.json".
             pushValue(l, true);
-            pushValue(l, "Assets/Data/Config/");
+            pushValue(l, Sylania.App.ConfigRoot);
             return 2;
         }
         catch(Exception e) {
@@ -286,7 +286,7 @@ public class Lua_Sylania_App : LuaObject {
         try {
             pushValue(l, true);
             // The extension keeps its leading dot, so it can be appended to a name directly.
-            pushValue(l, ".json");
+            pushValue(l, Sylania.App.ConfigExt);
             return 2;
         }
         catch(Exception e) {
@@ -301,7 +301,7 @@ public class Lua_Sylania_App : LuaObject {
             pushValue(l, true);
             // Unlike ConfigRoot, this root has no trailing slash, so callers must add a separator
             // before a file name.
-            pushValue(l, "Assets/Data/Strings");
+            pushValue(l, Sylania.App.LangRoot);
             return 2;
         }
         catch(Exception e) {
@@ -314,9 +314,7 @@ public class Lua_Sylania_App : LuaObject {
     static public int get_LangBase(IntPtr l) {
         try {
             pushValue(l, true);
-            // LangBase is a fixed value pushed from the binding, so changing it on the C# side
-            // would not change what Lua sees here.
-            pushValue(l, "zhCN");
+            pushValue(l, Sylania.App.LangBase);
             return 2;
         }
         catch(Exception e) {
