@@ -102,9 +102,7 @@ public class Lua_ShadowProjector : LuaObject
         {
             ShadowProjector self = (ShadowProjector)checkSelf(l);
             pushValue(l, true);
-            // The cast to UnityEngine.Object selects the overload that pushes an engine object
-            // reference to Lua.
-            pushValue(l, (UnityEngine.Object)self.shadowReplaceShader);
+            pushValue(l, self.shadowReplaceShader);
             return 2;
         }
         catch (Exception e)
@@ -140,7 +138,7 @@ public class Lua_ShadowProjector : LuaObject
         {
             ShadowProjector self = (ShadowProjector)checkSelf(l);
             pushValue(l, true);
-            pushValue(l, (UnityEngine.Object)self._mainLight);
+            pushValue(l, self._mainLight);
             return 2;
         }
         catch (Exception e)
@@ -176,7 +174,7 @@ public class Lua_ShadowProjector : LuaObject
         {
             ShadowProjector self = (ShadowProjector)checkSelf(l);
             pushValue(l, true);
-            pushValue(l, (UnityEngine.Object)self.battleCam);
+            pushValue(l, self.battleCam);
             return 2;
         }
         catch (Exception e)

@@ -19,7 +19,7 @@ public class Lua_ShipBattleLevelManager : LuaObject
             pushValue(l, true);
             // References are pushed as engine objects. A destroyed or unassigned reference reaches
             // Lua as whatever SLua pushes for that object, so scripts should check it before use.
-            pushValue(l, (UnityEngine.Object)self.root0);
+            pushValue(l, self.root0);
             return 2;
         }
         catch (Exception e)
@@ -57,7 +57,7 @@ public class Lua_ShipBattleLevelManager : LuaObject
         {
             ShipBattleLevelManager self = (ShipBattleLevelManager)checkSelf(l);
             pushValue(l, true);
-            pushValue(l, (UnityEngine.Object)self.root1);
+            pushValue(l, self.root1);
             return 2;
         }
         catch (Exception e)
@@ -93,7 +93,7 @@ public class Lua_ShipBattleLevelManager : LuaObject
         {
             ShipBattleLevelManager self = (ShipBattleLevelManager)checkSelf(l);
             pushValue(l, true);
-            pushValue(l, (UnityEngine.Object)self.cannon0);
+            pushValue(l, self.cannon0);
             return 2;
         }
         catch (Exception e)
@@ -129,7 +129,7 @@ public class Lua_ShipBattleLevelManager : LuaObject
         {
             ShipBattleLevelManager self = (ShipBattleLevelManager)checkSelf(l);
             pushValue(l, true);
-            pushValue(l, (UnityEngine.Object)self.cannon1);
+            pushValue(l, self.cannon1);
             return 2;
         }
         catch (Exception e)
@@ -165,7 +165,7 @@ public class Lua_ShipBattleLevelManager : LuaObject
         {
             ShipBattleLevelManager self = (ShipBattleLevelManager)checkSelf(l);
             pushValue(l, true);
-            pushValue(l, (UnityEngine.Object)self.ship);
+            pushValue(l, self.ship);
             return 2;
         }
         catch (Exception e)
@@ -203,7 +203,7 @@ public class Lua_ShipBattleLevelManager : LuaObject
         {
             ShipBattleLevelManager self = (ShipBattleLevelManager)checkSelf(l);
             pushValue(l, true);
-            pushValue(l, (UnityEngine.Object)self.defenceWall);
+            pushValue(l, self.defenceWall);
             return 2;
         }
         catch (Exception e)
