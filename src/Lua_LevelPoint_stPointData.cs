@@ -55,8 +55,8 @@ public class Lua_LevelPoint_stPointData : LuaObject {
 			LevelPoint.stPointData self;
 			checkValueType(l,1,out self);
 			LevelPoint.LevelPointType v;
-			// checkEnum reads an integer back into LevelPointType; the shown code does no range
-			// check, so a value outside the enum is stored as is.
+			// checkEnum reads an integer back into LevelPointType; no range check is made here,
+			// so a value outside the enum is stored as is.
 			checkEnum(l,2,out v);
 			self.m_Type=v;
 			// setBack writes the modified copy back into the Lua value; without it the assignment

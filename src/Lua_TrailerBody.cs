@@ -13,8 +13,8 @@ public class Lua_TrailerBody : LuaObject
             var self = (TrailerBody)checkSelf(l);
             string childName;
             checkType(l, 2, out childName);
-            // Transform.Find matches a path relative to this trailer; when nothing matches, nil is
-            // pushed after true.
+            // FindChild looks the name up among the trailer's children; when nothing matches, nil
+            // is pushed after true.
             UnityEngine.Transform child = self.FindChild(childName);
             pushValue(l, true);
             pushValue(l, child);
@@ -34,13 +34,10 @@ public class Lua_TrailerBody : LuaObject
         {
             var self = (TrailerBody)checkSelf(l);
             Tank target;
-            // A nil target gets through this check and then fails on the first FindChild call,
-            // which only happens when a joint is assigned.
             checkType<Tank>(l, 2, out target);
             bool connected = self.ConnectTo(target);
             pushValue(l, true);
-            // Lua gets two values, true and then the connect result, which is false when no joint
-            // is set.
+            // Lua gets two values, true and then the connect result.
             pushValue(l, connected);
             return 2;
         }

@@ -13,7 +13,6 @@ public class Lua_TranportSliderHelper : LuaObject
             var self = (TranportSliderHelper)checkSelf(l);
             float value;
             checkType(l, 2, out value);
-            // Goes to a method with an empty body, so only the true return is visible to Lua.
             self.SetMaxValue(value);
             pushValue(l, true);
             return 1;
@@ -32,7 +31,6 @@ public class Lua_TranportSliderHelper : LuaObject
         {
             var self = (TranportSliderHelper)checkSelf(l);
             Action<float> callback;
-            // The delegate is stored, but the helper never invokes it.
             checkDelegate<Action<float>>(l, 2, out callback);
             self.SetSliderChangeCallback(callback);
             pushValue(l, true);

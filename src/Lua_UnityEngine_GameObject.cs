@@ -74,9 +74,6 @@ public class Lua_UnityEngine_GameObject : LuaObject
         try
         {
             int argc = LuaDLL.lua_gettop(l);
-            // The string check has to come before the Type check. If the order changed, a string
-            // argument could not reach the Type overload, but the branch order still decides which
-            // one wins if both ever match.
             if (matchType(l, argc, 2, typeof(string)))
             {
                 GameObject self = (GameObject)checkSelf(l);
