@@ -7,7 +7,6 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.U2D;
 using UnityEngine.UI;
-using Object = UnityEngine.Object;
 
 namespace SLua
 {
@@ -27,7 +26,7 @@ namespace SLua
 		{
 			// The state comes from the function itself, so the stack being used is always the one
 			// that owns ld.
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			ld.pcall(0, error);
 			// Trimming to error - 1 rather than error also removes the slot pushTry added.
@@ -40,7 +39,7 @@ namespace SLua
 		/// </summary>
 		internal static Vector3 Lua_LTDescr_EaseTypeDelegate(LuaFunction ld)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			ld.pcall(0, error);
 			Vector3 ret;
@@ -57,7 +56,7 @@ namespace SLua
 		/// </summary>
 		internal static void Lua_System_Action_1_bool(LuaFunction ld, bool a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			pushValue(l, a1);
 			ld.pcall(1, error);
@@ -66,47 +65,43 @@ namespace SLua
 
 		internal static void Lua_System_Action_1_Sylania_Assets_AssetLoader(LuaFunction ld, AssetLoader a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			// The cast to UnityEngine.Object picks the pushValue overload for engine objects
-			// rather than the one for plain objects. The same rule applies wherever (Object)
-			// appears below.
-			pushValue(l, (Object) a1);
+			pushValue(l, a1);
 			ld.pcall(1, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
 
 		internal static void Lua_System_Action_1_Sylania_Assets_DownloadTask(LuaFunction ld, DownloadTask a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			// The cast to object sends the value through the general object overload of pushValue.
-			pushValue(l, (object) a1);
+			pushValue(l, a1);
 			ld.pcall(1, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
 
 		internal static void Lua_System_Action_1_Sylania_Assets_IAsset(LuaFunction ld, IAsset a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
+			pushValue(l, a1);
 			ld.pcall(1, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
 
 		internal static void Lua_System_Action_1_Sylania_Localization_StringProvider(LuaFunction ld, StringProvider a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
+			pushValue(l, a1);
 			ld.pcall(1, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
 
 		internal static void Lua_System_Action_1_float(LuaFunction ld, float a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			pushValue(l, a1);
 			ld.pcall(1, error);
@@ -115,7 +110,7 @@ namespace SLua
 
 		internal static void Lua_System_Action_1_int(LuaFunction ld, int a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			pushValue(l, a1);
 			ld.pcall(1, error);
@@ -124,25 +119,25 @@ namespace SLua
 
 		internal static void Lua_System_Action_1_LTEvent(LuaFunction ld, LTEvent a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
+			pushValue(l, a1);
 			ld.pcall(1, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
 
 		internal static void Lua_System_Action_1_OperationTrigger(LuaFunction ld, OperationTrigger a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (Object) a1);
+			pushValue(l, a1);
 			ld.pcall(1, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
 
 		internal static void Lua_System_Action_1_string(LuaFunction ld, string a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			pushValue(l, a1);
 			ld.pcall(1, error);
@@ -151,18 +146,16 @@ namespace SLua
 
 		internal static void Lua_System_Action_1_System_Byte__(LuaFunction ld, byte[] a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			// The cast to Array picks the array overload of pushValue, so a byte[] is not pushed
-			// as a plain object.
-			pushValue(l, (Array) a1);
+			pushValue(l, a1);
 			ld.pcall(1, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
 
 		internal static void Lua_System_Action_1_System_Int64(LuaFunction ld, long a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			pushValue(l, a1);
 			ld.pcall(1, error);
@@ -171,7 +164,7 @@ namespace SLua
 
 		internal static void Lua_System_Action_1_System_Object(LuaFunction ld, object a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			pushValue(l, a1);
 			ld.pcall(1, error);
@@ -180,16 +173,16 @@ namespace SLua
 
 		internal static void Lua_System_Action_1_Tank(LuaFunction ld, Tank a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (Object) a1);
+			pushValue(l, a1);
 			ld.pcall(1, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
 
 		internal static void Lua_System_Action_1_UnityEngine_Color(LuaFunction ld, Color a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			pushValue(l, a1);
 			ld.pcall(1, error);
@@ -200,16 +193,16 @@ namespace SLua
 			LuaFunction ld,
 			PointerEventData a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
+			pushValue(l, a1);
 			ld.pcall(1, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
 
 		internal static void Lua_System_Action_1_UnityEngine_Vector2(LuaFunction ld, Vector2 a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			pushValue(l, a1);
 			ld.pcall(1, error);
@@ -218,7 +211,7 @@ namespace SLua
 
 		internal static void Lua_System_Action_1_UnityEngine_Vector3(LuaFunction ld, Vector3 a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			pushValue(l, a1);
 			ld.pcall(1, error);
@@ -231,7 +224,7 @@ namespace SLua
 		/// </summary>
 		internal static void Lua_System_Action_2_float_float(LuaFunction ld, float a1, float a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			pushValue(l, a1);
 			pushValue(l, a2);
@@ -241,7 +234,7 @@ namespace SLua
 
 		internal static void Lua_System_Action_2_float_System_Object(LuaFunction ld, float a1, object a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			pushValue(l, a1);
 			pushValue(l, a2);
@@ -252,18 +245,18 @@ namespace SLua
 		internal static void Lua_System_Action_2_int_Dictionary_System_Int32_object_(LuaFunction ld, int a1,
 			Dictionary<int, object> a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			pushValue(l, a1);
 			// The dictionary is pushed through the object overload as a single value.
-			pushValue(l, (object) a2);
+			pushValue(l, a2);
 			ld.pcall(2, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
 
 		internal static void Lua_System_Action_2_int_string(LuaFunction ld, int a1, string a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			pushValue(l, a1);
 			pushValue(l, a2);
@@ -273,17 +266,17 @@ namespace SLua
 
 		internal static void Lua_System_Action_2_int_System_Byte__(LuaFunction ld, int a1, byte[] a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			pushValue(l, a1);
-			pushValue(l, (Array) a2);
+			pushValue(l, a2);
 			ld.pcall(2, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
 
 		internal static void Lua_System_Action_2_UnityEngine_Color_System_Object(LuaFunction ld, Color a1, object a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			pushValue(l, a1);
 			pushValue(l, a2);
@@ -293,9 +286,9 @@ namespace SLua
 
 		internal static void Lua_System_Action_2_UnityEngine_Transform_int(LuaFunction ld, Transform a1, int a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (Object) a1);
+			pushValue(l, a1);
 			pushValue(l, a2);
 			ld.pcall(2, error);
 			LuaDLL.lua_settop(l, error - 1);
@@ -303,7 +296,7 @@ namespace SLua
 
 		internal static void Lua_System_Action_2_UnityEngine_Vector3_System_Object(LuaFunction ld, Vector3 a1, object a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			pushValue(l, a1);
 			pushValue(l, a2);
@@ -318,10 +311,10 @@ namespace SLua
 		internal static void Lua_System_Action_3_Sylania_Assets_VersionData_PackageData_System_Byte___bool(LuaFunction ld,
 			VersionData.PackageData a1, byte[] a2, bool a3)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
-			pushValue(l, (Array) a2);
+			pushValue(l, a1);
+			pushValue(l, a2);
 			pushValue(l, a3);
 			ld.pcall(3, error);
 			LuaDLL.lua_settop(l, error - 1);
@@ -333,7 +326,7 @@ namespace SLua
 		/// </summary>
 		internal static int Lua_System_Comparison_1_int(LuaFunction ld, int a1, int a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			pushValue(l, a1);
 			pushValue(l, a2);
@@ -351,7 +344,7 @@ namespace SLua
 		/// </summary>
 		internal static int Lua_System_Func_1_int(LuaFunction ld)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			ld.pcall(0, error);
 			int ret;
@@ -365,7 +358,7 @@ namespace SLua
 		/// </summary>
 		internal static Sprite Lua_System_Func_2_string_UnityEngine_Sprite(LuaFunction ld, string a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			pushValue(l, a1);
 			ld.pcall(1, error);
@@ -383,7 +376,7 @@ namespace SLua
 		/// </summary>
 		internal static bool Lua_System_Predicate_1_int(LuaFunction ld, int a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			pushValue(l, a1);
 			ld.pcall(1, error);
@@ -395,7 +388,7 @@ namespace SLua
 
 		internal static void Lua_System_Action(LuaFunction ld)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			ld.pcall(0, error);
 			LuaDLL.lua_settop(l, error - 1);
@@ -407,7 +400,7 @@ namespace SLua
 		internal static void Lua_UnityEngine_Application_AdvertisingIdentifierCallback(LuaFunction ld, string a1, bool a2,
 			string a3)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			pushValue(l, a1);
 			pushValue(l, a2);
@@ -417,23 +410,22 @@ namespace SLua
 		}
 
 		/// <summary>
-		/// The LogType value is pushed through the object overload, not as a number.
+		/// The LogType value goes through the object overload, which pushes an enum as its number.
 		/// </summary>
 		internal static void Lua_UnityEngine_Application_LogCallback(LuaFunction ld, string a1, string a2, LogType a3)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			pushValue(l, a1);
 			pushValue(l, a2);
-			// The cast to object boxes the enum before it is pushed.
-			pushValue(l, (object) a3);
+			pushValue(l, a3);
 			ld.pcall(3, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
 
 		internal static void Lua_UnityEngine_Application_LowMemoryCallback(LuaFunction ld)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			ld.pcall(0, error);
 			LuaDLL.lua_settop(l, error - 1);
@@ -441,16 +433,16 @@ namespace SLua
 
 		internal static void Lua_UnityEngine_Camera_CameraCallback(LuaFunction ld, Camera a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (Object) a1);
+			pushValue(l, a1);
 			ld.pcall(1, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
 
 		internal static void Lua_UnityEngine_Canvas_WillRenderCanvases(LuaFunction ld)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			ld.pcall(0, error);
 			LuaDLL.lua_settop(l, error - 1);
@@ -458,7 +450,7 @@ namespace SLua
 
 		internal static void Lua_UnityEngine_Display_DisplaysUpdatedDelegate(LuaFunction ld)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			ld.pcall(0, error);
 			LuaDLL.lua_settop(l, error - 1);
@@ -466,7 +458,7 @@ namespace SLua
 
 		internal static void Lua_UnityEngine_Events_UnityAction(LuaFunction ld)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			ld.pcall(0, error);
 			LuaDLL.lua_settop(l, error - 1);
@@ -477,9 +469,9 @@ namespace SLua
 		/// </summary>
 		internal static void Lua_UnityEngine_RectTransform_ReapplyDrivenProperties(LuaFunction ld, RectTransform a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (Object) a1);
+			pushValue(l, a1);
 			ld.pcall(1, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
@@ -491,10 +483,10 @@ namespace SLua
 		internal static void Lua_UnityEngine_U2D_SpriteAtlasManager_RequestAtlasCallback(LuaFunction ld, string a1,
 			Action<SpriteAtlas> a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			pushValue(l, a1);
-			pushValue(l, (object) a2);
+			pushValue(l, a2);
 			ld.pcall(2, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
@@ -504,7 +496,7 @@ namespace SLua
 		/// </summary>
 		internal static char Lua_UnityEngine_UI_InputField_OnValidateInput(LuaFunction ld, string a1, int a2, char a3)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
 			pushValue(l, a1);
 			pushValue(l, a2);
@@ -520,9 +512,9 @@ namespace SLua
 
 		internal static void Lua_System_Action_1_UnityEngine_GameObject(LuaFunction ld, GameObject a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (Object) a1);
+			pushValue(l, a1);
 			ld.pcall(1, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
@@ -532,9 +524,9 @@ namespace SLua
 		/// </summary>
 		internal static float Lua_System_Func_2_UnityEngine_UI_ILayoutElement_float(LuaFunction ld, ILayoutElement a1)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
+			pushValue(l, a1);
 			ld.pcall(1, error);
 			float ret;
 			checkType(l, error + 1, out ret);
@@ -550,10 +542,10 @@ namespace SLua
 		internal static void Lua_UnityEngine_EventSystems_ExecuteEvents_EventFunction_1_UnityEngine_EventSystems_IBeginDragHandler(
 			LuaFunction ld, IBeginDragHandler a1, BaseEventData a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
-			pushValue(l, (object) a2);
+			pushValue(l, a1);
+			pushValue(l, a2);
 			ld.pcall(2, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
@@ -561,10 +553,10 @@ namespace SLua
 		internal static void Lua_UnityEngine_EventSystems_ExecuteEvents_EventFunction_1_UnityEngine_EventSystems_ICancelHandler(
 			LuaFunction ld, ICancelHandler a1, BaseEventData a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
-			pushValue(l, (object) a2);
+			pushValue(l, a1);
+			pushValue(l, a2);
 			ld.pcall(2, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
@@ -572,10 +564,10 @@ namespace SLua
 		internal static void Lua_UnityEngine_EventSystems_ExecuteEvents_EventFunction_1_UnityEngine_EventSystems_IDeselectHandler(
 			LuaFunction ld, IDeselectHandler a1, BaseEventData a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
-			pushValue(l, (object) a2);
+			pushValue(l, a1);
+			pushValue(l, a2);
 			ld.pcall(2, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
@@ -583,10 +575,10 @@ namespace SLua
 		internal static void Lua_UnityEngine_EventSystems_ExecuteEvents_EventFunction_1_UnityEngine_EventSystems_IDragHandler(
 			LuaFunction ld, IDragHandler a1, BaseEventData a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
-			pushValue(l, (object) a2);
+			pushValue(l, a1);
+			pushValue(l, a2);
 			ld.pcall(2, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
@@ -594,10 +586,10 @@ namespace SLua
 		internal static void Lua_UnityEngine_EventSystems_ExecuteEvents_EventFunction_1_UnityEngine_EventSystems_IDropHandler(
 			LuaFunction ld, IDropHandler a1, BaseEventData a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
-			pushValue(l, (object) a2);
+			pushValue(l, a1);
+			pushValue(l, a2);
 			ld.pcall(2, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
@@ -605,10 +597,10 @@ namespace SLua
 		internal static void Lua_UnityEngine_EventSystems_ExecuteEvents_EventFunction_1_UnityEngine_EventSystems_IEndDragHandler(
 			LuaFunction ld, IEndDragHandler a1, BaseEventData a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
-			pushValue(l, (object) a2);
+			pushValue(l, a1);
+			pushValue(l, a2);
 			ld.pcall(2, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
@@ -616,26 +608,22 @@ namespace SLua
 		internal static void Lua_UnityEngine_EventSystems_ExecuteEvents_EventFunction_1_UnityEngine_EventSystems_IEventSystemHandler(
 			LuaFunction ld, IEventSystemHandler a1, BaseEventData a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
-			pushValue(l, (object) a2);
+			pushValue(l, a1);
+			pushValue(l, a2);
 			ld.pcall(2, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
 
-		/// <summary>
-		/// The signature is split across lines only because the name is long; the body matches the
-		/// other event adapters.
-		/// </summary>
 		internal static void
 			Lua_UnityEngine_EventSystems_ExecuteEvents_EventFunction_1_UnityEngine_EventSystems_IInitializePotentialDragHandler(
 				LuaFunction ld, IInitializePotentialDragHandler a1, BaseEventData a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
-			pushValue(l, (object) a2);
+			pushValue(l, a1);
+			pushValue(l, a2);
 			ld.pcall(2, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
@@ -643,10 +631,10 @@ namespace SLua
 		internal static void Lua_UnityEngine_EventSystems_ExecuteEvents_EventFunction_1_UnityEngine_EventSystems_IMoveHandler(
 			LuaFunction ld, IMoveHandler a1, BaseEventData a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
-			pushValue(l, (object) a2);
+			pushValue(l, a1);
+			pushValue(l, a2);
 			ld.pcall(2, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
@@ -655,10 +643,10 @@ namespace SLua
 			Lua_UnityEngine_EventSystems_ExecuteEvents_EventFunction_1_UnityEngine_EventSystems_IPointerClickHandler(
 				LuaFunction ld, IPointerClickHandler a1, BaseEventData a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
-			pushValue(l, (object) a2);
+			pushValue(l, a1);
+			pushValue(l, a2);
 			ld.pcall(2, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
@@ -667,10 +655,10 @@ namespace SLua
 			Lua_UnityEngine_EventSystems_ExecuteEvents_EventFunction_1_UnityEngine_EventSystems_IPointerDownHandler(
 				LuaFunction ld, IPointerDownHandler a1, BaseEventData a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
-			pushValue(l, (object) a2);
+			pushValue(l, a1);
+			pushValue(l, a2);
 			ld.pcall(2, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
@@ -679,10 +667,10 @@ namespace SLua
 			Lua_UnityEngine_EventSystems_ExecuteEvents_EventFunction_1_UnityEngine_EventSystems_IPointerEnterHandler(
 				LuaFunction ld, IPointerEnterHandler a1, BaseEventData a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
-			pushValue(l, (object) a2);
+			pushValue(l, a1);
+			pushValue(l, a2);
 			ld.pcall(2, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
@@ -691,10 +679,10 @@ namespace SLua
 			Lua_UnityEngine_EventSystems_ExecuteEvents_EventFunction_1_UnityEngine_EventSystems_IPointerExitHandler(
 				LuaFunction ld, IPointerExitHandler a1, BaseEventData a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
-			pushValue(l, (object) a2);
+			pushValue(l, a1);
+			pushValue(l, a2);
 			ld.pcall(2, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
@@ -703,10 +691,10 @@ namespace SLua
 			Lua_UnityEngine_EventSystems_ExecuteEvents_EventFunction_1_UnityEngine_EventSystems_IPointerUpHandler(
 				LuaFunction ld, IPointerUpHandler a1, BaseEventData a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
-			pushValue(l, (object) a2);
+			pushValue(l, a1);
+			pushValue(l, a2);
 			ld.pcall(2, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
@@ -715,10 +703,10 @@ namespace SLua
 			Lua_UnityEngine_EventSystems_ExecuteEvents_EventFunction_1_UnityEngine_EventSystems_IScrollHandler(
 				LuaFunction ld, IScrollHandler a1, BaseEventData a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
-			pushValue(l, (object) a2);
+			pushValue(l, a1);
+			pushValue(l, a2);
 			ld.pcall(2, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
@@ -726,10 +714,10 @@ namespace SLua
 		internal static void Lua_UnityEngine_EventSystems_ExecuteEvents_EventFunction_1_UnityEngine_EventSystems_ISelectHandler(
 			LuaFunction ld, ISelectHandler a1, BaseEventData a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
-			pushValue(l, (object) a2);
+			pushValue(l, a1);
+			pushValue(l, a2);
 			ld.pcall(2, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
@@ -737,10 +725,10 @@ namespace SLua
 		internal static void Lua_UnityEngine_EventSystems_ExecuteEvents_EventFunction_1_UnityEngine_EventSystems_ISubmitHandler(
 			LuaFunction ld, ISubmitHandler a1, BaseEventData a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
-			pushValue(l, (object) a2);
+			pushValue(l, a1);
+			pushValue(l, a2);
 			ld.pcall(2, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
@@ -749,10 +737,10 @@ namespace SLua
 			Lua_UnityEngine_EventSystems_ExecuteEvents_EventFunction_1_UnityEngine_EventSystems_IUpdateSelectedHandler(
 				LuaFunction ld, IUpdateSelectedHandler a1, BaseEventData a2)
 		{
-			IntPtr l = ((LuaVar) ld).L;
+			IntPtr l = ld.L;
 			int error = pushTry(l);
-			pushValue(l, (object) a1);
-			pushValue(l, (object) a2);
+			pushValue(l, a1);
+			pushValue(l, a2);
 			ld.pcall(2, error);
 			LuaDLL.lua_settop(l, error - 1);
 		}
