@@ -7,7 +7,7 @@ using UnityEngine.Scripting;
 
 /// <summary>
 /// Lua binding for HomeCamera; Preserve keeps the class and its callbacks from being stripped,
-/// since they are only reached through registration by reflection-free calls.
+/// since only the Lua registration below reaches them.
 /// </summary>
 [Preserve]
 public class Lua_Home_HomeCamera : LuaObject

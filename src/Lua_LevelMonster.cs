@@ -31,8 +31,6 @@ public class Lua_LevelMonster : LuaObject {
             checkDelegate(l, 6, out a5);
             System.Action a6;
             checkDelegate(l, 7, out a6);
-            // The six arguments are passed in Lua stack order 2 to 7; reordering the checks would
-            // shift every argument.
             self.Init(a1, a2, a3, a4, a5, a6);
             // Init returns nothing, so the count is 1: only the success flag.
             pushValue(l, true);

@@ -424,7 +424,7 @@ public class Lua_ResChecker : LuaObject {
 	static public int get_GUID_PREFIX(IntPtr l) {
 		try {
 			pushValue(l,true);
-			pushValue(l,"guid:");
+			pushValue(l,ResChecker.GUID_PREFIX);
 			return 2;
 		}
 		catch(Exception e) {
