@@ -92,7 +92,7 @@ namespace Sylania.Net
         public void WriteUInt16(UInt16 value)
         {
             // Example: 65535 becomes -1 and is still written as FF FF.
-            var bytes = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((Int16)value)); ;//从32->16的隐式转换会丢失符号位，直接从正转负（见微软文档IPAddress.HostToNetworkOrder）
+            var bytes = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((Int16)value));//从32->16的隐式转换会丢失符号位，直接从正转负（见微软文档IPAddress.HostToNetworkOrder）
             var len = bytes.Length;
             _ms.Write(bytes, 0, len);
             _pos += len;
@@ -176,7 +176,7 @@ namespace Sylania.Net
         public void WriteString(String value)
         {
             if(string.IsNullOrEmpty(value))
-                WriteInt16((Int16)0);
+                WriteInt16(0);
             else{
                 // The prefix counts encoded bytes, not characters. Example: in UTF-8, "é" is one
                 // character but gets a prefix of 2.
