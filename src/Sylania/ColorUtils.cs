@@ -71,12 +71,12 @@ namespace Sylania
         /// Reads a 0xRRGGBBAA value, red in the top byte and alpha in the lowest; for example
         /// 0x102030FF gives r=16, g=32, b=48, a=255.
         /// </summary>
-        public static Color32 RGBA(uint argb)
+        public static Color32 RGBA(uint rgba)
         {
-            byte R = (byte)((argb >> 24) & 0xFF);
-            byte G = (byte)((argb >> 16) & 0xFF);
-            byte B = (byte)((argb >> 8)  & 0xFF);
-            byte A = (byte)((argb) & 0xFF);
+            byte R = (byte)((rgba >> 24) & 0xFF);
+            byte G = (byte)((rgba >> 16) & 0xFF);
+            byte B = (byte)((rgba >> 8)  & 0xFF);
+            byte A = (byte)((rgba) & 0xFF);
             return new Color32(R, G, B, A);
         }
 
