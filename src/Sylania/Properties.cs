@@ -71,9 +71,8 @@ namespace Sylania
             if(prop == null)
             {
                 // Created lazily with value 0; creation raises no event.
-                var newProp = new Property(this, key, 0);
-                _ftable[key] = newProp;
-                prop = newProp;
+                prop = new Property(this, key, 0);
+                _ftable[key] = prop;
             }
             return prop;
         }

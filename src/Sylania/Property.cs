@@ -9,7 +9,7 @@ namespace Sylania
     public class Property
     {
         /// <summary>
-        /// event. PropertyChanged
+        /// event. ValueChanged
         /// </summary>
         public System.Action<int, float, float> ValueChanged;
 
