@@ -151,7 +151,7 @@ namespace Sylania
 				// When the asset does not load as a GameObject, onLoaded is never called.
 				if (obj != null)
 				{
-					GameObject eq = UnityEngine.Object.Instantiate(obj) as GameObject;
+					GameObject eq = UnityEngine.Object.Instantiate(obj);
 					eq.AttachTo(equip_root.transform);
 					// A throwing callback is logged so the loader's completion path is not broken
 					// by it.
