@@ -197,14 +197,14 @@ namespace Sylania
 			ICSharpCode.SharpZipLib.Zip.ZipInputStream zipInput = null;
 			ICSharpCode.SharpZipLib.Zip.ZipEntry entry = null;
 
-			// Cached Path.GetFullPath base with a trailing slash so that a sibling like "id2"
-			// cannot pass the prefix test for "id".
 			ZipID = App.GetStoragePath() + "/" + ZipID;
 			UnityEngine.Debug.Log(ZipID);
 			if (Directory.Exists(ZipID) == false)
 			{
 				Directory.CreateDirectory(ZipID);
 			}
+			// Cached Path.GetFullPath base with a trailing slash so that a sibling like "id2"
+			// cannot pass the prefix test for "id".
 			string base_full_path = Path.GetFullPath(ZipID).Replace('\\', '/').TrimEnd('/') + "/";
 
 			try

@@ -71,7 +71,7 @@ namespace Sylania
         }
 
         /// <summary>
-        /// inovke action
+        /// invoke action
         /// </summary>
         public void Invoke(Action action)
         {
