@@ -20,12 +20,12 @@ public class BattleCamera : MonoBehaviour
     void Awake()
     {
         m_Transform = transform;
-        Vector3 offset = m_Transform.forward;
+        Vector3 forward = m_Transform.forward;
         Vector3 pos = m_Transform.position;
         // Scales forward so the offset's y equals the camera height. Adding it to a point at y = 0
         // puts the camera back on its current view ray. For example, y 10 and forward.y -0.5 give
         // a scale of -20. A horizontal forward (y 0) divides by zero.
-        m_Offset = offset * (pos.y / offset.y);
+        m_Offset = forward * (pos.y / forward.y);
         m_DefaultPosition = pos;
         Debug.Log("## Offset:" + m_Offset);
         Debug.Log("## default pos:" + m_DefaultPosition);
