@@ -425,11 +425,11 @@ public class LevelManager : MonoBehaviour
         return go;
     }
 
-    public void SetBattleCameraEnable(bool rst)
+    public void SetBattleCameraEnable(bool enable)
     {
         if(battleCamera != null)
         {
-            battleCamera.enabled = rst;
+            battleCamera.enabled = enable;
         }
     }
 
