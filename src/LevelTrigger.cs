@@ -4,10 +4,6 @@ using SLua;
 
 public class LevelTrigger : MonoBehaviour
 {
-	public LevelTrigger ()
-	{
-	}
-
 	// Use this for initialization
 	void Start () {
 		
