@@ -73,13 +73,13 @@ namespace Home
 		}
 
 		/// <summary>
-		/// Moves the view over sec seconds (at moveSpeed if sec is 0) until it looks at t, shifted on
-		/// the ground by dir (x, z) and kept inside the boundary, then calls a. The camera keeps its
-		/// height and angle. The effect parameters name nothing that is here and are not used.
+		/// Moves the view over sec seconds (at moveSpeed if sec is 0) until it looks at target, shifted
+		/// on the ground by dir (x, z) and kept inside the boundary, then calls callback. The camera
+		/// keeps its height and angle. The effect parameters name nothing that is here and are not used.
 		/// </summary>
-		public void LookAt(Transform t, Vector2 dir, float sec, Action a, string effectParam, string effectParam2)
+		public void LookAt(Transform target, Vector2 dir, float sec, Action callback, string effectParam, string effectParam2)
 		{
-			Vector3 lookPos = t.position + new Vector3(dir.x, 0f, dir.y);
+			Vector3 lookPos = target.position + new Vector3(dir.x, 0f, dir.y);
 			lookPos.x = Mathf.Clamp(lookPos.x, m_TouchCamera.BoundaryMin.x, m_TouchCamera.BoundaryMax.x);
 			lookPos.z = Mathf.Clamp(lookPos.z, m_TouchCamera.BoundaryMin.y, m_TouchCamera.BoundaryMax.y);
 			// Back along the view ray from the looked-at point up to the camera's height.
@@ -93,7 +93,7 @@ namespace Home
 			}
 			m_MoveTime = sec;
 			m_MoveElapsed = 0f;
-			m_MoveCallback = a;
+			m_MoveCallback = callback;
 			m_Moving = true;
 		}
 
