@@ -58,8 +58,7 @@ public class RTSHelper
         // calls come in the same order.
         m_z = 36969 * (m_z & 65535) + (m_z >> 16);
         m_w = 18000 * (m_w & 65535) + (m_w >> 16);
-        uint ret = (m_z << 16) + m_w;  /* 32-bit result */
-        return ret;
+        return (m_z << 16) + m_w;  /* 32-bit result */
     }
 
     // Returns unsigned integer in [min, max)

@@ -92,8 +92,7 @@ public class RepeatTextureChecker
         {
             int iCurrentPos = skipLen * (i + 1);
             fs.Seek(iCurrentPos, SeekOrigin.Begin);
-            long cur = fs.ReadByte();
-            byteSum += cur;
+            byteSum += fs.ReadByte();
         }
         info.hashValue = (info.fileLength << 16) + byteSum;
         fs.Close();
