@@ -14,7 +14,7 @@ public class Lua_TransformTool : LuaObject
             // _s static functions.
             var tool = new TransformTool();
             pushValue(l, true);
-            pushValue(l, (object)tool);
+            pushValue(l, tool);
             return 2;
         }
         catch (Exception e)

@@ -1381,9 +1381,9 @@ public class Lua_UnityEngine_GameObject : LuaObject
         {
             GameObject self = (GameObject)checkSelf(l);
             pushValue(l, true);
-            // Scene is a struct, so the cast to object boxes it. Lua gets a copy, and changes to
+            // Scene is a struct, so the object overload boxes it. Lua gets a copy, and changes to
             // that copy do not reach the object.
-            pushValue(l, (object)self.scene);
+            pushValue(l, self.scene);
             return 2;
         }
         catch (Exception e)
