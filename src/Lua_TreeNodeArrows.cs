@@ -81,8 +81,8 @@ public class Lua_TreeNodeArrows : LuaObject
         try
         {
             var self = (TreeNodeArrows)checkSelf(l);
-            // Nodes are kept, so the next rebuild draws them again; this only empties the index
-            // and vertex buffers.
+            // Drops the nodes along with the index and vertex buffers, so the next rebuild draws
+            // nothing.
             self.ClearArrow();
             pushValue(l, true);
             return 1;

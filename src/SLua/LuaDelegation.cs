@@ -305,7 +305,7 @@ namespace SLua
 		}
 
 		/// <summary>
-		/// Three pushes match pcall(3, error). The byte array again goes through the Array
+		/// Three pushes match pcall(3, error). The byte array goes through the Array
 		/// overload.
 		/// </summary>
 		internal static void Lua_System_Action_3_Sylania_Assets_VersionData_PackageData_System_Byte___bool(LuaFunction ld,
