@@ -31,10 +31,10 @@ public class LevelManager : MonoBehaviour
 
     public List<GameObject> levelObjects = new List<GameObject>();
 
+    private Dictionary<Material, Color> m_dictMaterialColor = new Dictionary<Material, Color>();
     /// <summary>
     /// 战斗背景的兵团移动
     /// </summary>
-    private Dictionary<Material, Color> m_dictMaterialColor = new Dictionary<Material, Color>();
     private Dictionary<int, SoldierGroup> m_dictSoldierGroup = new Dictionary<int, SoldierGroup>();
 
     /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Sylania.Net;
 using Sylania.Game;
 using Sylania;
 using SLua;

@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.AI;
 using SLua;
-using ICSharpCode.SharpZipLib.Zip;
 
 /// <summary>
 /// Tank movement follows a separate steering object (the "dog"); each frame the tank's position and
