@@ -140,7 +140,6 @@ namespace HexMap
         }
 
         /// <summary>
-        /// Index order is kept as [first, second], and the loop names do not change that mapping.
         /// Each byte is divided by 255.
         /// </summary>
         public Vector2[,] NoiseMapByteToVector2(stNoiseValue[,] noiseValues)
@@ -149,12 +148,12 @@ namespace HexMap
             int height = noiseValues.GetLength(1);
             Vector2[,] noiseMap = new Vector2[width, height];
 
-            for (int z = 0; z < width; z++)
+            for (int x = 0; x < width; x++)
             {
-                for (int x = 0; x < height; x++)
+                for (int z = 0; z < height; z++)
                 {
-                    noiseMap[z, x].x = noiseValues[z, x].height / 255.0f;
-                    noiseMap[z, x].y = noiseValues[z, x].water / 255.0f;
+                    noiseMap[x, z].x = noiseValues[x, z].height / 255.0f;
+                    noiseMap[x, z].y = noiseValues[x, z].water / 255.0f;
                 }
             }
 
@@ -167,14 +166,14 @@ namespace HexMap
             int height = noises.GetLength(1);
             stNoiseValue[,] noiseMap = new stNoiseValue[width, height];
 
-            for (int z = 0; z < width; z++)
+            for (int x = 0; x < width; x++)
             {
-                for (int x = 0; x < height; x++)
+                for (int z = 0; z < height; z++)
                 {
                     // The cast truncates instead of rounding, so 0.999 becomes 254. Inputs outside
                     // 0 to 1 wrap around as the byte overflows.
-                    noiseMap[z, x].height = (byte)(noises[z, x].x * 255.0f);
-                    noiseMap[z, x].water = (byte)(noises[z, x].y * 255.0f);
+                    noiseMap[x, z].height = (byte)(noises[x, z].x * 255.0f);
+                    noiseMap[x, z].water = (byte)(noises[x, z].y * 255.0f);
                 }
             }
 
