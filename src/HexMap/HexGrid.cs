@@ -218,8 +218,6 @@ namespace HexMap
             HexGrid.isEditMode = false;
             Clear();
 
-            string binFile = @"Assets/HexMap/Save/client_data.bytes";
-
             // With no stored noise map, the map is filled with flat mid-height land (128) and no
             // water. The chunk counts are then derived from the cell counts set in Awake.
             if (HexMetrics.noiseMap == null)
@@ -232,15 +230,12 @@ namespace HexMap
             
                 this.noises = new stNoiseValue[this.cellCountX, this.cellCountZ];
 
-                int idx = 0;
                 for (int z = 0; z < cellCountZ; z++)
                 {
                     for (int x = 0; x < cellCountX; x++)
                     {
-                        // idx is counted here but never read.
                         this.noises[x, z].height = 128;
                         this.noises[x, z].water = 0;
-                        idx++;
                     }
                 }
 
