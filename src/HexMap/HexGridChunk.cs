@@ -143,7 +143,7 @@ namespace HexMap
             {
                 HexDirection dir = (HexDirection)i;
                 var leftCell = cell.GetNeighbor(dir);
-                var rightCell = cell.GetNeighbor(HexDirectionExtensions.Next(dir));
+                var rightCell = cell.GetNeighbor(dir.Next());
                 // A river tip needs two adjacent dry neighbours both lower than this cell; the
                 // first direction that qualifies is used and no more are tried.
                 if (leftCell != null && !leftCell.IsUnderWater && rightCell != null && !rightCell.IsUnderWater
@@ -158,10 +158,10 @@ namespace HexMap
                     // The river starts at the lower of the two banks.
                     data.height = Mathf.Min(leftCell.Elevation, rightCell.Elevation);
                     data.index = 1;
-                    HexDirection riverDir = HexDirectionExtensions.Previous(HexDirectionExtensions.Opposite(dir));
+                    HexDirection riverDir = dir.Opposite().Previous();
                     if (leftCell.SetRiverData(riverDir, data))
                     {
-                        HexDirection leftRiverDir = HexDirectionExtensions.Next(dir);
+                        HexDirection leftRiverDir = dir.Next();
                         HexDirection rightRiverDir = dir;
                         MakeRiverNext(fAmount, leftCell, rightCell, data, leftRiverDir, rightRiverDir, 0, 0);
                     }
@@ -212,13 +212,13 @@ namespace HexMap
                 data.height = Mathf.Min(data.height, previouse.height);
                 if (bIsLeftCell)
                 {
-                    data.direction = HexDirectionExtensions.Previous(riverDir);
+                    data.direction = riverDir.Previous();
                     data.leftCell = cell;
                     data.rightCell = neighbor;
                 }
                 else
                 {
-                    data.direction = HexDirectionExtensions.Next(riverDir);
+                    data.direction = riverDir.Next();
                     data.leftCell = neighbor;
                     data.rightCell = cell;
                 }
@@ -231,11 +231,11 @@ namespace HexMap
                     {
                         if (bIsLeftCell)
                         {
-                            MakeRiverNext(fAmount, cell, neighbor, data, HexDirectionExtensions.Previous(riverDir), HexDirectionExtensions.Next(HexDirectionExtensions.Opposite(riverDir)), iLCount, iRCount);
+                            MakeRiverNext(fAmount, cell, neighbor, data, riverDir.Previous(), riverDir.Opposite().Next(), iLCount, iRCount);
                         }
                         else
                         {
-                            MakeRiverNext(fAmount, neighbor, cell, data, HexDirectionExtensions.Previous(HexDirectionExtensions.Opposite(riverDir)), HexDirectionExtensions.Next(riverDir), iLCount, iRCount);
+                            MakeRiverNext(fAmount, neighbor, cell, data, riverDir.Opposite().Previous(), riverDir.Next(), iLCount, iRCount);
                         }
                     }
                 }
