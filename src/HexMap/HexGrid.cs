@@ -112,7 +112,7 @@ namespace HexMap
 
             // Mountain elevation is read from the height curve at region 3's noise threshold. For
             // example, a curve value of 0.6 with a multiplier of 10 gives 6.
-            HexMetrics.MountainElevation = (int)((meshHeightCurve.Evaluate(m_Regions[3].height) * meshHeightMultiplier));
+            HexMetrics.MountainElevation = (int)(meshHeightCurve.Evaluate(m_Regions[3].height) * meshHeightMultiplier);
 
             cellCountX = chunkCountX*HexMetrics.chunkSizeX;
             cellCountZ = chunkCountZ*HexMetrics.chunkSizeZ;
@@ -432,7 +432,7 @@ namespace HexMap
                 if (noiseValue.water >= 100)
                 {
                     cell.WaterLevel = cell.Elevation;
-                    cell.Elevation = (cell.Elevation - 1);
+                    cell.Elevation = cell.Elevation - 1;
                 }
                 else
                 {
@@ -441,7 +441,7 @@ namespace HexMap
             }
 
             // Water bytes from 100 to 156 mark black water, whatever the region.
-            if (noiseValue.water >= 100.0f && noiseValue.water <= 156)
+            if (noiseValue.water >= 100 && noiseValue.water <= 156)
             {
                 cell.IsBlackWater = true;
             }
