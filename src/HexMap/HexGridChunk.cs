@@ -38,7 +38,7 @@ namespace HexMap
 
         void Awake()
         {
-            m_Transform = base.transform;
+            m_Transform = transform;
 
             // With no app instance the chunk runs in the editor, where cell labels need a canvas
             // to be parented under.

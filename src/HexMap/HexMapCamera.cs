@@ -61,7 +61,7 @@ namespace HexMap
             swivel = transform.GetChild(0);
             stick = swivel.GetChild(0);
             AdjustZoom(0f);
-            m_Transform = base.transform;
+            m_Transform = transform;
 
             // Calculate limit move speed
             moveFactorZ = 1f / Mathf.Sin(swivelMaxZoom * Mathf.Deg2Rad);
