@@ -112,7 +112,7 @@ namespace HexMap
 
             // Mountain elevation is read from the height curve at region 3's noise threshold. For
             // example, a curve value of 0.6 with a multiplier of 10 gives 6.
-            HexMetrics.MountainElevation = (int)((meshHeightCurve.Evaluate(m_Regions[3].height) * meshHeightMultiplier));
+            HexMetrics.MountainElevation = (int)(meshHeightCurve.Evaluate(m_Regions[3].height) * meshHeightMultiplier);
 
             cellCountX = chunkCountX*HexMetrics.chunkSizeX;
             cellCountZ = chunkCountZ*HexMetrics.chunkSizeZ;
@@ -140,7 +140,6 @@ namespace HexMap
         }
 
         /// <summary>
-        /// Index order is kept as [first, second], and the loop names do not change that mapping.
         /// Each byte is divided by 255.
         /// </summary>
         public Vector2[,] NoiseMapByteToVector2(stNoiseValue[,] noiseValues)
@@ -149,12 +148,12 @@ namespace HexMap
             int height = noiseValues.GetLength(1);
             Vector2[,] noiseMap = new Vector2[width, height];
 
-            for (int z = 0; z < width; z++)
+            for (int x = 0; x < width; x++)
             {
-                for (int x = 0; x < height; x++)
+                for (int z = 0; z < height; z++)
                 {
-                    noiseMap[z, x].x = noiseValues[z, x].height / 255.0f;
-                    noiseMap[z, x].y = noiseValues[z, x].water / 255.0f;
+                    noiseMap[x, z].x = noiseValues[x, z].height / 255.0f;
+                    noiseMap[x, z].y = noiseValues[x, z].water / 255.0f;
                 }
             }
 
@@ -167,14 +166,14 @@ namespace HexMap
             int height = noises.GetLength(1);
             stNoiseValue[,] noiseMap = new stNoiseValue[width, height];
 
-            for (int z = 0; z < width; z++)
+            for (int x = 0; x < width; x++)
             {
-                for (int x = 0; x < height; x++)
+                for (int z = 0; z < height; z++)
                 {
                     // The cast truncates instead of rounding, so 0.999 becomes 254. Inputs outside
                     // 0 to 1 wrap around as the byte overflows.
-                    noiseMap[z, x].height = (byte)(noises[z, x].x * 255.0f);
-                    noiseMap[z, x].water = (byte)(noises[z, x].y * 255.0f);
+                    noiseMap[x, z].height = (byte)(noises[x, z].x * 255.0f);
+                    noiseMap[x, z].water = (byte)(noises[x, z].y * 255.0f);
                 }
             }
 
@@ -219,8 +218,6 @@ namespace HexMap
             HexGrid.isEditMode = false;
             Clear();
 
-            string binFile = @"Assets/HexMap/Save/client_data.bytes";
-
             // With no stored noise map, the map is filled with flat mid-height land (128) and no
             // water. The chunk counts are then derived from the cell counts set in Awake.
             if (HexMetrics.noiseMap == null)
@@ -233,15 +230,12 @@ namespace HexMap
             
                 this.noises = new stNoiseValue[this.cellCountX, this.cellCountZ];
 
-                int idx = 0;
                 for (int z = 0; z < cellCountZ; z++)
                 {
                     for (int x = 0; x < cellCountX; x++)
                     {
-                        // idx is counted here but never read.
                         this.noises[x, z].height = 128;
                         this.noises[x, z].water = 0;
-                        idx++;
                     }
                 }
 
@@ -438,7 +432,7 @@ namespace HexMap
                 if (noiseValue.water >= 100)
                 {
                     cell.WaterLevel = cell.Elevation;
-                    cell.Elevation = (cell.Elevation - 1);
+                    cell.Elevation = cell.Elevation - 1;
                 }
                 else
                 {
@@ -447,7 +441,7 @@ namespace HexMap
             }
 
             // Water bytes from 100 to 156 mark black water, whatever the region.
-            if (noiseValue.water >= 100.0f && noiseValue.water <= 156)
+            if (noiseValue.water >= 100 && noiseValue.water <= 156)
             {
                 cell.IsBlackWater = true;
             }
